@@ -9,7 +9,7 @@ using System.IO;
 using System.IO.Ports;
 using System.Xml.Serialization;
 using SELBEVAN;
-using MyComponent;
+using static SELBEVAN.MyComponent;
 
 namespace SELBEVAN
 {

@@ -4,7 +4,6 @@ using System;
 using System.Windows.Forms;
 using System.Threading;
 using System.Resources;
-using RFC;
 using System.Management;
 
 #endregion

@@ -15,8 +15,8 @@ namespace SELBEVAN
         static void Main()
         {
             // SetProcessDPIAware only exists in user32 from Windows Vista (major version 6)
-            // onward, so it is only called there.
-            if (Environment.OSVersion.Version.Major >= 6)
+            // onward, so it is only called there, and never off Windows.
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT && Environment.OSVersion.Version.Major >= 6)
             {
                 SetProcessDPIAware();
                 // Form_Switching reads hidpi to know whether the process was made DPI aware; it is

@@ -163,7 +163,7 @@ namespace SELBEVAN.MyControls
             {
                 cul = CultureInfo.CurrentUICulture;
 
-                res_man = new ResourceManager("SELBEVAN.Resource.Res", typeof(Form_MCAN_rev02).Assembly);
+                res_man = new ResourceManager("SELBEVAN.Resource.Res", typeof(select_vv).Assembly);
 
                 comboBox_io.Items.Add(res_man.GetString("vstup", cul));
                 comboBox_io.Items.Add(res_man.GetString("vystup", cul));  
