@@ -867,6 +867,7 @@ namespace MiraRix
 
         void Log(String msg)
         {
+            System.Diagnostics.Debug.WriteLine(msg);
         }
 
         private void Read()
