@@ -28,6 +28,7 @@ namespace SELBEVAN
             panel.AutoSize = true;
             panel.Padding = new Padding(12);
             Controls.Add(panel);
+            AddButton("button_TS_IMO", "TS IMO", () => new Form_TS_IMO());
         }
 
         private void AddButton(string name, string text, Func<Form> create)
