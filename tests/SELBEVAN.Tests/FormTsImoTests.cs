@@ -1,0 +1,253 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SELBEVAN.Tests
+{
+    /// <summary>
+    /// Form_TS_IMO used as a person would, with the immobiliser (10C4:8C9D) played over the bridge stand-in.
+    /// </summary>
+    public class FormTsImoTests
+    {
+        // The unit: answers each frame as the protocol says; Replies overrides an answer (null = none).
+        private sealed class Unit : IDisposable
+        {
+            public readonly UnitPlayer Player = new UnitPlayer(0x10C4, 0x8C9D);
+            public readonly List<byte[]> Frames = new List<byte[]>();
+            public readonly Dictionary<byte, byte[]> Replies = new Dictionary<byte, byte[]>();
+            public ulong Status = 1UL << 4 | 1UL << 22 | 2UL << 24 | 3UL << 28 | 1UL << 44;
+            public byte HwByte = 0x5A;
+            public bool Bootloader;
+            public int Blocks;
+            private readonly List<byte> buf = new List<byte>();
+
+            public Unit() { Player.OnReceive = (p, data) => { lock (buf) { buf.AddRange(data); Parse(); } }; }
+
+            public byte[][] Sent(byte cmd) { lock (buf) return Frames.Where(f => f[1] == cmd).ToArray(); }
+
+            private void Parse()
+            {
+                while (buf.Count > 0)
+                {
+                    if (Bootloader)
+                    {
+                        if (buf[0] == 0x04) { buf.RemoveAt(0); Bootloader = false; continue; }
+                        if (buf[0] == 0xAA) { buf.RemoveAt(0); continue; }
+                        if (buf.Count < 1029) return;
+                        buf.RemoveRange(0, 1029);
+                        Player.Send(Blocks++ == 0 ? new byte[] { 0x06, 0x43 } : new byte[] { 0x06 });
+                        continue;
+                    }
+                    if (buf[0] == 0x31) { buf.RemoveAt(0); Bootloader = true; Player.Send(HwByte); continue; }
+                    if (buf[0] != 0xAA) { buf.RemoveAt(0); continue; }
+                    if (buf.Count < 3 || buf.Count < buf[2] + 4) return;
+                    byte[] f = buf.Take(buf[2] + 4).ToArray();
+                    buf.RemoveRange(0, f.Length);
+                    Frames.Add(f);
+                    byte[] r;
+                    if (!Replies.TryGetValue(f[1], out r)) r = Answer(f[1]);
+                    if (r != null) Player.Send(r);
+                }
+            }
+
+            private byte[] Answer(byte cmd)
+            {
+                switch (cmd)
+                {
+                    case 0x09: return Safe(0x09, 0x41, 0x31, 0, 0, 0, 0x32, 0x2E, 0x35, 0);
+                    case 0x01: return Safe(0x01, BitConverter.GetBytes(Status).Concat(new byte[] { 20, 30, 25 }).ToArray());
+                    case 0x02: return Safe(0x02, Config);
+                    default: return Empty(cmd);
+                }
+            }
+
+            public void Dispose() { Player.Dispose(); }
+        }
+
+        // PIN 1234, IMO mode 1, IO1 2/pol 1, IO2 3, IO3 4, IO4 5/pol 1, relay 1, siren 2/pol 1, buzzer 1, auth 0x83,
+        // starter 1, duration 3, blocking 60, impulse 5, shake 500, tilt raw 35 (30 degrees), alarm 2, switches 1 1 0.
+        private static readonly byte[] Config = { 0x04, 0xD2, 1, 0x82, 3, 4, 0x85, 1, 0x82, 1, 0x83, 1, 3, 60, 5, 0x01, 0xF4, 35, 2, 1, 1, 0 };
+
+        private static byte[] Empty(byte cmd) { return new byte[] { 0xAA, cmd, 0, (byte)(0xAA ^ cmd) }; }
+
+        private static byte[] Safe(byte cmd, params byte[] payload)
+        {
+            var f = new List<byte> { 0xAA, cmd, (byte)(payload.Length * 2 + 1), 4 };
+            foreach (byte b in payload) f.AddRange(b == 0xAA ? new byte[] { 0xAB, 1 } : new byte[] { b, 0 });
+            byte x = 0;
+            foreach (byte b in f) x ^= b;
+            if (x == 0xAA) { f[3] |= 1; x ^= 1; }
+            f.Add(x);
+            return f.ToArray();
+        }
+
+        // Message boxes: their texts are recorded and each is closed, as a person would press OK.
+        private static readonly List<string> Boxes = new List<string>();
+
+        private static System.Windows.Forms.Timer BoxCloser()
+        {
+            Boxes.Clear();
+            var t = new System.Windows.Forms.Timer { Interval = 20 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    if (f.GetType().Name.Contains("MessageBox"))
+                    {
+                        var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        Boxes.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                        f.Close();
+                    }
+            };
+            t.Start();
+            return t;
+        }
+
+        private static T C<T>(Form form, string name)
+        {
+            return (T)typeof(Form_TS_IMO).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        private static void SetField(Form form, string name, object value)
+        {
+            typeof(Form_TS_IMO).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, value);
+        }
+
+        // A click raises the control's (or menu item's) own Click.
+        private static void Click(Form form, string name)
+        {
+            object o = C<object>(form, name);
+            o.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { EventArgs.Empty });
+        }
+
+        private static void DoubleClick(Form form, string name)
+        {
+            object o = C<object>(form, name);
+            o.GetType().GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(o, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0) });
+        }
+
+        private static string Res(string key) { return Res(key, CultureInfo.CurrentUICulture); }
+
+        private static string Res(string key, CultureInfo c)
+        {
+            return new System.Resources.ResourceManager("SELBEVAN.Resource.Res", typeof(Form_TS_IMO).Assembly).GetString(key, c);
+        }
+
+        private static string Text(Form form, string name) { return C<Control>(form, name).Text; }
+
+        private static void Run(Action<Form_TS_IMO, Unit> test, bool connect = true)
+        {
+            using (var unit = new Unit())
+            using (var boxes = BoxCloser())
+            using (var form = new Form_TS_IMO())
+            {
+                form.Show();
+                try
+                {
+                    if (connect)
+                        Assert.True(UnitPlayer.WaitFor(() => C<Control>(form, "panel_io").Visible && C<Control>(form, "label_nacitat").Enabled));
+                    test(form, unit);
+                }
+                finally
+                {
+                    form.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void OpensFromStartWindowInItsNoUnitState()
+        {
+            using (var start = new Form_Switching())
+            using (var boxes = BoxCloser())
+            {
+                start.Show();
+                ((Button)start.Controls[0].Controls["button_TS_IMO"]).PerformClick();
+                var form = Application.OpenForms.OfType<Form_TS_IMO>().Single();
+                Assert.True(UnitPlayer.WaitFor(() => form.Visible && !start.Visible));
+                Assert.True(C<Control>(form, "panel_status").Visible);
+                Assert.False(C<Control>(form, "panel_nastavenia").Visible);
+                Assert.False(C<Control>(form, "panel_verzie").Visible);
+                Assert.False(C<Control>(form, "label_nacitat").Enabled);
+                Assert.Equal(0, C<ComboBox>(form, "cmbInOut3").SelectedIndex);
+                Assert.Equal("120", Text(form, "txbAuthProcBlockingTime"));
+                form.Close();
+                Assert.True(UnitPlayer.WaitFor(() => start.Visible));
+                start.Close();
+            }
+        }
+
+        [Fact]
+        public void SideLabelsSwitchPanels()
+        {
+            Run((form, unit) =>
+            {
+                string[] labels = { "label_status", "label_nastavenia", "label_zapojenie", "label_rf_smart", "label_RFID", "lblShowAclrTab", "lblShowValidTab" };
+                string[] panels = { "panel_status", "panel_nastavenia", "panel_zapojenie", "panel_rf_smart", "panel_rfid", "pnlAclrSensor", "pnlValidation" };
+                for (int i = labels.Length - 1; i >= 0; i--)
+                {
+                    Click(form, labels[i]);
+                    for (int k = 0; k < panels.Length; k++)
+                        Assert.Equal(k == i, C<Control>(form, panels[k]).Visible);
+                }
+                var hover = C<Label>(form, "label_RFID");
+                hover.GetType().GetMethod("OnMouseEnter", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(hover, new object[] { EventArgs.Empty });
+                Assert.Equal(System.Drawing.SystemColors.HotTrack, hover.BackColor);
+                hover.GetType().GetMethod("OnMouseLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(hover, new object[] { EventArgs.Empty });
+                Assert.Equal(System.Drawing.SystemColors.Desktop, hover.BackColor);
+            }, false);
+        }
+
+        [Fact]
+        public void LanguageItemSavesTheChoiceAndShowsTheForm()
+        {
+            string config = Path.Combine(Application.StartupPath, "config.ini");
+            CultureInfo before = Thread.CurrentThread.CurrentUICulture;
+            try
+            {
+                File.WriteAllLines(config, new[] { "3", "1", "COM7" });
+                Run((form, unit) =>
+                {
+                    Assert.Equal("Status", Text(form, "label_status"));
+                    Click(form, "slovenskýToolStripMenuItem1");
+                    Assert.Equal(new[] { "1", "1", "COM7" }, File.ReadAllLines(config));
+                    Assert.Equal("Stav", Text(form, "label_status"));
+                    Assert.True(C<ToolStripMenuItem>(form, "slovenskýToolStripMenuItem1").Checked);
+                    Assert.False(C<ToolStripMenuItem>(form, "englishToolStripMenuItem1").Checked);
+                    Assert.Equal(Res("Parovat_RF", new CultureInfo("sk")), Text(form, "button_parovat_RF_Smart"));
+                }, false);
+                Thread.CurrentThread.CurrentUICulture = CultureInfo.InvariantCulture;
+                // The next start reads line 1.
+                Run((form, unit) => Assert.Equal("Stav", Text(form, "label_status")), false);
+            }
+            finally
+            {
+                File.Delete(config);
+                Thread.CurrentThread.CurrentUICulture = before;
+            }
+        }
+
+        [Fact]
+        public void TrackBarsAndTheirBoxesFollowEachOther()
+        {
+            Run((form, unit) =>
+            {
+                Click(form, "label_nastavenia");
+                C<TrackBar>(form, "trbAclrShakeStrength").Value = 700;
+                Assert.Equal("700", Text(form, "txbAclrShakeStrength"));
+                C<TextBox>(form, "txbAuthProcTimeout").Text = "4";
+                Assert.Equal(4, C<TrackBar>(form, "trbAuthProcTimeout").Value);
+                var pin = C<TextBox>(form, "textBox_PIN");
+                var key = new KeyPressEventArgs('x');
+                pin.GetType().GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pin, new object[] { key });
+                Assert.True(key.Handled);
+            }, false);
+        }
+    }
+}
