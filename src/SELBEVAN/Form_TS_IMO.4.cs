@@ -7,6 +7,7 @@ using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Resources;
+using System.Reflection;
 using System.Threading;
 using SLABHIDTOUART_DLL;
 
@@ -431,7 +432,8 @@ namespace SELBEVAN
 
         private void oProgrameToolStripMenuItem_Click_1(object sender, EventArgs e)
         {
-            MessageBox.Show(Text + Environment.NewLine + Application.ProductName + " " + Application.ProductVersion, oProgrameToolStripMenuItem.Text,
+            AssemblyName program = typeof(Form_TS_IMO).Assembly.GetName();
+            MessageBox.Show(Text + Environment.NewLine + program.Name + " " + program.Version, oProgrameToolStripMenuItem.Text,
                 MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 

@@ -249,5 +249,102 @@ namespace SELBEVAN.Tests
                 Assert.True(key.Handled);
             }, false);
         }
+
+        [Fact]
+        public void ConnectsShowsStatusAndReconnects()
+        {
+            Run((form, unit) =>
+            {
+                Assert.True(unit.Frames[0].SequenceEqual(new byte[] { 0xAA, 0x09, 0x00, 0xA3 }));
+                Assert.True(UnitPlayer.WaitFor(() => Text(form, "label_firmware_v") == "2.5" && Text(form, "lblRfidCnt") == "3"));
+                Assert.Equal("A1", Text(form, "label_hardware_v"));
+                Assert.True(C<Control>(form, "panel_verzie").Visible);
+                Assert.True(unit.Sent(0x01)[0].SequenceEqual(new byte[] { 0xAA, 0x01, 0x00, 0xAB }));
+                Assert.Equal("2", Text(form, "lblRfKeyCnt"));
+                Assert.Equal(System.Drawing.Color.YellowGreen, C<Control>(form, "lblIndicatorIn1").BackColor);
+                Assert.Equal(System.Drawing.Color.YellowGreen, C<Control>(form, "lblIndicatorOut1").BackColor);
+                Assert.Equal(System.Drawing.Color.LightGray, C<Control>(form, "lblIndicatorOut2").BackColor);
+                Assert.Equal("300", Text(form, "txbAclrActualAclr"));
+                Assert.Equal("450", Text(form, "txbAclrMaxAclr"));
+                Assert.Equal(0, C<int>(form, "unlock"));
+
+                unit.Player.Unplug();
+                Assert.True(UnitPlayer.WaitFor(() => Boxes.Contains(Res("Chyba_komunikacie"))));
+                Assert.False(C<Control>(form, "label_nacitat").Enabled);
+                Assert.False(C<Control>(form, "panel_verzie").Visible);
+                Assert.Equal(2, C<int>(form, "unlock"));
+                UnitPlayer.WaitFor(() => false, 1500);
+                Assert.Equal(1, Boxes.Count(b => b == Res("Chyba_komunikacie")));
+
+                unit.Player.Plug();
+                Assert.True(UnitPlayer.WaitFor(() => Boxes.Contains(Res("Komunikacia_bola_obnovena")) && C<Control>(form, "panel_verzie").Visible));
+                Assert.True(C<Control>(form, "label_nacitat").Enabled);
+            });
+        }
+
+        [Fact]
+        public void ReadLabelFillsSettingsAndWiring()
+        {
+            Run((form, unit) =>
+            {
+                Click(form, "label_nacitat");
+                Assert.True(UnitPlayer.WaitFor(() => Boxes.Contains(Res("Aktualne_nastavenie_alarmu_nacitane"))));
+                Assert.True(unit.Sent(0x02)[0].SequenceEqual(new byte[] { 0xAA, 0x02, 0x00, 0xA8 }));
+                Assert.Equal(1, C<ComboBox>(form, "cmbImoMode").SelectedIndex);
+                Assert.Equal(2, C<ComboBox>(form, "cmbInOut1").SelectedIndex);
+                Assert.Equal(1, C<ComboBox>(form, "cmbInOutPol1").SelectedIndex);
+                Assert.Equal(5, C<ComboBox>(form, "cmbInOut4").SelectedIndex);
+                Assert.Equal(2, C<ComboBox>(form, "cmbSirenMode").SelectedIndex);
+                Assert.Equal(1, C<ComboBox>(form, "cmbSirenPol").SelectedIndex);
+                Assert.True(C<CheckBox>(form, "chbAuthProcModeLogic").Checked);
+                Assert.False(C<CheckBox>(form, "chbAuthProcModeValid").Checked);
+                Assert.Equal("60", Text(form, "txbAuthProcBlockingTime"));
+                Assert.Equal("500", Text(form, "txbAclrShakeStrength"));
+                Assert.Equal("30", Text(form, "txbAclrTilt"));
+                Assert.Equal(2, C<ComboBox>(form, "cmbAlarmSettings").SelectedIndex);
+                Assert.Equal(1, C<MyControls.MySwitch>(form, "mswAntiHijackSwitch").SelectedIndex);
+            });
+        }
+
+        [Fact]
+        public void WriteLabelSendsTheSettingsOrRefusesABadPin()
+        {
+            Run((form, unit) =>
+            {
+                Click(form, "label_nacitat");
+                Assert.True(UnitPlayer.WaitFor(() => Boxes.Count > 0));
+                C<TextBox>(form, "textBox_PIN").Text = "12a";
+                Click(form, "label_nastavit");
+                Assert.Contains(Res("PIN_musi"), Boxes);
+                UnitPlayer.WaitFor(() => false, 300);
+                Assert.Empty(unit.Sent(0x03));
+
+                C<TextBox>(form, "textBox_PIN").Text = "1234";
+                C<TrackBar>(form, "trbAclrShakeStrength").Value = 0x2AA;
+                Click(form, "label_nastavit");
+                Assert.True(UnitPlayer.WaitFor(() => Boxes.Contains(Res("Konfiguracia_bola_zapisana"))));
+                byte[] f = unit.Sent(0x03).Single();
+                Assert.Equal(49, f.Length);
+                var payload = Enumerable.Range(0, 22).Select(i => (byte)(f[4 + 2 * i] ^ f[5 + 2 * i])).ToArray();
+                var expected = (byte[])Config.Clone();
+                expected[15] = 0x02;
+                expected[16] = 0xAA;
+                Assert.Equal(expected, payload);
+                Assert.Equal(new byte[] { 0xAB, 0x01 }, f.Skip(36).Take(2).ToArray());
+            });
+        }
+
+        [Fact]
+        public void DefaultLabelRestoresAndReadsAgain()
+        {
+            Run((form, unit) =>
+            {
+                Click(form, "label_povodne");
+                Assert.True(UnitPlayer.WaitFor(() => Boxes.Contains(Res("Aktualne_nastavenie_alarmu_nacitane"))));
+                Assert.True(unit.Sent(0x05)[0].SequenceEqual(new byte[] { 0xAA, 0x05, 0x00, 0xAF }));
+                Assert.Single(unit.Sent(0x02));
+                Assert.Equal(1, C<ComboBox>(form, "cmbImoMode").SelectedIndex);
+            });
+        }
     }
 }
