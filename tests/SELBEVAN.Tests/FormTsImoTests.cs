@@ -346,5 +346,142 @@ namespace SELBEVAN.Tests
                 Assert.Equal(1, C<ComboBox>(form, "cmbImoMode").SelectedIndex);
             });
         }
+
+        private static string[] Rows(Form form, string grid)
+        {
+            return C<DataGridView>(form, grid).Rows.Cast<DataGridViewRow>().Select(r => string.Join(",", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToArray();
+        }
+
+        [Fact]
+        public void RfSmartKeyPairingTestAndList()
+        {
+            Run((form, unit) =>
+            {
+                unit.Replies[0x16] = Safe(0x16, 0x12, 0x34, 0x56, 0x78, 0x0A, 0xBB, 0xCC, 0xDD);
+                Click(form, "label_rf_smart");
+                Click(form, "button_parovat_RF_Smart");
+                Assert.True(UnitPlayer.WaitFor(() => Text(form, "button_parovat_RF_Smart") == Res("Ukoncit_parovanie")));
+                Assert.True(C<Control>(form, "progressBar_parovat_RF_Smart").Visible);
+                Assert.True(unit.Sent(0x14)[0].SequenceEqual(new byte[] { 0xAA, 0x14, 0x00, 0xBE }));
+                Click(form, "button_parovat_RF_Smart");
+                Assert.True(UnitPlayer.WaitFor(() => Rows(form, "dgvRfSmartList").Length == 2));
+                Assert.Equal(new[] { "12345678", "abbccdd" }, Rows(form, "dgvRfSmartList"));
+                Assert.Contains(Res("Pocet_RF") + " 2", Boxes);
+                Assert.Equal(Res("Parovat_RF"), Text(form, "button_parovat_RF_Smart"));
+                Assert.False(C<Control>(form, "progressBar_parovat_RF_Smart").Visible);
+
+                // The progress timer running out stops the pairing by itself.
+                Click(form, "button_parovat_RF_Smart");
+                Assert.True(UnitPlayer.WaitFor(() => C<int>(form, "tmr_RF_Smart") > 0));
+                C<DataGridView>(form, "dgvRfSmartList").Rows.Clear();
+                SetField(form, "tmr_RF_Smart", 5);
+                Assert.True(UnitPlayer.WaitFor(() => Rows(form, "dgvRfSmartList").Length == 2));
+                Assert.Equal(2, unit.Sent(0x15).Length);
+
+                DoubleClick(form, "dgvRfSmartList");
+                Assert.True(UnitPlayer.WaitFor(() => unit.Sent(0x16).Length == 3));
+
+                Click(form, "button_spustit_test_rf");
+                Assert.True(UnitPlayer.WaitFor(() => C<Control>(form, "button_ukoncit_test_rf").Enabled));
+                Assert.False(C<Control>(form, "button_spustit_test_rf").Enabled);
+                Click(form, "button_ukoncit_test_rf");
+                Assert.True(UnitPlayer.WaitFor(() => C<Control>(form, "button_spustit_test_rf").Enabled));
+                Assert.True(unit.Sent(0x18)[0].SequenceEqual(new byte[] { 0xAA, 0x18, 0x00, 0xB2 }));
+            });
+        }
+
+        [Fact]
+        public void RfidPairingTestAndList()
+        {
+            Run((form, unit) =>
+            {
+                unit.Replies[0x20] = Safe(0x20, 0, 0, 0, 0, 0x12, 0x34, 0x56, 0x78, 0x01, 0x02, 0x03, 0x04, 0x05, 0x06, 0x07, 0x08);
+                Click(form, "label_RFID");
+                Click(form, "btnRfidPairingStart");
+                Assert.True(UnitPlayer.WaitFor(() => Text(form, "btnRfidPairingStart") == Res("Ukoncit_parovanie")));
+                Assert.True(C<Control>(form, "progressBar_parovat_RFID").Visible);
+                SetField(form, "tmr_RFID", 5);
+                Assert.True(UnitPlayer.WaitFor(() => Rows(form, "dgwRfidList").Length == 2));
+                Assert.Equal(new[] { "12345678", "102030405060708" }, Rows(form, "dgwRfidList"));
+                Assert.Contains(Res("Pocet_RFID") + " 3", Boxes);
+                Assert.Equal(Res("Parovat_RFID"), Text(form, "btnRfidPairingStart"));
+
+                Click(form, "btnRfidPairingStart");
+                Assert.True(UnitPlayer.WaitFor(() => C<int>(form, "tmr_RFID") > 0));
+                C<DataGridView>(form, "dgwRfidList").Rows.Clear();
+                Click(form, "btnRfidPairingStart");
+                Assert.True(UnitPlayer.WaitFor(() => Rows(form, "dgwRfidList").Length == 2));
+                Assert.Equal(2, unit.Sent(0x1F).Length);
+                DoubleClick(form, "dgwRfidList");
+                Assert.True(UnitPlayer.WaitFor(() => unit.Sent(0x20).Length == 3));
+
+                Click(form, "btnRfidTestStart");
+                Assert.True(UnitPlayer.WaitFor(() => C<Control>(form, "btnRfidTestStop").Enabled));
+                Click(form, "btnRfidTestStop");
+                Assert.True(UnitPlayer.WaitFor(() => C<Control>(form, "btnRfidTestStart").Enabled && !C<Control>(form, "btnRfidTestStop").Enabled));
+                Assert.True(unit.Sent(0x21)[0].SequenceEqual(new byte[] { 0xAA, 0x21, 0x00, 0x8B }));
+            });
+        }
+
+        [Fact]
+        public void AccelerometerTest()
+        {
+            Run((form, unit) =>
+            {
+                Click(form, "lblShowAclrTab");
+                Assert.False(C<Control>(form, "btnAclrSensorTestStop").Enabled);
+                Click(form, "btnAclrSensorTestStart");
+                Assert.True(UnitPlayer.WaitFor(() => C<Control>(form, "btnAclrSensorTestStop").Enabled && Boxes.Contains("OK")));
+                Assert.False(C<Control>(form, "btnAclrSensorTestStart").Enabled);
+                unit.Status = 0;
+                Assert.True(UnitPlayer.WaitFor(() => Text(form, "txbAclrActualAclr") == "300"));
+                Assert.Equal("450", Text(form, "txbAclrMaxAclr"));
+                Assert.Equal("18", Text(form, "txbAclrActualTiltChange"));
+                Click(form, "btnAclrSensorTestStop");
+                Assert.True(UnitPlayer.WaitFor(() => C<Control>(form, "btnAclrSensorTestStart").Enabled));
+                Assert.True(unit.Sent(0x29)[0].SequenceEqual(new byte[] { 0xAA, 0x29, 0x00, 0x83 }));
+            });
+        }
+
+        [Fact]
+        public void ValidationSequenceRecordingAndRead()
+        {
+            Run((form, unit) =>
+            {
+                unit.Replies[0x34] = Safe(0x34, 0x01, 0x0A, 0x0F);
+                Click(form, "lblShowValidTab");
+                Click(form, "btnValidLoadingStart");
+                Assert.True(UnitPlayer.WaitFor(() => Text(form, "btnValidLoadingStart") == Res("Ukoncit_Nahravanie_Validacie")));
+                Assert.True(C<Control>(form, "pgbValidationLoading").Visible);
+                Click(form, "btnValidLoadingStart");
+                Assert.True(UnitPlayer.WaitFor(() => Rows(form, "dgvValidSeq").Length == 3));
+                Assert.Equal(new[] { "1,0,0,0", "0,1,0,1", "1,1,1,1" }, Rows(form, "dgvValidSeq"));
+                Assert.Equal(Res("Spustit_Nahravanie_Validacie"), Text(form, "btnValidLoadingStart"));
+                DoubleClick(form, "dgvValidSeq");
+                Assert.True(UnitPlayer.WaitFor(() => unit.Sent(0x34).Length == 2));
+                unit.Status = 1UL << 32;
+                Assert.True(UnitPlayer.WaitFor(() => Text(form, "lblValidSeqCnt") == "1"));
+            });
+        }
+
+        [Fact]
+        public void LogLevelAndUnitLog()
+        {
+            Run((form, unit) =>
+            {
+                C<NumericUpDown>(form, "nudLogsLevel").Value = 3;
+                Assert.True(UnitPlayer.WaitFor(() => unit.Sent(0x07).Length == 1));
+                // Its ack clears the request counter, so the next value waits for it.
+                UnitPlayer.WaitFor(() => false, 300);
+                C<NumericUpDown>(form, "nudLogsLevel").Value = 0;
+                Assert.True(UnitPlayer.WaitFor(() => unit.Sent(0x07).Length == 2));
+                Assert.Equal(new byte[] { 0xAA, 0x07, 0x03, 0x04, 0x03, 0x00, 0xA9 }, unit.Sent(0x07)[0]);
+                Assert.Equal(new byte[] { 0xAA, 0x07, 0x03, 0x05, 0x00, 0x00, 0xAB }, unit.Sent(0x07)[1]);
+                unit.Player.Send(Safe(0x08, new byte[] { 3, 0, 0, 1, 0xE2, 0x40, 0, 0, 0, 42 }.Concat(System.Text.Encoding.ASCII.GetBytes("hello")).ToArray()));
+                Assert.True(UnitPlayer.WaitFor(() => Text(form, "rtbLogs").Contains("[3][123456][42]hello")));
+                DoubleClick(form, "rtbLogs");
+                Assert.Equal("", Text(form, "rtbLogs"));
+            });
+        }
     }
 }
