@@ -274,8 +274,8 @@ namespace SELBEVAN
                                     usb_pole[156] = Convert.ToByte(mySwitch_napajanie.SelectedIndex);
                                     usb_pole[157] = Convert.ToByte(mySwitch_jack_speed.SelectedIndex);
                                     usb_pole[158] = Convert.ToByte(mySwitch_double_unlock_imp.SelectedIndex);
-                                    // Byte 159 is always sent as zero, and byte 167 is never set,
-                                    // so it stays zero as well.
+                                    // Byte 159 is always sent as zero; send_data puts the XOR in
+                                    // byte 167.
                                     usb_pole[159] = (byte)0;
 
                                     // The mode byte is 0 when alarm mode is chosen and 1
@@ -290,8 +290,8 @@ namespace SELBEVAN
                                     usb_pole[165] = Convert.ToByte(comboBox_vystupna_signalizacia.SelectedIndex);
                                     usb_pole[166] = Convert.ToByte(comboBox_immo_imo_rele.SelectedIndex);
                                     
-                                    // The whole 168-byte buffer is passed on, including the unused
-                                    // trailing byte.
+                                    // The whole 168-byte buffer is passed on; its last byte is the
+                                    // XOR slot.
                                     send_data(usb_pole);
                                 }
                             }

@@ -1540,7 +1540,7 @@ namespace SELBEVAN
             this.textBox_ip1.BorderStyle = System.Windows.Forms.BorderStyle.None;
             resources.ApplyResources(this.textBox_ip1, "textBox_ip1");
             this.textBox_ip1.Name = "textBox_ip1";
-            this.textBox_ip1.TextAlignChanged += new System.EventHandler(this.textBox_ip1_TextChanged);
+            this.textBox_ip1.TextChanged += new System.EventHandler(this.textBox_ip1_TextChanged);
             this.textBox_ip1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.text_only_numt_KeyPress);
             // 
             // textBox_ip4
@@ -1556,7 +1556,7 @@ namespace SELBEVAN
             this.textBox_ip2.BorderStyle = System.Windows.Forms.BorderStyle.None;
             resources.ApplyResources(this.textBox_ip2, "textBox_ip2");
             this.textBox_ip2.Name = "textBox_ip2";
-            this.textBox_ip2.TextAlignChanged += new System.EventHandler(this.textBox_ip2_TextChanged);
+            this.textBox_ip2.TextChanged += new System.EventHandler(this.textBox_ip2_TextChanged);
             this.textBox_ip2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.text_only_numt_KeyPress);
             // 
             // label_dot1
@@ -1578,7 +1578,7 @@ namespace SELBEVAN
             this.textBox_ip3.BorderStyle = System.Windows.Forms.BorderStyle.None;
             resources.ApplyResources(this.textBox_ip3, "textBox_ip3");
             this.textBox_ip3.Name = "textBox_ip3";
-            this.textBox_ip3.TextAlignChanged += new System.EventHandler(this.textBox_ip3_TextChanged);
+            this.textBox_ip3.TextChanged += new System.EventHandler(this.textBox_ip3_TextChanged);
             this.textBox_ip3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.text_only_numt_KeyPress);
             // 
             // label_apn
