@@ -29,6 +29,7 @@ namespace SELBEVAN
             panel.Padding = new Padding(12);
             Controls.Add(panel);
             AddButton("button_TS_IMO", "TS IMO", () => new Form_TS_IMO());
+            AddButton("button_TSCAN_rev03", "TS CAN rev03", () => new Form_TSCAN_rev03());
         }
 
         private void AddButton(string name, string text, Func<Form> create)
