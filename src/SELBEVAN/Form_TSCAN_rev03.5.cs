@@ -491,16 +491,12 @@ namespace SELBEVAN
 
         private void textBox_kod_zapis_TextChanged(object sender, EventArgs e)
         {
-            // The direction and window write switches need a write code of 601..699.
+            // The direction and window write switches can be turned on only with a write code of
+            // 601..699; one that is on stays usable so it can be turned off.
             int kod;
             bool platny = int.TryParse(textBox_kod_zapis.Text, out kod) && kod > 600 && kod < 700;
-            if (!platny)
-            {
-                mySwitch_direction_write.SelectedIndex = 0;
-                mySwitch_window_write.SelectedIndex = 0;
-            }
-            mySwitch_direction_write.Enabled = platny;
-            mySwitch_window_write.Enabled = platny;
+            mySwitch_direction_write.Enabled = platny || mySwitch_direction_write.SelectedIndex == 1;
+            mySwitch_window_write.Enabled = platny || mySwitch_window_write.SelectedIndex == 1;
         }
 
         private void radioButton_mod_alarmu_CheckedChanged(object sender, EventArgs e)
