@@ -28,6 +28,7 @@ namespace SELBEVAN
             panel.AutoSize = true;
             panel.Padding = new Padding(12);
             Controls.Add(panel);
+            AddButton("button_TSCAN_rev02", "TS CAN rev02", () => new Form_TSCAN_rev02());
         }
 
         private void AddButton(string name, string text, Func<Form> create)

@@ -727,6 +727,426 @@ namespace SELBEVAN
         }
 
 
+            // The 29 settings in the order of the Rconf reply and of the write frame.
+        private ComboBox[] nastavenia()
+        {
+            return new ComboBox[] { comboBox_ticha_aktivacia, comboBox_oneskorenie_aktivacie, comboBox_pripominac_zapnutia,
+                comboBox_polarita_dv_kontaktov, comboBox_polarita_seq_vystupu, comboBox_opt_signalizacia, comboBox_sirenovy_vystup,
+                comboBox_bezp_reaktivacia, comboBox_vystup_c1, comboBox_bliknutie, comboBox_pripojenie_alarmu, comboBox_pridavne_snimace,
+                comboBox_typ_zapojenia, comboBox_polarita_prepinaca, comboBox_snimanie_dveri, comboBox_polarita_batozinoveho,
+                comboBox_snimanie_bat_priestoru, comboBox_snimanie_kapoty, comboBox_snimanie_zapalovania, comboBox_aktivacia_zatvorenim,
+                comboBox_imo_rele, comboBox_RF_smart, comboBox_tichy_smart, comboBox_bypass_kufra, comboBox_ovladanie_smeroviek,
+                comboBox_ovladanie_okien, comboBox_reaktivacia_kufrom, comboBox_stisenie_sireny, comboBox_snimanie_smeroviek };
+        }
+
+        /// <summary>
+        /// Sends the write request "$Wconf,<29 settings>,<vehicle code 3><PIN 4><write id 4>*XX", the
+        /// layout of the Rconf reply. Wrong inputs are refused with their message and nothing is sent.
+        /// </summary>
+        private void nastavenie()
+        {
+            int kod_veh, kod_zapis, PIN;
+            if (!int.TryParse(textBox_TSSID.Text, out kod_veh) || kod_veh >= 900 || kod_veh < 0)
+            {
+                posli_set = 0;
+                MessageBox.Show(res_man.GetString("ID_vozidla", cul), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            if ((!int.TryParse(textBox_zapis_id.Text, out kod_zapis) || kod_zapis >= 700 || kod_zapis <= 600) && (comboBox_ovladanie_smeroviek.SelectedIndex == 1 || comboBox_ovladanie_okien.SelectedIndex == 1))
+            {
+                posli_set = 0;
+                MessageBox.Show(res_man.GetString("ID_pre_zapis", cul), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            if (kod_zapis < 600 || kod_zapis >= 700) kod_zapis = 600;
+            if (!int.TryParse(textBox_PIN.Text, out PIN) || PIN >= 10000 || PIN <= 0 || textBox_PIN.Text.Length != 4)
+            {
+                textBox_PIN.Clear();
+                posli_set = 0;
+                MessageBox.Show(res_man.GetString("PIN_musi", cul), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            StringBuilder sprava = new StringBuilder("$Wconf,");
+            foreach (ComboBox c in nastavenia()) sprava.Append(c.SelectedIndex == 1 ? '1' : '0');
+            sprava.Append(',');
+            sprava.Append(kod_veh.ToString("D3"));
+            sprava.Append(PIN.ToString("D4"));
+            sprava.Append(kod_zapis.ToString("D4"));
+            int xor = sprava[1];
+            for (int i = 2; i < sprava.Length; i++) xor ^= sprava[i];
+            sprava.Append("*" + String.Format("{0:X2}", xor));
+            posli(sprava.ToString());
+        }
+
+        private void defaultne_nastavenie()
+        {
+            textBox_TSSID.Text = "111";
+            textBox_zapis_id.Text = "600";
+            textBox_PIN.Text = "4321";
+            button_zmazat_historiu.Enabled = false;
+            textBox_udalosti.Text = "";
+            foreach (ComboBox c in nastavenia()) c.SelectedIndex = 0;
+            // Silent activation and the door, trunk, hood, ignition and direction inputs start on.
+            comboBox_ticha_aktivacia.SelectedIndex = 1;
+            comboBox_snimanie_dveri.SelectedIndex = 1;
+            comboBox_snimanie_bat_priestoru.SelectedIndex = 1;
+            comboBox_snimanie_kapoty.SelectedIndex = 1;
+            comboBox_snimanie_zapalovania.SelectedIndex = 1;
+            comboBox_snimanie_smeroviek.SelectedIndex = 1;
+        }
+
+        private void Form_TSCAN_USB_Load(object sender, EventArgs e)
+        {
+            cul = System.Globalization.CultureInfo.CurrentUICulture;
+            res_man = new ResourceManager("SELBEVAN.Resource.Res", typeof(Form_TSCAN_rev02).Assembly);
+            nacitaj_znacky();
+            comboBox_model.Items.Add("");
+            defaultne_nastavenie();
+            button_Nacitat.Enabled = false;
+            button_Nastavit.Enabled = false;
+            button_Povodne.Enabled = false;
+            button_pripojny_bod.Enabled = false;
+            panel_firmware_update.Visible = false;
+            panel_aktualizacia.Visible = false;
+            panel_meno_heslo.Visible = false;
+            textBox_info.Visible = false;
+            label_info_can.Visible = false;
+            velkost_okna();
+            zaskrtni_jazyk();
+        }
+
+        // Make list: "" first (the reset choice), then each make of list2.csv once.
+        private void nacitaj_znacky()
+        {
+            comboBox_znacka.Items.Clear();
+            comboBox_znacka.Items.Add("");
+            if (File.Exists(zoznam))
+            {
+                string[] riadky = File.ReadAllLines(zoznam);
+                for (int i = 2; i < riadky.Length; i++)
+                {
+                    string znacka = riadky[i].Split(',')[0];
+                    if (!znacka.Equals("") && !comboBox_znacka.Items.Contains(znacka)) comboBox_znacka.Items.Add(znacka);
+                }
+            }
+        }
+
+        private void uloz_config()
+        {
+            File.WriteAllLines(config, new string[] { jazyk.ToString(), okno_velke.ToString(), port });
+        }
+
+        private void Form_TSCAN_USB_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (thread_firmware != null && thread_firmware.IsAlive)
+            {
+                e.Cancel = true;
+                MessageBox.Show(res_man.GetString("neodpajajte_zariadenie", cul), "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
+            timer1.Enabled = false;
+            uloz_config();
+            if (usb_pripojene != 0)
+            {
+                SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_Close(device);
+                usb_pripojene = 0;
+            }
+        }
+
+        private void zavrieťToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void button_Nacitat_Click(object sender, EventArgs e)
+        {
+            posli_read = 3;
+        }
+
+        private void button_Nastavit_Click(object sender, EventArgs e)
+        {
+            posli_set = 3;
+        }
+
+        private void button_Povodne_Click(object sender, EventArgs e)
+        {
+            posli_default = 3;
+        }
+
+        private void button_zmazat_historiu_Click(object sender, EventArgs e)
+        {
+            posli_zmazanie_historie = 3;
+        }
+
+        /// <summary>
+        /// The chosen year's row of list2.csv: column 4 is the vehicle code, 5-7 the connection point
+        /// in Slovak, Czech and English.
+        /// </summary>
+        private void comboBox_rok_vyroby_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            string[] auto = zvolene_auto[comboBox_rok_vyroby.SelectedIndex].Split(',');
+            textBox_TSSID.Text = auto[4];
+            pripojny_bod_sk = auto[5];
+            pripojny_bod_cz = auto[6];
+            pripojny_bod_en = auto[7];
+            button_pripojny_bod.Enabled = true;
+            label_info_can.Visible = true;
+        }
+
+        private string pripojny_bod()
+        {
+            if (cul.TwoLetterISOLanguageName == "sk") return pripojny_bod_sk;
+            if (cul.TwoLetterISOLanguageName == "cs") return pripojny_bod_cz;
+            return pripojny_bod_en;
+        }
+
+        private void button_pripojny_bod_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show(pripojny_bod(), comboBox_model.Text + " " + comboBox_rok_vyroby.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        private void label_info_can_MouseHover(object sender, EventArgs e)
+        {
+            toolTip1.Show(pripojny_bod(), label_info_can);
+        }
+
+        private void textBox_TSSID_MouseHover(object sender, EventArgs e)
+        {
+            toolTip1.Show(res_man.GetString("info_kod_vozidla", cul), textBox_TSSID);
+        }
+
+        // Code fields take digits only.
+        private void textBox_PIN_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (!Char.IsDigit(e.KeyChar) && !Char.IsControl(e.KeyChar)) e.Handled = true;
+        }
+
+        private void textBox_TSSID_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (!Char.IsDigit(e.KeyChar) && !Char.IsControl(e.KeyChar)) e.Handled = true;
+        }
+
+        private void textBox_zapis_id_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (!Char.IsDigit(e.KeyChar) && !Char.IsControl(e.KeyChar)) e.Handled = true;
+        }
+
+        // The write id is 600 (none) or 601-699; anything else shows red.
+        private void textBox_zapis_id_TextChanged(object sender, EventArgs e)
+        {
+            int kod;
+            bool dobre = int.TryParse(textBox_zapis_id.Text, out kod) && kod >= 600 && kod < 700;
+            textBox_zapis_id.ForeColor = dobre ? System.Drawing.Color.Black : System.Drawing.Color.Red;
+        }
+
+        // "Rozsirene" shows or hides the extended settings; config.ini line 2 keeps the choice.
+        private void button_rozsirene_Click(object sender, EventArgs e)
+        {
+            okno_velke = (okno_velke == 1) ? 0 : 1;
+            velkost_okna();
+        }
+
+        // The extended settings lie right of panel4: the wide window shows them, the narrow one not.
+        private void velkost_okna()
+        {
+            ClientSize = new System.Drawing.Size(okno_velke == 1 ? panel1.Right + 12 : panel4.Right + panel4.Left, ClientSize.Height);
+        }
+
+        /// <summary>
+        /// Car state from the last status frame: lock, ignition, door, trunk, hood and the extra input,
+        /// red when active; all grey while the state is unknown (unlock 2).
+        /// </summary>
+        private void pictureBox1_Paint(object sender, PaintEventArgs e)
+        {
+            if (res_man == null) return;
+            string[] nazvy = { res_man.GetString(unlock == 1 ? "odomknutie2" : "zamknutie2", cul), res_man.GetString("zapalovanie2", cul),
+                res_man.GetString("dvere2", cul), res_man.GetString("kufor2", cul), res_man.GetString("kapota2", cul), res_man.GetString("vstup", cul) };
+            int[] stavy = { unlock == 1 ? 1 : 0, ignition, door, trunk, hood, ext };
+            for (int i = 0; i < nazvy.Length; i++)
+            {
+                System.Drawing.Brush farba = (unlock == 2) ? System.Drawing.Brushes.Gray : (stavy[i] == 1 ? System.Drawing.Brushes.Red : System.Drawing.Brushes.Green);
+                e.Graphics.FillEllipse(farba, 8 + (i / 3) * 180, 8 + (i % 3) * 32, 16, 16);
+                e.Graphics.DrawString(nazvy[i], pictureBox_car.Font, System.Drawing.Brushes.Black, 30 + (i / 3) * 180, 8 + (i % 3) * 32);
+            }
+        }
+
+        private void uložiťHistóriuPoplachovToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (saveFileDialog_historia.ShowDialog() == DialogResult.OK)
+                File.WriteAllText(saveFileDialog_historia.FileName, textBox_udalosti.Text);
+        }
+
+        private void tlačiťToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            System.Drawing.Printing.PrintDocument dokument = new System.Drawing.Printing.PrintDocument();
+            dokument.PrintPage += delegate (object s, System.Drawing.Printing.PrintPageEventArgs ev)
+            {
+                ev.Graphics.DrawString(label_historia_poplachov.Text + "\n\n" + textBox_udalosti.Text, textBox_udalosti.Font, System.Drawing.Brushes.Black, ev.MarginBounds);
+            };
+            PrintDialog dialog = new PrintDialog();
+            dialog.Document = dokument;
+            if (dialog.ShowDialog() == DialogResult.OK) dokument.Print();
+        }
+
+        private void otvor_navod(string subor)
+        {
+            subor = Application.StartupPath + "/manual/" + subor;
+            if (File.Exists(subor)) System.Diagnostics.Process.Start(subor);
+            else MessageBox.Show(res_man.GetString("chyba", cul) + ": " + subor, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        private void uživateľskýNávodToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            otvor_navod("TSCAN_rev02_uzivatelsky_navod.pdf");
+        }
+
+        private void montážnyNávodToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            otvor_navod("TSCAN_rev02_montazny_navod.pdf");
+        }
+
+        private void oProgrameToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show(Application.ProductName + "\n" + Text + "\nVerzia / Version " + Application.ProductVersion, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        #region jazyk
+        private void zaskrtni_jazyk()
+        {
+            ToolStripMenuItem[] jazyky = { slovenskýToolStripMenuItem1, českýToolStripMenuItem1, englishToolStripMenuItem1, deutschToolStripMenuItem1,
+                polskiToolStripMenuItem1, русскийToolStripMenuItem1, magyarToolStripMenuItem1, eestiToolStripMenuItem, hrvatskiToolStripMenuItem, srpskiToolStripMenuItem };
+            for (int i = 0; i < jazyky.Length; i++) jazyky[i].Checked = (kultura(i + 1) == cul.TwoLetterISOLanguageName);
+        }
+
+        /// <summary>
+        /// Keeps the language in config.ini line 1 and shows the form again in it: texts and combo
+        /// items come again from the form's resources; values typed or chosen stay.
+        /// </summary>
+        private void nastav_jazyk(int cislo)
+        {
+            jazyk = cislo;
+            uloz_config();
+            Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(kultura(cislo));
+            cul = Thread.CurrentThread.CurrentUICulture;
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form_TSCAN_rev02));
+            resources.ApplyResources(this, "$this");
+            preloz(resources, Controls);
+            foreach (ToolStripItem polozka in menuStrip1.Items) preloz_menu(resources, polozka);
+            velkost_okna();
+            zaskrtni_jazyk();
+        }
+
+        private void preloz(System.ComponentModel.ComponentResourceManager resources, Control.ControlCollection controls)
+        {
+            foreach (Control c in controls)
+            {
+                if (!(c is TextBoxBase)) resources.ApplyResources(c, c.Name);
+                ComboBox combo = c as ComboBox;
+                if (combo != null)
+                    for (int i = 0; i < combo.Items.Count; i++)
+                    {
+                        string polozka = resources.GetString(combo.Name + ".Items" + (i == 0 ? "" : i.ToString()));
+                        if (polozka != null) combo.Items[i] = polozka;
+                    }
+                preloz(resources, c.Controls);
+            }
+        }
+
+        private void preloz_menu(System.ComponentModel.ComponentResourceManager resources, ToolStripItem polozka)
+        {
+            resources.ApplyResources(polozka, polozka.Name);
+            ToolStripMenuItem menu = polozka as ToolStripMenuItem;
+            if (menu != null)
+                foreach (ToolStripItem p in menu.DropDownItems) preloz_menu(resources, p);
+        }
+
+        private void slovenskýToolStripMenuItem1_Click(object sender, EventArgs e) { nastav_jazyk(1); }
+        private void českýToolStripMenuItem1_Click(object sender, EventArgs e) { nastav_jazyk(2); }
+        private void englishToolStripMenuItem1_Click(object sender, EventArgs e) { nastav_jazyk(3); }
+        private void deutschToolStripMenuItem1_Click(object sender, EventArgs e) { nastav_jazyk(4); }
+        private void polskiToolStripMenuItem1_Click(object sender, EventArgs e) { nastav_jazyk(5); }
+        private void русскийToolStripMenuItem1_Click(object sender, EventArgs e) { nastav_jazyk(6); }
+        private void magyarToolStripMenuItem1_Click(object sender, EventArgs e) { nastav_jazyk(7); }
+        private void eestiToolStripMenuItem_Click(object sender, EventArgs e) { nastav_jazyk(8); }
+        private void hrvatskiToolStripMenuItem_Click(object sender, EventArgs e) { nastav_jazyk(9); }
+        private void srpskiToolStripMenuItem_Click(object sender, EventArgs e) { nastav_jazyk(10); }
+        #endregion
+
+        #region firmware
+        private void aktualizáciaFirmwareToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            label_firmware_update.Text = "";
+            progressBar_firmware.Value = 0;
+            progressBar_firmware.Visible = false;
+            button_firmware_ok.Visible = false;
+            panel_firmware_update.Visible = true;
+            panel_firmware_update.BringToFront();
+        }
+
+        private void label_open_fw_Click(object sender, EventArgs e)
+        {
+            if (openFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+                nazov_firmware = openFileDialog1.FileName;
+                label_open_fw.Text = Path.GetFileName(nazov_firmware);
+            }
+        }
+
+        /// <summary>
+        /// Starts writeFile on a worker thread with polling stopped; writeFile restarts it and the menus.
+        /// </summary>
+        private void button_firmware_write_Click(object sender, EventArgs e)
+        {
+            if (!File.Exists(nazov_firmware))
+            {
+                MessageBox.Show(res_man.GetString("chyba", cul) + ": " + nazov_firmware, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            aktualizáciaZoznamuPodporovanýchVozidielToolStripMenuItem.Enabled = false;
+            aktualizáciaFirmwareToolStripMenuItem.Enabled = false;
+            timer1.Enabled = false;
+            progressBar_firmware.Value = 0;
+            progressBar_firmware.Visible = true;
+            button_firmware_ok.Visible = false;
+            aborted = false;
+            thread_firmware = new Thread(writeFile);
+            thread_firmware.IsBackground = true;
+            thread_firmware.Start();
+        }
+
+        // Exit aborts an update under way (writeFile then restarts polling) and hides the panel.
+        private void button_firmware_exit_Click(object sender, EventArgs e)
+        {
+            aborted = true;
+            panel_firmware_update.Visible = false;
+            if (thread_firmware == null || !thread_firmware.IsAlive) timer1.Enabled = true;
+        }
+
+        private void button_firmware_ok_Click(object sender, EventArgs e)
+        {
+            panel_firmware_update.Visible = false;
+        }
+        #endregion
+
+        #region aktualizacia zoznamu
+        private void aktualizáciaZoznamuPodporovanýchVozidielToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            panel_meno_heslo.Visible = true;
+            panel_meno_heslo.BringToFront();
+        }
+
+        private void button_OK_2_Click(object sender, EventArgs e)
+        {
+            panel_meno_heslo.Visible = false;
+            panel_aktualizacia.Visible = true;
+            panel_aktualizacia.BringToFront();
+        }
+
+        private void button_OK_Click(object sender, EventArgs e)
+        {
+            panel_aktualizacia.Visible = false;
+        }
+        #endregion
     }
 
 }

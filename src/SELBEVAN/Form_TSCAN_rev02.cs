@@ -58,6 +58,54 @@ namespace SELBEVAN
         ResourceManager res_man;               // declare Resource manager to access to specific cultureinfo
         CultureInfo cul;
 
+        private System.ComponentModel.IContainer components = null;
+        string config = Application.StartupPath + "/config.ini";
+        int prazdna_cnf = 1;
+        int jazyk = 0;                 // 1 sk, 2 cs, 3 en, 4 de, 5 pl, 6 ru, 7 hu, 8 et, 9 hr, 10 sr
+        int okno_velke = 0;
+        string port = "";
+        string zoznam = Application.StartupPath + "/list2.csv";
+        string[] zvolene_auto = new string[10];
+        int pocet_rocnikov = 0;
+        string pripojny_bod_sk = "";
+        string pripojny_bod_cz = "";
+        string pripojny_bod_en = "";
+        int otvoreny_profil = 0;
+
+        IntPtr device = IntPtr.Zero;
+        uint deviceNum = 0;
+        uint j = 0;
+        UInt16 vid = 0x10C4, pid = 0x89CC;
+        int usb_pripojene = 0;
+        int usb_skusanie = 0;
+        int tscan_komunikuje = 0;
+        int posli_set = 0;
+        int posli_read = 0;
+        int posli_zmazanie_historie = 0;
+        int posli_default = 0;
+        int posli_check = 0;
+        int timeout = 100;
+        int bola_komunikacia = 0;
+        int bola_hlaska_chyba_komunikacie = 0;
+        int nezobrazuj_hlasky_komunikacie = 0;
+        System.Text.StringBuilder buffer = new System.Text.StringBuilder(string.Empty);
+        int cela_sprava = 0;
+        int door = 0;
+        int trunk = 0;
+        int hood = 0;
+        int ignition = 0;
+        int ext = 0;
+        int unlock = 2;
+
+        // Bootloader link: every byte on it is XORed with heslo2 (the unit's bootloader uses the same key).
+        private const int heslo2 = 0x5A;
+        String nazov_firmware = Application.StartupPath + "/firmware/selbevan_tscan_rev02_firmware.tss";
+        private uint lfsr;
+        private int hex_bol = 0;
+        private volatile bool aborted = false;
+        private picInfos selectedPicInfos;
+        System.Threading.Thread thread_firmware;
+
         private ToolStripMenuItem súborToolStripMenuItem;
         private ToolStripMenuItem koniecToolStripMenuItem;
         private ToolStripMenuItem nástrojeToolStripMenuItem;
@@ -213,6 +261,110 @@ namespace SELBEVAN
         private Label label_open_fw;
         private Label label_vybrat_fw;
         private OpenFileDialog openFileDialog1;
+
+        public Form_TSCAN_rev02()
+        {
+            // rozhodnutie o jazyku aplikacie pri spustani (config.ini: jazyk, okno_velke, port)
+            if (File.Exists(config))
+            {
+                StreamReader config_file1 = File.OpenText(config);
+                prazdna_cnf = ((config_file1.ReadToEnd().Length) < 3) ? 1 : 0;
+                config_file1.Close();
+            }
+            if (File.Exists(config) && prazdna_cnf != 1)
+            {
+                StreamReader config_file = File.OpenText(config);
+                jazyk = Convert.ToInt32(config_file.ReadLine());
+                okno_velke = Convert.ToInt32(config_file.ReadLine());
+                port = config_file.ReadLine();
+                config_file.Close();
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo(kultura(jazyk));
+            }
+            InitializeComponent();
+        }
+
+        // Language number of config.ini line 1 -> UI culture; any other number is English.
+        private static string kultura(int cislo)
+        {
+            string[] kultury = { "sk", "cs", "en", "de", "pl", "ru", "hu", "et", "hr", "sr" };
+            return (cislo >= 1 && cislo <= 10) ? kultury[cislo - 1] : "en";
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void posli(string sprava)
+        {
+            byte[] data = System.Text.Encoding.ASCII.GetBytes(sprava);
+            SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_Write(device, data, (uint)data.Length, ref j);
+        }
+
+        /// <summary>
+        /// Reads what the unit sent, up to the longest reply (65 characters), waiting at most the
+        /// read timeout. Returns "" when nothing came.
+        /// </summary>
+        private string nacitaj_string()
+        {
+            byte[] data = new byte[65];
+            uint precitane = 0;
+            SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_Read(device, data, (uint)data.Length, ref precitane);
+            return System.Text.Encoding.ASCII.GetString(data, 0, (int)precitane);
+        }
+
+        /// <summary>
+        /// Reads exactly count bytes into buf; a short read throws, which the callers take as "no answer".
+        /// </summary>
+        private void nacitaj_byte(byte[] buf, int count)
+        {
+            uint precitane = 0;
+            SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_Read(device, buf, (uint)count, ref precitane);
+            if (precitane < count) throw new TimeoutException();
+        }
+
+        /// <summary>
+        /// Before each probe: if the unit was unplugged, the bridge is opened again at 4800 baud; its
+        /// receive buffer is emptied so the probe reply is read alone.
+        /// </summary>
+        private void resetPICbySoft()
+        {
+            if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_SetUartEnable(device, true) != 0)
+            {
+                SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_Close(device);
+                SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_GetNumDevices(ref j, vid, pid);
+                if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_Open(ref device, deviceNum, vid, pid) == 0)
+                {
+                    SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_SetUartConfig(device, 4800, 3, 0, 0, 0);
+                    SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_SetTimeouts(device, 100, 100);
+                }
+            }
+            SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_FlushBuffers(device, true, true);
+        }
+
+        /// <summary>
+        /// The unit's processor as its bootloader reports it: a PIC18 (family C) with 32 KB flash and
+        /// 256 bytes EEPROM; the bootloader takes the top 0xC8 bytes of flash.
+        /// </summary>
+        private picInfos getPicInfos(byte id, string family)
+        {
+            picInfos info = new picInfos();
+            info.idCode = id;
+            info.family = "C";
+            info.description = "PIC18 32K";
+            info.flashMem = 0x8000;
+            info.eepromMem = 256;
+            info.eepromflag = EEP_FILE_NONE;
+            info.bootloaderSize = familyPicC_DefaultBootloaderSize;
+            info.blockSize = familyPicC_DefaultBlockSize;
+            info.dividerHexToMemory = 1;
+            info.maxMemPos = info.flashMem - info.bootloaderSize;
+            return info;
+        }
 
      /// <summary>
      /// Runs the whole update and reports on the form. Call it from a worker thread: each UI change
