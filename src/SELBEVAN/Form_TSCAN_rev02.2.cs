@@ -1034,6 +1034,7 @@ namespace SELBEVAN
             foreach (ToolStripItem polozka in menuStrip1.Items) preloz_menu(resources, polozka);
             velkost_okna();
             zaskrtni_jazyk();
+            pictureBox_car.Invalidate();
         }
 
         private void preloz(System.ComponentModel.ComponentResourceManager resources, Control.ControlCollection controls)

@@ -81,6 +81,34 @@ namespace SELBEVAN.Tests
         public void Dispose() { Player.Dispose(); }
     }
 
+    /// <summary>The unit's bootloader: answers the probe, then takes blocks [U H L len data sum], all XORed with the key.</summary>
+    sealed class Rev02Bootloader
+    {
+        const byte Key = 0x5A;
+        public readonly List<Tuple<int, byte[]>> Blocks = new List<Tuple<int, byte[]>>();
+        public bool Done;
+        private readonly List<byte> block = new List<byte>();
+        private bool probed;
+
+        public byte[] Feed(byte raw)
+        {
+            byte b = (byte)(raw ^ Key);
+            if (!probed)
+            {
+                probed = b == 0xAA;
+                return probed ? new[] { (byte)(0xAA ^ Key), (byte)(0x01 ^ Key) } : null;
+            }
+            block.Add(b);
+            if (block.Count < 4 || block.Count < 5 + block[3]) return null;
+            int address = block[0] << 16 | block[1] << 8 | block[2];
+            bool ok = (block.Sum(x => x) & 0xFF) == 0;
+            lock (Blocks) Blocks.Add(Tuple.Create(address, block.Skip(4).Take(block[3]).ToArray()));
+            block.Clear();
+            Done = address == 0x4000FF;
+            return new[] { (byte)((ok ? 'K' : 'Z') ^ Key) };
+        }
+    }
+
     public class FormTscanRev02Tests
     {
         const string Status = "St,010101";
@@ -174,6 +202,196 @@ namespace SELBEVAN.Tests
                 Assert.Equal(1, C<ComboBox>(form, "comboBox_imo_rele").SelectedIndex);
                 Assert.Equal(0, C<ComboBox>(form, "comboBox_ticha_aktivacia").SelectedIndex);
                 form.Close();
+            }
+        }
+
+        [Fact]
+        public void ConnectsShowsStatusAndReconnects()
+        {
+            string status = Status;
+            using (var unit = new Rev02Unit(c => c == "$Rs,0*3D" ? status : null))
+            using (var boxes = new Rev02Boxes())
+            using (var form = Connected(unit))
+            {
+                string[] state = { "unlock", "ignition", "door", "trunk", "hood", "ext" };
+                Assert.True(UnitPlayer.WaitFor(() => F<int>(form, "ignition") == 1));
+                Assert.Equal(new[] { 1, 1, 0, 1, 0, 1 }, state.Select(n => F<int>(form, n)));
+                var picture = C<PictureBox>(form, "pictureBox_car");
+                var bitmap = new System.Drawing.Bitmap(picture.Width, picture.Height);
+                picture.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, picture.Width, picture.Height));
+                Assert.Equal(System.Drawing.Color.Red.ToArgb(), bitmap.GetPixel(16, 16).ToArgb());
+
+                // A status frame one character short is ignored.
+                status = "St,10101";
+                lock (unit.Commands) unit.Commands.Clear();
+                Assert.True(UnitPlayer.WaitFor(() => { lock (unit.Commands) return unit.Commands.Count >= 3; }));
+                Assert.Equal(new[] { 1, 1, 0, 1, 0, 1 }, state.Select(n => F<int>(form, n)));
+
+                unit.Player.Unplug();
+                Assert.True(UnitPlayer.WaitFor(() => boxes.Has(R("Chyba_komunikacie"))));
+                Assert.False(C<Button>(form, "button_Nacitat").Enabled);
+                Assert.Equal(2, F<int>(form, "unlock"));
+                status = Status;
+                unit.Player.Plug();
+                Assert.True(UnitPlayer.WaitFor(() => boxes.Has(R("Komunikacia_bola_obnovena")) && C<Button>(form, "button_Nacitat").Enabled));
+                Assert.Equal(1, boxes.Count(R("Chyba_komunikacie")));
+                form.Close();
+            }
+        }
+
+        static ComboBox[] Settings(Form form)
+        {
+            return (ComboBox[])typeof(Form_TSCAN_rev02).GetMethod("nastavenia", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+        }
+
+        const string Flags = "10110011100011110000111101011";
+        static readonly string Conf = "Rconf," + Flags + ",123" + "0071" + "0625" + "0105" + "2345670000";
+
+        [Fact]
+        public void ReadsConfiguration()
+        {
+            using (var unit = new Rev02Unit(c => c == "$Rs,0*3D" ? Status : c == "$Rconf,0*4A" ? Conf : null))
+            using (var boxes = new Rev02Boxes())
+            using (var form = Connected(unit))
+            {
+                C<Button>(form, "button_Nacitat").PerformClick();
+                string message = R("Aktualne_nastavenie_alarmu_nacitane") + " \nFirmware: v1.05";
+                Assert.True(UnitPlayer.WaitFor(() => boxes.Has(message)));
+                Assert.Equal(Flags, string.Concat(Settings(form).Select(c => c.SelectedIndex)));
+                Assert.Equal("123", C<TextBox>(form, "textBox_TSSID").Text);
+                Assert.Equal("0071", C<TextBox>(form, "textBox_PIN").Text);
+                Assert.Equal("625", C<TextBox>(form, "textBox_zapis_id").Text);
+                Assert.Equal(new[] { "Poplach_pridavny_snimac", "Poplach_dverovy_vystup", "Poplach_vstup_kapoty", "Poplach_vstup_batozinoveho_priestoru", "Poplach_vstup_zapalovanie", "Poplach_Smart_snimac" }.Select(R),
+                    C<TextBox>(form, "textBox_udalosti").Lines.Where(l => l != ""));
+                Assert.True(C<Button>(form, "button_zmazat_historiu").Enabled);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void WritesConfigurationAndShowsTheUnitsAnswer()
+        {
+            string answer = "Write_OK";
+            using (var unit = new Rev02Unit(c => c == "$Rs,0*3D" ? Status : c.StartsWith("$Wconf,") ? answer : null))
+            using (var boxes = new Rev02Boxes())
+            using (var form = Connected(unit))
+            {
+                C<ComboBox>(form, "comboBox_imo_rele").SelectedIndex = 1;
+                C<TextBox>(form, "textBox_TSSID").Text = "42";
+                string flags = string.Concat(Settings(form).Select(c => c.SelectedIndex));
+                string sent = Encoding.ASCII.GetString(Rev02Unit.Frame("Wconf," + flags + ",042" + "4321" + "0600"));
+                C<Button>(form, "button_Nastavit").PerformClick();
+                Assert.True(UnitPlayer.WaitFor(() => boxes.Has(R("Konfiguracia_bola_zapisana"))));
+                Assert.True(unit.Got(sent));
+
+                // The unit refuses the vehicle code: its message, and the write is not repeated.
+                answer = "Write_Wrong_TSSID";
+                lock (unit.Commands) unit.Commands.Clear();
+                C<Button>(form, "button_Nastavit").PerformClick();
+                Assert.True(UnitPlayer.WaitFor(() => boxes.Has(R("Neznamy_kod_vozidla"))));
+                UnitPlayer.WaitFor(() => false, 500);
+                lock (unit.Commands) Assert.Single(unit.Commands.Where(c => c.StartsWith("$Wconf,")));
+
+                // A PIN that is not four digits is refused by the form: its message, nothing sent.
+                lock (unit.Commands) unit.Commands.Clear();
+                C<TextBox>(form, "textBox_PIN").Text = "12";
+                C<Button>(form, "button_Nastavit").PerformClick();
+                Assert.True(UnitPlayer.WaitFor(() => boxes.Has(R("PIN_musi"))));
+                lock (unit.Commands) Assert.DoesNotContain(unit.Commands, c => c.StartsWith("$Wconf,"));
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void ErasesHistoryAndRestoresDefaults()
+        {
+            using (var unit = new Rev02Unit(c => c == "$Rs,0*3D" ? Status : c == "$Rconf,0*4A" ? Conf
+                : c == "$Delete_H,0*32" ? "History_deleted" : c == "$Reset,0*49" ? "Reset_OK" : null))
+            using (var boxes = new Rev02Boxes())
+            using (var form = Connected(unit))
+            {
+                C<Button>(form, "button_Nacitat").PerformClick();
+                Assert.True(UnitPlayer.WaitFor(() => C<Button>(form, "button_zmazat_historiu").Enabled));
+                C<Button>(form, "button_zmazat_historiu").PerformClick();
+                Assert.True(UnitPlayer.WaitFor(() => boxes.Has(R("historia_zmazana"))));
+                Assert.Equal("", C<TextBox>(form, "textBox_udalosti").Text);
+                Assert.False(C<Button>(form, "button_zmazat_historiu").Enabled);
+
+                C<Button>(form, "button_Povodne").PerformClick();
+                Assert.True(UnitPlayer.WaitFor(() => boxes.Has(R("vychodzie_nastavenie")) && C<TextBox>(form, "textBox_TSSID").Text == "111"));
+                Assert.Equal("4321", C<TextBox>(form, "textBox_PIN").Text);
+                Assert.Equal("10000000000000101110000000001", string.Concat(Settings(form).Select(c => c.SelectedIndex)));
+                form.Close();
+            }
+        }
+
+        static string Record(int address, params byte[] data)
+        {
+            var bytes = new List<byte> { (byte)data.Length, (byte)(address >> 8), (byte)address, 0 };
+            bytes.AddRange(data);
+            bytes.Add((byte)-bytes.Sum(b => b));
+            return ":" + string.Concat(bytes.Select(b => b.ToString("X2")));
+        }
+
+        static Tuple<Form_TSCAN_rev02, Rev02Bootloader, Rev02Unit> UpdateFirmware(Rev02Boxes boxes, params string[] hex)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "rev02_firmware.tss");
+            File.WriteAllLines(file, hex);
+            var boot = new Rev02Bootloader();
+            Rev02Unit unit = null;
+            unit = new Rev02Unit(c =>
+            {
+                if (c == "$Restart*57") unit.Boot = b => { var r = boot.Feed(b); if (boot.Done) unit.Boot = null; return r; };
+                return c == "$Rs,0*3D" ? Status : null;
+            });
+            var form = Connected(unit);
+            Set(form, "nazov_firmware", file);
+            F<ToolStripMenuItem>(form, "aktualizáciaFirmwareToolStripMenuItem").PerformClick();
+            Assert.True(C<Panel>(form, "panel_firmware_update").Visible);
+            C<Button>(form, "button_firmware_write").PerformClick();
+            Assert.True(UnitPlayer.WaitFor(() => C<Button>(form, "button_firmware_ok").Visible && !F<System.Threading.Thread>(form, "thread_firmware").IsAlive, 30000));
+            return Tuple.Create(form, boot, unit);
+        }
+
+        [Fact]
+        public void FirmwareUpdateSendsTheFileAndPollingResumes()
+        {
+            using (var boxes = new Rev02Boxes())
+            {
+                byte[] first = Enumerable.Range(0, 16).Select(i => (byte)i).ToArray();
+                var run = UpdateFirmware(boxes, Record(0, first), Record(0x40, 0x11, 0x22), ":00000001FF");
+                Form_TSCAN_rev02 form = run.Item1;
+                using (Rev02Unit unit = run.Item3)
+                {
+                    Assert.Equal(R("Hotovo"), C<Button>(form, "button_firmware_ok").Text);
+                    var blocks = run.Item2.Blocks;
+                    Assert.Equal(new[] { 0, 0x40, 0x7F00 }, blocks.Take(3).Select(b => b.Item1));
+                    // The entry jump to the bootloader, then the file's bytes scrambled; its first 8 also above flash.
+                    Assert.Equal(new byte[] { 0xA0, 0xEF, 0x3F, 0xF0 }, blocks[0].Item2.Take(4));
+                    Assert.Equal(0x00 ^ 0x65, blocks[2].Item2[0x38]);
+                    Assert.Equal(blocks[0].Item2.Skip(4).Take(4), blocks[2].Item2.Skip(0x3C).Take(4));
+                    Assert.Equal(256, blocks.Count(b => b.Item1 >= 0x400000 && b.Item2.SequenceEqual(new byte[] { 0xFF })));
+                    C<Button>(form, "button_firmware_ok").PerformClick();
+                    lock (unit.Commands) unit.Commands.Clear();
+                    Assert.True(UnitPlayer.WaitFor(() => unit.Got("$Rs,0*3D")));
+                    form.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void FirmwareLineInTheBootloaderIsRefused()
+        {
+            using (var boxes = new Rev02Boxes())
+            {
+                var run = UpdateFirmware(boxes, Record(0, 1, 2), Record(0x7F80, 3, 4), ":00000001FF");
+                using (run.Item3)
+                {
+                    Assert.Equal(R("chyba"), C<Button>(run.Item1, "button_firmware_ok").Text);
+                    Assert.Empty(run.Item2.Blocks);
+                    Assert.True(F<System.Windows.Forms.Timer>(run.Item1, "timer1").Enabled);
+                    run.Item1.Close();
+                }
             }
         }
     }
