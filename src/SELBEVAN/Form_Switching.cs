@@ -30,6 +30,7 @@ namespace SELBEVAN
             Controls.Add(panel);
             AddButton("button_TS_IMO", "TS IMO", () => new Form_TS_IMO());
             AddButton("button_TSCAN_rev03", "TS CAN rev03", () => new Form_TSCAN_rev03());
+            AddButton("button_TSCAN_rev02", "TS CAN rev02", () => new Form_TSCAN_rev02());
         }
 
         private void AddButton(string name, string text, Func<Form> create)
