@@ -1007,7 +1007,7 @@ namespace SELBEVAN
 
         private void oProgrameToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            MessageBox.Show(Application.ProductName + "\n" + Text + "\nVerzia / Version " + Application.ProductVersion, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(Application.ProductName + "\n" + Text + "\nv" + Application.ProductVersion, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         #region jazyk

@@ -394,5 +394,30 @@ namespace SELBEVAN.Tests
                 }
             }
         }
+
+        [Fact]
+        public void FirmwareUpdateAbortedByExitAndNoCloseMeanwhile()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "rev02_firmware.tss");
+            File.WriteAllLines(file, new[] { Record(0, 1, 2) });
+            using (var unit = new Rev02Unit(c => c == "$Rs,0*3D" ? Status : null))
+            using (var boxes = new Rev02Boxes())
+            using (var form = Connected(unit))
+            {
+                Set(form, "nazov_firmware", file);
+                F<ToolStripMenuItem>(form, "aktualizáciaFirmwareToolStripMenuItem").PerformClick();
+                C<Button>(form, "button_firmware_write").PerformClick();
+                Assert.True(UnitPlayer.WaitFor(() => unit.Got("$Restart*57")));
+                form.Close();
+                Assert.True(UnitPlayer.WaitFor(() => boxes.Has(R("neodpajajte_zariadenie"))));
+                Assert.True(form.Visible);
+                C<Button>(form, "button_firmware_exit").PerformClick();
+                Assert.True(UnitPlayer.WaitFor(() => !F<System.Threading.Thread>(form, "thread_firmware").IsAlive));
+                Assert.Equal(R("chyba"), C<Button>(form, "button_firmware_ok").Text);
+                Assert.False(C<Panel>(form, "panel_firmware_update").Visible);
+                Assert.True(F<System.Windows.Forms.Timer>(form, "timer1").Enabled);
+                form.Close();
+            }
+        }
     }
 }
