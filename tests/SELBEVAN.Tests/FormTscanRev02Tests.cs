@@ -167,14 +167,14 @@ namespace SELBEVAN.Tests
             using (var boxes = new Rev02Boxes())
             using (var form = Open())
             {
-                Assert.Equal(new[] { "", "Skoda", "Volkswagen", "Ford" }, C<ComboBox>(form, "comboBox_znacka").Items.Cast<string>());
+                Assert.Equal(new[] { "", "Skoda", "Volkswagen", "Ford", "Hyundai" }, C<ComboBox>(form, "comboBox_znacka").Items.Cast<string>());
                 C<ComboBox>(form, "comboBox_znacka").SelectedItem = "Skoda";
                 var model = C<ComboBox>(form, "comboBox_model");
-                Assert.Equal(new[] { "Octavia ", "Fabia no radio", "Superb KLE" }, model.Items.Cast<string>());
-                model.SelectedItem = "Fabia no radio";
-                Assert.Equal(R("vozidlo_bez_originalneho_radia") + "\n", C<TextBox>(form, "textBox_info").Text.Replace("\r", ""));
-                model.SelectedItem = "Octavia ";
-                C<ComboBox>(form, "comboBox_rok_vyroby").SelectedItem = "2014";
+                Assert.Equal(new[] { "Octavia III ", "Fabia II no alarm" }, model.Items.Cast<string>());
+                model.SelectedItem = "Fabia II no alarm";
+                Assert.Equal(R("vozidlo_bez_originalneho_autoalarmu") + "\n", C<TextBox>(form, "textBox_info").Text.Replace("\r", ""));
+                model.SelectedItem = "Octavia III ";
+                C<ComboBox>(form, "comboBox_rok_vyroby").SelectedItem = "2017-2020";
                 Assert.Equal("102", C<TextBox>(form, "textBox_TSSID").Text);
                 Assert.True(C<Button>(form, "button_pripojny_bod").Enabled);
                 form.Close();
