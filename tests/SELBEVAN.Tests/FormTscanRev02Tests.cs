@@ -167,14 +167,14 @@ namespace SELBEVAN.Tests
             using (var boxes = new Rev02Boxes())
             using (var form = Open())
             {
-                Assert.Equal(new[] { "", "Skoda", "Volkswagen", "Ford" }, C<ComboBox>(form, "comboBox_znacka").Items.Cast<string>());
+                Assert.Equal(new[] { "", "Skoda", "Volkswagen", "Ford", "Hyundai" }, C<ComboBox>(form, "comboBox_znacka").Items.Cast<string>());
                 C<ComboBox>(form, "comboBox_znacka").SelectedItem = "Skoda";
                 var model = C<ComboBox>(form, "comboBox_model");
-                Assert.Equal(new[] { "Octavia ", "Fabia no radio", "Superb KLE" }, model.Items.Cast<string>());
-                model.SelectedItem = "Fabia no radio";
-                Assert.Equal(R("vozidlo_bez_originalneho_radia") + "\n", C<TextBox>(form, "textBox_info").Text.Replace("\r", ""));
-                model.SelectedItem = "Octavia ";
-                C<ComboBox>(form, "comboBox_rok_vyroby").SelectedItem = "2014";
+                Assert.Equal(new[] { "Octavia III ", "Fabia II no alarm" }, model.Items.Cast<string>());
+                model.SelectedItem = "Fabia II no alarm";
+                Assert.Equal(R("vozidlo_bez_originalneho_autoalarmu") + "\n", C<TextBox>(form, "textBox_info").Text.Replace("\r", ""));
+                model.SelectedItem = "Octavia III ";
+                C<ComboBox>(form, "comboBox_rok_vyroby").SelectedItem = "2017-2020";
                 Assert.Equal("102", C<TextBox>(form, "textBox_TSSID").Text);
                 Assert.True(C<Button>(form, "button_pripojny_bod").Enabled);
                 form.Close();
@@ -392,6 +392,31 @@ namespace SELBEVAN.Tests
                     Assert.True(F<System.Windows.Forms.Timer>(run.Item1, "timer1").Enabled);
                     run.Item1.Close();
                 }
+            }
+        }
+
+        [Fact]
+        public void FirmwareUpdateAbortedByExitAndNoCloseMeanwhile()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "rev02_firmware.tss");
+            File.WriteAllLines(file, new[] { Record(0, 1, 2) });
+            using (var unit = new Rev02Unit(c => c == "$Rs,0*3D" ? Status : null))
+            using (var boxes = new Rev02Boxes())
+            using (var form = Connected(unit))
+            {
+                Set(form, "nazov_firmware", file);
+                F<ToolStripMenuItem>(form, "aktualizáciaFirmwareToolStripMenuItem").PerformClick();
+                C<Button>(form, "button_firmware_write").PerformClick();
+                Assert.True(UnitPlayer.WaitFor(() => unit.Got("$Restart*57")));
+                form.Close();
+                Assert.True(UnitPlayer.WaitFor(() => boxes.Has(R("neodpajajte_zariadenie"))));
+                Assert.True(form.Visible);
+                C<Button>(form, "button_firmware_exit").PerformClick();
+                Assert.True(UnitPlayer.WaitFor(() => !F<System.Threading.Thread>(form, "thread_firmware").IsAlive));
+                Assert.Equal(R("chyba"), C<Button>(form, "button_firmware_ok").Text);
+                Assert.False(C<Panel>(form, "panel_firmware_update").Visible);
+                Assert.True(F<System.Windows.Forms.Timer>(form, "timer1").Enabled);
+                form.Close();
             }
         }
     }
