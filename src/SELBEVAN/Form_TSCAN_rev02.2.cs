@@ -727,7 +727,7 @@ namespace SELBEVAN
         }
 
 
-            // The 29 settings in the order of the Rconf reply and of the write frame.
+        // The 29 settings in the order of the Rconf reply and of the write frame.
         private ComboBox[] nastavenia()
         {
             return new ComboBox[] { comboBox_ticha_aktivacia, comboBox_oneskorenie_aktivacie, comboBox_pripominac_zapnutia,
@@ -740,7 +740,7 @@ namespace SELBEVAN
         }
 
         /// <summary>
-        /// Sends the write request "$Wconf,<29 settings>,<vehicle code 3><PIN 4><write id 4>*XX", the
+        /// Sends the write request "$Wconf," then the 29 settings (0/1), ",", vehicle code (3 digits), PIN (4), write id (4), "*XX", the
         /// layout of the Rconf reply. Wrong inputs are refused with their message and nothing is sent.
         /// </summary>
         private void nastavenie()

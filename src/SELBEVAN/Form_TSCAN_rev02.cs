@@ -97,8 +97,6 @@ namespace SELBEVAN
         int ext = 0;
         int unlock = 2;
 
-        // Bootloader link: every byte on it is XORed with heslo2 (the unit's bootloader uses the same key).
-        private const int heslo2 = 0x5A;
         String nazov_firmware = Application.StartupPath + "/firmware/selbevan_tscan_rev02_firmware.tss";
         private uint lfsr;
         private int hex_bol = 0;
@@ -346,6 +344,10 @@ namespace SELBEVAN
             SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_FlushBuffers(device, true, true);
         }
 
+        // What the unit's bootloader expects, chosen here: the key every byte on its link is XORed with,
+        // and (getPicInfos) its processor.
+        private const int heslo2 = 0x5A;
+
         /// <summary>
         /// The unit's processor as its bootloader reports it: a PIC18 (family C) with 32 KB flash and
         /// 256 bytes EEPROM; the bootloader takes the top 0xC8 bytes of flash.
@@ -362,7 +364,6 @@ namespace SELBEVAN
             info.bootloaderSize = familyPicC_DefaultBootloaderSize;
             info.blockSize = familyPicC_DefaultBlockSize;
             info.dividerHexToMemory = 1;
-            info.maxMemPos = info.flashMem - info.bootloaderSize;
             return info;
         }
 
