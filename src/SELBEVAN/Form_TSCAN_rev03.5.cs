@@ -246,7 +246,10 @@ namespace SELBEVAN
         //=== navody, o programe
         private void otvor_navod(string nazov)
         {
-            System.Diagnostics.Process.Start(Application.StartupPath + "/manual/" + nazov);
+            // The system viewer: the shell on Windows, xdg-open elsewhere.
+            string subor = Application.StartupPath + "/manual/" + nazov;
+            if (Environment.OSVersion.Platform == PlatformID.Unix) System.Diagnostics.Process.Start("xdg-open", "\"" + subor + "\"");
+            else System.Diagnostics.Process.Start(subor);
         }
 
         private void uživatelskýNávodToolStripMenuItem_Click(object sender, EventArgs e) { otvor_navod("TSCAN_rev03_uzivatelsky_navod.pdf"); }

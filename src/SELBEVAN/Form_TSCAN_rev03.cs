@@ -447,11 +447,9 @@ namespace SELBEVAN
             //  zisti aktuálny jazyk systému
             //*************************************************************************************************************
             System.Globalization.CultureInfo mj = System.Globalization.CultureInfo.InstalledUICulture;
-            // This check runs after the config choice and can override it: when the installed
-            // Windows UI language is not one of the ten supported ones, English is forced even if
-            // the config file chose another language. When the system language is supported, the
-            // config choice, or the thread default, is kept.
-            if (!((mj.Name.StartsWith("sk") ||
+            // Without a language from config.ini, an installed UI language that is not one of the
+            // ten supported ones gives English; a language chosen in config.ini is kept.
+            if (prazdna_cnf == 1 && !((mj.Name.StartsWith("sk") ||
                    mj.Name.StartsWith("cs") ||
                    mj.Name.StartsWith("en") ||
                    mj.Name.StartsWith("de") ||
