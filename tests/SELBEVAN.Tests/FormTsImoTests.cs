@@ -37,7 +37,7 @@ namespace SELBEVAN.Tests
                 {
                     if (Bootloader)
                     {
-                        if (buf[0] == 0x04) { buf.RemoveAt(0); Bootloader = false; continue; }
+                        if (buf[0] == 0x04 || buf[0] == 0xBB) { Bootloader = false; buf.RemoveAt(0); continue; }
                         if (buf[0] == 0xAA) { buf.RemoveAt(0); continue; }
                         if (buf.Count < 1029) return;
                         buf.RemoveRange(0, 1029);
@@ -481,6 +481,81 @@ namespace SELBEVAN.Tests
                 Assert.True(UnitPlayer.WaitFor(() => Text(form, "rtbLogs").Contains("[3][123456][42]hello")));
                 DoubleClick(form, "rtbLogs");
                 Assert.Equal("", Text(form, "rtbLogs"));
+            });
+        }
+
+        [Fact]
+        public void FirmwareUpdateThroughTheBootloader()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "ts_imo_test.enc");
+            var data = new byte[3000];
+            for (int i = 100; i < data.Length; i++) data[i] = (byte)(i * 7);
+            data[50] = 0x5A;
+            File.WriteAllBytes(file, data);
+            try
+            {
+                Run((form, unit) =>
+                {
+                    Click(form, "aktualizáciaFirmwareToolStripMenuItem");
+                    Assert.True(C<Control>(form, "panel_firmware_update").Visible);
+                    Click(form, "button_firmware_write2");
+                    Assert.Contains(Res("Vyberte_firmware"), Boxes);
+
+                    // A file for other hardware is refused with 0xBB.
+                    SetField(form, "nazov_firmware", file);
+                    unit.HwByte = 0x33;
+                    Click(form, "button_firmware_write2");
+                    Assert.True(UnitPlayer.WaitFor(() => Text(form, "label_firmware_update") == Res("chyba"), 15000));
+                    Assert.Contains(Res("nekompatibilna_verzia_HW"), Boxes);
+                    Assert.Equal(0xBB, unit.Player.Received.Last());
+                    Assert.Equal(0, unit.Blocks);
+
+                    unit.HwByte = 0x5A;
+                    unit.Player.Clear();
+                    Click(form, "aktualizáciaFirmwareToolStripMenuItem");
+                    Click(form, "button_firmware_write2");
+                    Assert.True(C<Control>(form, "progressBar_firmware").Visible);
+                    Assert.True(UnitPlayer.WaitFor(() => Text(form, "label_firmware_update") == Res("Hotovo"), 15000));
+                    Assert.Equal(3, unit.Blocks);
+                    Assert.False(unit.Bootloader);
+                    Assert.False(C<Control>(form, "progressBar_firmware").Visible);
+                    byte[] got = unit.Player.Received;
+                    int block0 = Array.IndexOf(got, (byte)0x31) + 2;
+                    Assert.Equal(new byte[] { 0x02, 0x00, 0xFF }, got.Skip(block0).Take(3).ToArray());
+                    Assert.Equal("ts_imo_test.enc\u00003000\u0000", System.Text.Encoding.ASCII.GetString(got, block0 + 3, 21));
+                    Assert.Equal(new byte[] { 0x02, 0x01, 0xFE }, got.Skip(block0 + 1029).Take(3).ToArray());
+                    Assert.Equal(data.Skip(1024).Take(1024), got.Skip(block0 + 1029 + 3).Take(1024));
+
+                    // The form finds the unit again.
+                    int checks = unit.Sent(0x09).Length;
+                    Assert.True(UnitPlayer.WaitFor(() => unit.Sent(0x09).Length > checks && C<int>(form, "alarm_komunikuje") == 1));
+                });
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void BadChecksumIsIgnoredAndARejectedCommandIsShown()
+        {
+            Run((form, unit) =>
+            {
+                byte[] bad = Safe(0x02, Config);
+                bad[bad.Length - 1] ^= 0x10;
+                unit.Replies[0x02] = bad;
+                Click(form, "label_nacitat");
+                Assert.True(UnitPlayer.WaitFor(() => unit.Sent(0x02).Length == 1));
+                UnitPlayer.WaitFor(() => false, 500);
+                Assert.Empty(Boxes);
+                Assert.Equal(0, C<ComboBox>(form, "cmbImoMode").SelectedIndex);
+                Assert.True(C<Control>(form, "panel_io").Visible);
+
+                unit.Replies[0x02] = Empty(0xFF);
+                Click(form, "label_nacitat");
+                Assert.True(UnitPlayer.WaitFor(() => Boxes.Contains("COMMAND REJECTED")));
+                Assert.Equal(0, C<ComboBox>(form, "cmbImoMode").SelectedIndex);
             });
         }
     }
