@@ -484,10 +484,12 @@ namespace SELBEVAN
 
         private void nastav_texty(ComponentResourceManager resources, Control.ControlCollection controls)
         {
+            // Values that the code or the user put in keep their text.
+            Control[] hodnoty = { label_hardware_v, label_firmware_v, nazov_firmware != "" ? label_vybrat_fw : null, label_firmware_update, lblRfKeyCnt, lblRfidCnt, lblValidSeqCnt };
             foreach (Control c in controls)
             {
                 string text = resources.GetString(c.Name + ".Text", cul);
-                if (text != null) c.Text = text;
+                if (text != null && !(c is TextBoxBase || c is UpDownBase || c is ComboBox) && Array.IndexOf(hodnoty, c) < 0) c.Text = text;
                 ComboBox cb = c as ComboBox;
                 if (cb != null)
                 {

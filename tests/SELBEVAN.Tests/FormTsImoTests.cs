@@ -215,7 +215,9 @@ namespace SELBEVAN.Tests
                 Run((form, unit) =>
                 {
                     Assert.Equal("Status", Text(form, "label_status"));
+                    C<TextBox>(form, "textBox_PIN").Text = "4321";
                     Click(form, "slovenskýToolStripMenuItem1");
+                    Assert.Equal("4321", Text(form, "textBox_PIN"));
                     Assert.Equal(new[] { "1", "1", "COM7" }, File.ReadAllLines(config));
                     Assert.Equal("Stav", Text(form, "label_status"));
                     Assert.True(C<ToolStripMenuItem>(form, "slovenskýToolStripMenuItem1").Checked);
