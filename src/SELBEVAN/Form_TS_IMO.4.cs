@@ -417,9 +417,12 @@ namespace SELBEVAN
 
         private void otvor_navod(string subor)
         {
+            string navod = Path.Combine(Application.StartupPath, "manual", subor);
             try
             {
-                Process.Start(Path.Combine(Application.StartupPath, "manual", subor));
+                // Off Windows the desktop's opener stands for the shell.
+                if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + navod + "\"");
+                else Process.Start(navod);
             }
             catch (Exception ex)
             {

@@ -517,6 +517,8 @@ namespace SELBEVAN.Tests
                     Click(form, "aktualizáciaFirmwareToolStripMenuItem");
                     Click(form, "button_firmware_write2");
                     Assert.True(C<Control>(form, "progressBar_firmware").Visible);
+                    form.Close();
+                    Assert.True(form.Visible && Boxes.Contains(Res("neodpajajte_zariadenie")));
                     Assert.True(UnitPlayer.WaitFor(() => Text(form, "label_firmware_update") == Res("Hotovo"), 15000));
                     Assert.Equal(3, unit.Blocks);
                     Assert.False(unit.Bootloader);
