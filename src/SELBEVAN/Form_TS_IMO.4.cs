@@ -38,7 +38,7 @@ namespace SELBEVAN
             res_man = new ResourceManager("SELBEVAN.Resource.Res", typeof(Form_TS_IMO).Assembly);
             cul = Thread.CurrentThread.CurrentUICulture;
 
-            // Stav bez jednotky: nothing answers until the timer finds the unit.
+            // No unit yet: the timer finds it and the first answer enables the rest.
             panel_verzie.Visible = false;
             panel_io.Visible = false;
             panel_firmware_update.Visible = false;
@@ -106,28 +106,13 @@ namespace SELBEVAN
             btnValidLoadingStart.Text = res_man.GetString(tmr_VALIDATION == 0 ? "Spustit_Nahravanie_Validacie" : "Ukoncit_Nahravanie_Validacie", cul);
         }
 
-        //=== ramce pre jednotku (as UsbThread)
+        //=== ramce pre jednotku (formats EMPTY and SAFE of UsbThread.SendData)
         private void send_data(byte[] tx_buf, T_DataFormat dataFormat)
         {
             switch (dataFormat)
             {
                 case T_DataFormat.CMD_DATA_FORMAT_EMPTY:
                     calculate_xor(tx_buf);
-                    SLABHIDTOUART.HidUart_Write(device, tx_buf, (uint)tx_buf.Length, ref j);
-                    break;
-                case T_DataFormat.CMD_DATA_FORMAT_ASCII:
-                    tx_buf[3] = 0;
-                    if (tx_buf[2] == CMD_START_CHARACTER)
-                    {
-                        tx_buf[3] |= CMD_CFG_ADAPTED_DLC_MASK;
-                        tx_buf[2]--;
-                    }
-                    calculate_xor(tx_buf);
-                    if (tx_buf[tx_buf.Length - 1] == CMD_START_CHARACTER)
-                    {
-                        tx_buf[3] |= CMD_CFG_ADAPTED_XOR_MASK;
-                        tx_buf[tx_buf.Length - 1] ^= 0x01;
-                    }
                     SLABHIDTOUART.HidUart_Write(device, tx_buf, (uint)tx_buf.Length, ref j);
                     break;
                 case T_DataFormat.CMD_DATA_FORMAT_SAFE:
