@@ -183,6 +183,10 @@ namespace SELBEVAN
           else lblIndicatorAclr.BackColor = Color.LightGray;
           if((temp>>59 & 1) == 1) lblIndicatorAclr.ForeColor = Color.Red;
           else lblIndicatorAclr.ForeColor = Color.Black;
+          if((temp>>60 & 1) == 1) lblIndicatorAclr2.BackColor = Color.YellowGreen;
+          else lblIndicatorAclr2.BackColor = Color.LightGray;
+          if((temp>>61 & 1) == 1) lblIndicatorAclr2.ForeColor = Color.Red;
+          else lblIndicatorAclr2.ForeColor = Color.Black;
           
           if((temp>>36 & 1) == 1) lblIndicatorStatus.BackColor = Color.YellowGreen;
           else lblIndicatorStatus.BackColor = Color.LightGray;

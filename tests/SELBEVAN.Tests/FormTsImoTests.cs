@@ -21,7 +21,7 @@ namespace SELBEVAN.Tests
             public readonly UnitPlayer Player = new UnitPlayer(0x10C4, 0x8C9D);
             public readonly List<byte[]> Frames = new List<byte[]>();
             public readonly Dictionary<byte, byte[]> Replies = new Dictionary<byte, byte[]>();
-            public ulong Status = 1UL << 4 | 1UL << 22 | 2UL << 24 | 3UL << 28 | 1UL << 44;
+            public ulong Status = 1UL << 4 | 1UL << 22 | 2UL << 24 | 3UL << 28 | 1UL << 44 | 1UL << 60;
             public byte HwByte = 0x5A;
             public bool Bootloader;
             public int Blocks;
@@ -266,6 +266,7 @@ namespace SELBEVAN.Tests
                 Assert.Equal(System.Drawing.Color.YellowGreen, C<Control>(form, "lblIndicatorIn1").BackColor);
                 Assert.Equal(System.Drawing.Color.YellowGreen, C<Control>(form, "lblIndicatorOut1").BackColor);
                 Assert.Equal(System.Drawing.Color.LightGray, C<Control>(form, "lblIndicatorOut2").BackColor);
+                Assert.Equal(System.Drawing.Color.YellowGreen, C<Control>(form, "lblIndicatorAclr2").BackColor);
                 Assert.Equal("300", Text(form, "txbAclrActualAclr"));
                 Assert.Equal("450", Text(form, "txbAclrMaxAclr"));
                 Assert.Equal(0, C<int>(form, "unlock"));
