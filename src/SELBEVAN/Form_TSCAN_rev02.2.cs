@@ -1136,15 +1136,23 @@ namespace SELBEVAN
             panel_meno_heslo.BringToFront();
         }
 
+        // The download (firmware and vehicle list) runs on thread_aktualizacia; the make list is filled again after it.
         private void button_OK_2_Click(object sender, EventArgs e)
         {
+            string meno = textBox_meno.Text, heslo = masked_textBox_heslo.Text;
             panel_meno_heslo.Visible = false;
+            progressBar_aktualizacia.Value = 0;
+            label_aktualizacia.Text = "";
             panel_aktualizacia.Visible = true;
             panel_aktualizacia.BringToFront();
+            thread_aktualizacia = new Thread(() => Aktualizacia.stiahni(this, progressBar_aktualizacia, label_aktualizacia, meno, heslo, new[] { nazov_firmware, zoznam }, res_man, cul, nacitaj_znacky));
+            thread_aktualizacia.IsBackground = true;
+            thread_aktualizacia.Start();
         }
 
         private void button_OK_Click(object sender, EventArgs e)
         {
+            if (thread_aktualizacia != null && thread_aktualizacia.IsAlive) thread_aktualizacia.Abort();
             panel_aktualizacia.Visible = false;
         }
         #endregion

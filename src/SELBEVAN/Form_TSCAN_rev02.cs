@@ -103,6 +103,7 @@ namespace SELBEVAN
         private volatile bool aborted = false;
         private picInfos selectedPicInfos;
         System.Threading.Thread thread_firmware;
+        System.Threading.Thread thread_aktualizacia;
 
         private ToolStripMenuItem súborToolStripMenuItem;
         private ToolStripMenuItem koniecToolStripMenuItem;

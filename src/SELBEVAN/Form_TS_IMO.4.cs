@@ -557,14 +557,23 @@ namespace SELBEVAN
             panel_meno_heslo.BringToFront();
         }
 
+        // The download runs on thread_aktualizacia; this unit has no vehicle list, so both choices fetch the firmware.
         private void button_OK_2_Click(object sender, EventArgs e)
         {
-            // No download address is known to this program: the login panel only closes.
+            string meno = textBox_meno.Text, heslo = masked_textBox_heslo.Text;
             panel_meno_heslo.Visible = false;
+            progressBar_aktualizacia.Value = 0;
+            label_aktualizacia.Text = "";
+            panel_aktualizacia.Visible = true;
+            panel_aktualizacia.BringToFront();
+            thread_aktualizacia = new Thread(() => Aktualizacia.stiahni(this, progressBar_aktualizacia, label_aktualizacia, meno, heslo, new[] { nazov_firmware }, res_man, cul, null));
+            thread_aktualizacia.IsBackground = true;
+            thread_aktualizacia.Start();
         }
 
         private void button_aktualizovat_exit_Click(object sender, EventArgs e)
         {
+            if (panel_aktualizacia.Visible && thread_aktualizacia != null && thread_aktualizacia.IsAlive) thread_aktualizacia.Abort();
             panel_meno_heslo.Visible = false;
             panel_aktualizacia.Visible = false;
         }

@@ -92,7 +92,7 @@ namespace SELBEVAN
         // unlock 2 = no unit; the *_old values -1 force the first repaint.
         int door = 0, ignition = 0, unlock = 2;
         int door_old = -1, ignition_old = -1, unlock_old = -1;
-        String nazov_firmware = "";
+        String nazov_firmware = Application.StartupPath + "/firmware/selbevan_ts_imo_firmware.enc";
 
         /// <summary>
         /// Makes sure the UART link is usable before an upload. It returns true at once if enabling
