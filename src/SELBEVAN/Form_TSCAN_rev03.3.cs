@@ -588,15 +588,15 @@ namespace SELBEVAN
                                 if (((vystup[5] & 0x20) != 0) && (in6 == false)) {in6 = true; s1 = s1 + "Wrong Input6 / OUT3" + Environment.NewLine;}
 
                                 
-                                if (((vystup[5] & 0x01) != 0) && (in1 == false)) {in1 = true; s1 = s1 + "Wrong Direction +12V output" + Environment.NewLine;}
+                                if (((vystup[6] & 0x01) != 0) && (in1 == false)) {in1 = true; s1 = s1 + "Wrong Direction +12V output" + Environment.NewLine;}
                   
                                 if (((vystup[6] & 0x02) != 0) && (in1 == false)) {in1 = true; s1 = s1 + "Wrong Direction 0V output" + Environment.NewLine;}
                        
-                                // A siren or power fault is listed only when input 2 was not
-                                // already reported.
+                                // A siren fault is listed only when input 2, a power fault only
+                                // when input 3, was not already reported.
                                 if (((vystup[6] & 0x04) != 0) && (in2 == false))  s1 = s1 + "Wrong Siren output" + Environment.NewLine;
                                 
-                                if (((vystup[6] & 0x08) != 0) && (in2 == false))  s1 = s1 + "Wrong Power for external sensors  (Switched ground from Q7)" + Environment.NewLine;
+                                if (((vystup[6] & 0x08) != 0) && (in3 == false))  s1 = s1 + "Wrong Power for external sensors  (Switched ground from Q7)" + Environment.NewLine;
                             
                                 if (((vystup[6] & 0x10) != 0) && (in4 == false))  s1 = s1 + "Wrong OUT1" + Environment.NewLine;
                                
