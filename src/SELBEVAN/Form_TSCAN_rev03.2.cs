@@ -81,8 +81,9 @@ namespace SELBEVAN
                                     usb_pole[3] = Convert.ToByte(kod_veh >> 8);
                                     usb_pole[4] = Convert.ToByte(kod_veh & 255);
                                     // The write code is sent as its offset from 600, so 601..699
-                                    // becomes 1..99, e.g. 650 -> 50.
-                                    usb_pole[5] = Convert.ToByte(kod_zapis - 600);
+                                    // becomes 1..99, e.g. 650 -> 50; any other code (no write
+                                    // switch on) goes as 0.
+                                    usb_pole[5] = Convert.ToByte(kod_zapis > 600 && kod_zapis < 700 ? kod_zapis - 600 : 0);
                                     // PIN goes high byte first, e.g. 1234 -> 0x04, 0xD2.
                                     usb_pole[6] = Convert.ToByte(PIN >> 8);
                                     usb_pole[7] = Convert.ToByte(PIN & 255);
