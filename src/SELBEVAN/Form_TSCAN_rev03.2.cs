@@ -81,8 +81,9 @@ namespace SELBEVAN
                                     usb_pole[3] = Convert.ToByte(kod_veh >> 8);
                                     usb_pole[4] = Convert.ToByte(kod_veh & 255);
                                     // The write code is sent as its offset from 600, so 601..699
-                                    // becomes 1..99, e.g. 650 -> 50.
-                                    usb_pole[5] = Convert.ToByte(kod_zapis - 600);
+                                    // becomes 1..99, e.g. 650 -> 50; any other code (no write
+                                    // switch on) goes as 0.
+                                    usb_pole[5] = Convert.ToByte(kod_zapis > 600 && kod_zapis < 700 ? kod_zapis - 600 : 0);
                                     // PIN goes high byte first, e.g. 1234 -> 0x04, 0xD2.
                                     usb_pole[6] = Convert.ToByte(PIN >> 8);
                                     usb_pole[7] = Convert.ToByte(PIN & 255);
@@ -420,7 +421,7 @@ namespace SELBEVAN
                     pictureBox_siren.BackgroundImage = global::SELBEVAN.Properties.Resources.siren;
                     pictureBox_ext.Visible = false;
                     panel_io.Visible = false;
-                    if(label_uni_immo.Visible) set_tab(0);
+                    if(panel_uni_immo.Visible) set_tab(0);
                     label_uni_immo.Visible = false;
                     tab_uniimmo_visibled = false;
                     // fw_type is reset, so writes use the older layout until the unit reports its
