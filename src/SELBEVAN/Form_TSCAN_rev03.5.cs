@@ -653,7 +653,7 @@ namespace SELBEVAN
         }
 
         //=====================================================================================================================
-        //=== aktualizacia zoznamu vozidiel: panely (stahovanie patri k aktualizacii, issue 9)
+        //=== aktualizacia zoznamu vozidiel: stiahnutie firmware (a zoznamu) na thread_aktualizacia
         private void aktualizáciaZoznamuPodporovanýchVozidielToolStripMenuItem_Click(object sender, EventArgs e)
         {
             panel_meno_heslo.Visible = true;
@@ -662,6 +662,7 @@ namespace SELBEVAN
 
         private void button_aktualizovat_exit_Click(object sender, EventArgs e)
         {
+            if (panel_aktualizacia.Visible && thread_aktualizacia != null && thread_aktualizacia.IsAlive) thread_aktualizacia.Abort();
             panel_meno_heslo.Visible = false;
             panel_aktualizacia.Visible = false;
         }
@@ -671,8 +672,14 @@ namespace SELBEVAN
             meno = textBox_meno.Text;
             heslo = masked_textBox_heslo.Text;
             panel_meno_heslo.Visible = false;
+            progressBar_aktualizacia.Value = 0;
+            label_aktualizacia.Text = "";
             panel_aktualizacia.Visible = true;
             panel_aktualizacia.BringToFront();
+            string[] subory = radioButton_stiahnut_len_fw.Checked ? new[] { nazov_firmware } : new[] { nazov_firmware, zoznam };
+            thread_aktualizacia = new Thread(() => Aktualizacia.stiahni(this, progressBar_aktualizacia, label_aktualizacia, meno, heslo, subory, res_man, cul, napln_znacky));
+            thread_aktualizacia.IsBackground = true;
+            thread_aktualizacia.Start();
         }
 
         private void radioButton_stiahnut_len_fw_CheckedChanged(object sender, EventArgs e)

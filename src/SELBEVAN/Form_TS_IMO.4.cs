@@ -527,7 +527,7 @@ namespace SELBEVAN
         {
             if (!File.Exists(nazov_firmware))
             {
-                MessageBox.Show(res_man.GetString("Vyberte_firmware", cul), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(res_man.GetString("vyberte_firmware", cul), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
             timer1.Enabled = false;

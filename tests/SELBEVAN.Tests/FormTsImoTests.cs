@@ -502,7 +502,7 @@ namespace SELBEVAN.Tests
                     Click(form, "aktualizáciaFirmwareToolStripMenuItem");
                     Assert.True(C<Control>(form, "panel_firmware_update").Visible);
                     Click(form, "button_firmware_write2");
-                    Assert.Contains(Res("Vyberte_firmware"), Boxes);
+                    Assert.Contains(Res("vyberte_firmware"), Boxes);
 
                     // A file for other hardware is refused with 0xBB.
                     SetField(form, "nazov_firmware", file);
