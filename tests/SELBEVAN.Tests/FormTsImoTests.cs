@@ -21,7 +21,7 @@ namespace SELBEVAN.Tests
             public readonly UnitPlayer Player = new UnitPlayer(0x10C4, 0x8C9D);
             public readonly List<byte[]> Frames = new List<byte[]>();
             public readonly Dictionary<byte, byte[]> Replies = new Dictionary<byte, byte[]>();
-            public ulong Status = 1UL << 4 | 1UL << 22 | 2UL << 24 | 3UL << 28 | 1UL << 44;
+            public ulong Status = 1UL << 4 | 1UL << 22 | 2UL << 24 | 3UL << 28 | 1UL << 44 | 1UL << 60;
             public byte HwByte = 0x5A;
             public bool Bootloader;
             public int Blocks;
@@ -215,7 +215,9 @@ namespace SELBEVAN.Tests
                 Run((form, unit) =>
                 {
                     Assert.Equal("Status", Text(form, "label_status"));
+                    C<TextBox>(form, "textBox_PIN").Text = "4321";
                     Click(form, "slovenskýToolStripMenuItem1");
+                    Assert.Equal("4321", Text(form, "textBox_PIN"));
                     Assert.Equal(new[] { "1", "1", "COM7" }, File.ReadAllLines(config));
                     Assert.Equal("Stav", Text(form, "label_status"));
                     Assert.True(C<ToolStripMenuItem>(form, "slovenskýToolStripMenuItem1").Checked);
@@ -264,6 +266,7 @@ namespace SELBEVAN.Tests
                 Assert.Equal(System.Drawing.Color.YellowGreen, C<Control>(form, "lblIndicatorIn1").BackColor);
                 Assert.Equal(System.Drawing.Color.YellowGreen, C<Control>(form, "lblIndicatorOut1").BackColor);
                 Assert.Equal(System.Drawing.Color.LightGray, C<Control>(form, "lblIndicatorOut2").BackColor);
+                Assert.Equal(System.Drawing.Color.YellowGreen, C<Control>(form, "lblIndicatorAclr2").BackColor);
                 Assert.Equal("300", Text(form, "txbAclrActualAclr"));
                 Assert.Equal("450", Text(form, "txbAclrMaxAclr"));
                 Assert.Equal(0, C<int>(form, "unlock"));
@@ -515,6 +518,8 @@ namespace SELBEVAN.Tests
                     Click(form, "aktualizáciaFirmwareToolStripMenuItem");
                     Click(form, "button_firmware_write2");
                     Assert.True(C<Control>(form, "progressBar_firmware").Visible);
+                    form.Close();
+                    Assert.True(form.Visible && Boxes.Contains(Res("neodpajajte_zariadenie")));
                     Assert.True(UnitPlayer.WaitFor(() => Text(form, "label_firmware_update") == Res("Hotovo"), 15000));
                     Assert.Equal(3, unit.Blocks);
                     Assert.False(unit.Bootloader);
