@@ -61,13 +61,6 @@ namespace SELBEVAN
             btnAclrSensorTestStop.Enabled = false;
             texty_podla_stavu();
 
-            // The switches show the Res texts of the current language.
-            foreach (MyControls.MySwitch sw in new MyControls.MySwitch[] { mswBuzzerSwitch, mswAntiHijackSignaling, mswAntiHijackSwitch, mswImoActivatedSignaling })
-            {
-                sw.Text_ON = "povolene";
-                sw.Text_OFF = "zakazane";
-            }
-
             foreach (ComboBox cb in new ComboBox[] { cmbImoMode, cmbInOut1, cmbInOut2, cmbInOut3, cmbInOut4, cmbInOutPol1, cmbInOutPol2,
                 cmbInOutPol3, cmbInOutPol4, cmbImoRelayMode, cmbSirenMode, cmbSirenPol, cmbAuthProcStarter, cmbAlarmSettings })
                 cb.SelectedIndex = 0;

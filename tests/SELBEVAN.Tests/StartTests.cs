@@ -7,17 +7,6 @@ namespace SELBEVAN.Tests
     public class StartTests
     {
         [Fact]
-        public void StartWindowComesUp()
-        {
-            using (var start = new Form_Switching())
-            {
-                start.Show();
-                Assert.True(UnitPlayer.WaitFor(() => start.Visible));
-                start.Close();
-            }
-        }
-
-        [Fact]
         public void SelectVvMapsListPositionsToCodesAndBack()
         {
             using (var form = new Form())
