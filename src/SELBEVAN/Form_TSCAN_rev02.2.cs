@@ -746,7 +746,7 @@ namespace SELBEVAN
         private void nastavenie()
         {
             int kod_veh, kod_zapis, PIN;
-            if (!int.TryParse(textBox_TSSID.Text, out kod_veh) || kod_veh >= 900 || kod_veh < 0)
+            if (!int.TryParse(textBox_TSSID.Text, out kod_veh) || kod_veh >= 900)
             {
                 posli_set = 0;
                 MessageBox.Show(res_man.GetString("ID_vozidla", cul), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -958,7 +958,6 @@ namespace SELBEVAN
         /// </summary>
         private void pictureBox1_Paint(object sender, PaintEventArgs e)
         {
-            if (res_man == null) return;
             string[] nazvy = { res_man.GetString(unlock == 1 ? "odomknutie2" : "zamknutie2", cul), res_man.GetString("zapalovanie2", cul),
                 res_man.GetString("dvere2", cul), res_man.GetString("kufor2", cul), res_man.GetString("kapota2", cul), res_man.GetString("vstup", cul) };
             int[] stavy = { unlock == 1 ? 1 : 0, ignition, door, trunk, hood, ext };
@@ -991,7 +990,9 @@ namespace SELBEVAN
         private void otvor_navod(string subor)
         {
             subor = Application.StartupPath + "/manual/" + subor;
-            if (File.Exists(subor)) System.Diagnostics.Process.Start(subor);
+            // The system viewer: the shell on Windows, xdg-open elsewhere.
+            if (File.Exists(subor) && Environment.OSVersion.Platform == PlatformID.Unix) System.Diagnostics.Process.Start("xdg-open", "\"" + subor + "\"");
+            else if (File.Exists(subor)) System.Diagnostics.Process.Start(subor);
             else MessageBox.Show(res_man.GetString("chyba", cul) + ": " + subor, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
@@ -1020,7 +1021,7 @@ namespace SELBEVAN
 
         /// <summary>
         /// Keeps the language in config.ini line 1 and shows the form again in it: texts and combo
-        /// items come again from the form's resources; values typed or chosen stay.
+        /// items come again from the form's resources; values typed or chosen, places and what is shown stay.
         /// </summary>
         private void nastav_jazyk(int cislo)
         {
@@ -1029,10 +1030,9 @@ namespace SELBEVAN
             Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(kultura(cislo));
             cul = Thread.CurrentThread.CurrentUICulture;
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form_TSCAN_rev02));
-            resources.ApplyResources(this, "$this");
+            Text = resources.GetString("$this.Text");
             preloz(resources, Controls);
             foreach (ToolStripItem polozka in menuStrip1.Items) preloz_menu(resources, polozka);
-            velkost_okna();
             zaskrtni_jazyk();
             pictureBox_car.Invalidate();
         }
@@ -1041,7 +1041,8 @@ namespace SELBEVAN
         {
             foreach (Control c in controls)
             {
-                if (!(c is TextBoxBase)) resources.ApplyResources(c, c.Name);
+                string text = resources.GetString(c.Name + ".Text");
+                if (text != null && !(c is TextBoxBase || c is ComboBox)) c.Text = text;
                 ComboBox combo = c as ComboBox;
                 if (combo != null)
                     for (int i = 0; i < combo.Items.Count; i++)
@@ -1100,7 +1101,7 @@ namespace SELBEVAN
         {
             if (!File.Exists(nazov_firmware))
             {
-                MessageBox.Show(res_man.GetString("chyba", cul) + ": " + nazov_firmware, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(res_man.GetString("vyberte_firmware", cul), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
             aktualizáciaZoznamuPodporovanýchVozidielToolStripMenuItem.Enabled = false;

@@ -358,7 +358,6 @@ namespace SELBEVAN
             picInfos info = new picInfos();
             info.idCode = id;
             info.family = "C";
-            info.description = "PIC18 32K";
             info.flashMem = 0x8000;
             info.eepromMem = 256;
             info.eepromflag = EEP_FILE_NONE;
