@@ -806,11 +806,6 @@ namespace SELBEVAN
             button_Nastavit.Enabled = false;
             button_Povodne.Enabled = false;
             button_pripojny_bod.Enabled = false;
-            panel_firmware_update.Visible = false;
-            panel_aktualizacia.Visible = false;
-            panel_meno_heslo.Visible = false;
-            textBox_info.Visible = false;
-            label_info_can.Visible = false;
             velkost_okna();
             zaskrtni_jazyk();
         }

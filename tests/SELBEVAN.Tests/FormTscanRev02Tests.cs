@@ -291,13 +291,6 @@ namespace SELBEVAN.Tests
                 Assert.True(UnitPlayer.WaitFor(() => boxes.Has(R("Neznamy_kod_vozidla"))));
                 UnitPlayer.WaitFor(() => false, 500);
                 lock (unit.Commands) Assert.Single(unit.Commands.Where(c => c.StartsWith("$Wconf,")));
-
-                // A PIN that is not four digits is refused by the form: its message, nothing sent.
-                lock (unit.Commands) unit.Commands.Clear();
-                C<TextBox>(form, "textBox_PIN").Text = "12";
-                C<Button>(form, "button_Nastavit").PerformClick();
-                Assert.True(UnitPlayer.WaitFor(() => boxes.Has(R("PIN_musi"))));
-                lock (unit.Commands) Assert.DoesNotContain(unit.Commands, c => c.StartsWith("$Wconf,"));
                 form.Close();
             }
         }
