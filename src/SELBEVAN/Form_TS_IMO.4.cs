@@ -1,13 +1,11 @@
 using System.Management;
 using System.Windows.Forms;
 using System;
-using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Resources;
-using System.Reflection;
 using System.Threading;
 using SLABHIDTOUART_DLL;
 
@@ -59,7 +57,6 @@ namespace SELBEVAN
             btnRfidPairingStart.Enabled = false;
             btnRfidTestStop.Enabled = false;
             btnAclrSensorTestStop.Enabled = false;
-            texty_podla_stavu();
 
             foreach (ComboBox cb in new ComboBox[] { cmbImoMode, cmbInOut1, cmbInOut2, cmbInOut3, cmbInOut4, cmbInOutPol1, cmbInOutPol2,
                 cmbInOutPol3, cmbInOutPol4, cmbImoRelayMode, cmbSirenMode, cmbSirenPol, cmbAuthProcStarter, cmbAlarmSettings })
@@ -70,7 +67,10 @@ namespace SELBEVAN
             txbAuthProcBlockingTime.Text = trbAuthProcBlockingTime.Value.ToString();
             txbAuthProcTimeout.Text = trbAuthProcTimeout.Value.ToString();
 
-            oznac_jazyk();
+            ToolStripMenuItem[] polozky = { slovenskýToolStripMenuItem1, českýToolStripMenuItem1, englishToolStripMenuItem1, deutschToolStripMenuItem1,
+                polskiToolStripMenuItem1, русскийToolStripMenuItem1, magyarToolStripMenuItem1, eestiToolStripMenuItem, hrvatskiToolStripMenuItem, srpskiToolStripMenuItem };
+            int jazyk_polozky = Array.IndexOf(jazyky, cul.TwoLetterISOLanguageName);
+            polozky[jazyk_polozky < 0 ? 2 : jazyk_polozky].Checked = true;
             set_tab(0);
         }
 
@@ -89,14 +89,6 @@ namespace SELBEVAN
                 usb_pripojene = 0;
                 SLABHIDTOUART.HidUart_Close(device);
             }
-        }
-
-        // Texts that the code sets, in the current language and state.
-        private void texty_podla_stavu()
-        {
-            button_parovat_RF_Smart.Text = res_man.GetString(tmr_RF_Smart == 0 ? "Parovat_RF" : "Ukoncit_parovanie", cul);
-            btnRfidPairingStart.Text = res_man.GetString(tmr_RFID == 0 ? "Parovat_RFID" : "Ukoncit_parovanie", cul);
-            btnValidLoadingStart.Text = res_man.GetString(tmr_VALIDATION == 0 ? "Spustit_Nahravanie_Validacie" : "Ukoncit_Nahravanie_Validacie", cul);
         }
 
         //=== ramce pre jednotku (formats EMPTY and SAFE of UsbThread.SendData)
@@ -262,12 +254,6 @@ namespace SELBEVAN
         private void label_povodne_MouseDown(object sender, MouseEventArgs e) { label_stlacene(sender, true); }
         private void label_povodne_MouseUp(object sender, MouseEventArgs e) { label_stlacene(sender, false); }
 
-        private void pictureBox3_Click(object sender, EventArgs e)
-        {
-            // The logo names no address in this program, so it shows the program's information.
-            oProgrameToolStripMenuItem_Click_1(sender, e);
-        }
-
         //=== zalozky (panel1)
         private void set_tab(int tab)
         {
@@ -355,7 +341,8 @@ namespace SELBEVAN
         private void nudLogsLevel_ValueChanged(object sender, EventArgs e) { posli_log_level = 1; }
         private void rtbLogs_MouseDoubleClick(object sender, MouseEventArgs e) { rtbLogs.Clear(); }
 
-        // Designer stubs of two labels; a click on them does nothing.
+        // Designer stubs of the logo and two labels; a click on them does nothing.
+        private void pictureBox3_Click(object sender, EventArgs e) { }
         private void lblIndicatorBuzzer_Click(object sender, EventArgs e) { }
         private void lblAuthProcBlockingTime_Click(object sender, EventArgs e) { }
 
@@ -396,16 +383,9 @@ namespace SELBEVAN
         private void otvor_navod(string subor)
         {
             string navod = Path.Combine(Application.StartupPath, "manual", subor);
-            try
-            {
-                // Off Windows the desktop's opener stands for the shell.
-                if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + navod + "\"");
-                else Process.Start(navod);
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
+            // Off Windows the desktop's opener stands for the shell.
+            if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + navod + "\"");
+            else Process.Start(navod);
         }
 
         private void uživatelskýNávodToolStripMenuItem_Click(object sender, EventArgs e) { otvor_navod("TS_IMO_uzivatelsky_navod.pdf"); }
@@ -413,9 +393,7 @@ namespace SELBEVAN
 
         private void oProgrameToolStripMenuItem_Click_1(object sender, EventArgs e)
         {
-            AssemblyName program = typeof(Form_TS_IMO).Assembly.GetName();
-            MessageBox.Show(Text + Environment.NewLine + program.Name + " " + program.Version, oProgrameToolStripMenuItem.Text,
-                MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(Application.ProductName + " " + Application.ProductVersion + "\n" + Text, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         private void slovenskýToolStripMenuItem1_Click(object sender, EventArgs e) { zmen_jazyk(1); }
@@ -429,72 +407,22 @@ namespace SELBEVAN
         private void hrvatskiToolStripMenuItem_Click(object sender, EventArgs e) { zmen_jazyk(9); }
         private void srpskiToolStripMenuItem_Click(object sender, EventArgs e) { zmen_jazyk(10); }
 
-        private ToolStripMenuItem[] polozky_jazyka()
-        {
-            return new ToolStripMenuItem[] { slovenskýToolStripMenuItem1, českýToolStripMenuItem1, englishToolStripMenuItem1, deutschToolStripMenuItem1,
-                polskiToolStripMenuItem1, русскийToolStripMenuItem1, magyarToolStripMenuItem1, eestiToolStripMenuItem, hrvatskiToolStripMenuItem, srpskiToolStripMenuItem };
-        }
-
-        private void oznac_jazyk()
-        {
-            ToolStripMenuItem[] polozky = polozky_jazyka();
-            for (int i = 0; i < polozky.Length; i++)
-                polozky[i].Checked = jazyky[i] == cul.TwoLetterISOLanguageName;
-        }
-
-        // Keeps the language in config.ini line 1 (lines 2 and 3 stay) and shows the form in it.
+        // Keeps the language in config.ini line 1 (lines 2 and 3 stay) and shows the form again in it;
+        // the new form reads config.ini in its constructor. This one stays hidden until it closes.
         private void zmen_jazyk(int cislo)
         {
             string[] riadky = File.Exists(config) ? File.ReadAllLines(config) : new string[0];
             File.WriteAllLines(config, new string[] { cislo.ToString(), riadky.Length > 1 ? riadky[1] : "0", riadky.Length > 2 ? riadky[2] : "" });
-            jazyk = cislo;
-            Thread.CurrentThread.CurrentUICulture = new CultureInfo(jazyky[cislo - 1]);
-            cul = Thread.CurrentThread.CurrentUICulture;
-
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(Form_TS_IMO));
-            Text = resources.GetString("$this.Text", cul) ?? Text;
-            nastav_texty(resources, Controls);
-            foreach (ToolStripItem polozka in menuStrip1.Items)
-                nastav_texty_menu(resources, polozka);
-            foreach (DataGridView dgv in new DataGridView[] { dgvRfSmartList, dgwRfidList, dgvValidSeq })
-                foreach (DataGridViewColumn stlpec in dgv.Columns)
-                    stlpec.HeaderText = resources.GetString(stlpec.Name + ".HeaderText", cul) ?? stlpec.HeaderText;
-            texty_podla_stavu();
-            oznac_jazyk();
-        }
-
-        private void nastav_texty(ComponentResourceManager resources, Control.ControlCollection controls)
-        {
-            // Values that the code or the user put in keep their text.
-            Control[] hodnoty = { label_hardware_v, label_firmware_v, nazov_firmware != "" ? label_vybrat_fw : null, label_firmware_update, lblRfKeyCnt, lblRfidCnt, lblValidSeqCnt };
-            foreach (Control c in controls)
+            timer1.Enabled = false;
+            if (usb_pripojene != 0)
             {
-                string text = resources.GetString(c.Name + ".Text", cul);
-                if (text != null && !(c is TextBoxBase || c is UpDownBase || c is ComboBox) && Array.IndexOf(hodnoty, c) < 0) c.Text = text;
-                ComboBox cb = c as ComboBox;
-                if (cb != null)
-                {
-                    int vybrane = cb.SelectedIndex;
-                    for (int n = 0; n < cb.Items.Count; n++)
-                    {
-                        string polozka = resources.GetString(cb.Name + ".Items" + (n == 0 ? "" : n.ToString()), cul);
-                        if (polozka != null) cb.Items[n] = polozka;
-                    }
-                    cb.SelectedIndex = vybrane;
-                }
-                c.Invalidate();
-                nastav_texty(resources, c.Controls);
+                usb_pripojene = 0;
+                SLABHIDTOUART.HidUart_Close(device);
             }
-        }
-
-        private void nastav_texty_menu(ComponentResourceManager resources, ToolStripItem polozka)
-        {
-            string text = resources.GetString(polozka.Name + ".Text", cul);
-            if (text != null) polozka.Text = text;
-            ToolStripMenuItem menu = polozka as ToolStripMenuItem;
-            if (menu != null)
-                foreach (ToolStripItem dalsia in menu.DropDownItems)
-                    nastav_texty_menu(resources, dalsia);
+            Form_TS_IMO novy = new Form_TS_IMO();
+            novy.FormClosed += (s, e) => Close();
+            Hide();
+            novy.Show();
         }
 
         //=== aktualizacia firmware

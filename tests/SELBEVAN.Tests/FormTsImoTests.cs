@@ -205,7 +205,7 @@ namespace SELBEVAN.Tests
         }
 
         [Fact]
-        public void LanguageItemSavesTheChoiceAndShowsTheForm()
+        public void LanguageItemSavesTheChoiceAndShowsTheFormAgainInIt()
         {
             string config = Path.Combine(Application.StartupPath, "config.ini");
             CultureInfo before = Thread.CurrentThread.CurrentUICulture;
@@ -215,18 +215,15 @@ namespace SELBEVAN.Tests
                 Run((form, unit) =>
                 {
                     Assert.Equal("Status", Text(form, "label_status"));
-                    C<TextBox>(form, "textBox_PIN").Text = "4321";
                     Click(form, "slovenskýToolStripMenuItem1");
-                    Assert.Equal("4321", Text(form, "textBox_PIN"));
                     Assert.Equal(new[] { "1", "1", "COM7" }, File.ReadAllLines(config));
-                    Assert.Equal("Stav", Text(form, "label_status"));
-                    Assert.True(C<ToolStripMenuItem>(form, "slovenskýToolStripMenuItem1").Checked);
-                    Assert.False(C<ToolStripMenuItem>(form, "englishToolStripMenuItem1").Checked);
-                    Assert.Equal(Res("Parovat_RF", new CultureInfo("sk")), Text(form, "button_parovat_RF_Smart"));
+                    var novy = Application.OpenForms.OfType<Form_TS_IMO>().Single(f => f != form);
+                    Assert.True(novy.Visible && !form.Visible);
+                    Assert.Equal("Stav", Text(novy, "label_status"));
+                    Assert.True(C<ToolStripMenuItem>(novy, "slovenskýToolStripMenuItem1").Checked);
+                    novy.Close();
+                    Assert.True(form.IsDisposed);
                 }, false);
-                Thread.CurrentThread.CurrentUICulture = CultureInfo.InvariantCulture;
-                // The next start reads line 1.
-                Run((form, unit) => Assert.Equal("Stav", Text(form, "label_status")), false);
             }
             finally
             {
