@@ -421,7 +421,7 @@ namespace SELBEVAN
                     pictureBox_siren.BackgroundImage = global::SELBEVAN.Properties.Resources.siren;
                     pictureBox_ext.Visible = false;
                     panel_io.Visible = false;
-                    if(panel_uni_immo.Visible) set_tab(0);
+                    if(label_uni_immo.Visible) set_tab(0);
                     label_uni_immo.Visible = false;
                     tab_uniimmo_visibled = false;
                     // fw_type is reset, so writes use the older layout until the unit reports its

@@ -149,8 +149,11 @@ namespace SELBEVAN
             res_man = new System.Resources.ResourceManager("SELBEVAN.Resource.Res", typeof(Form_TSCAN_rev03).Assembly);
             napln_znacky();
             defaultne_nastavenie();
-            ToolStripMenuItem[] jazyky = jazykove_polozky();
-            jazyky[(jazyk >= 1 && jazyk <= 10) ? jazyk - 1 : 2].Checked = true;
+            // Without a language from config.ini the form shows the system's (else English): that
+            // one is ticked and saved.
+            if (jazyk < 1 || jazyk > 10) jazyk = Array.IndexOf(new[] { "sk", "cs", "en", "de", "pl", "ru", "hu", "et", "hr", "sr" }, cul.TwoLetterISOLanguageName) + 1;
+            if (jazyk == 0) jazyk = 3;
+            jazykove_polozky()[jazyk - 1].Checked = true;
             if (okno_velke == 1) WindowState = FormWindowState.Maximized;
             // bez jednotky
             sede_d_w_r();
@@ -360,12 +363,12 @@ namespace SELBEVAN
 
         private void textBox_kod_vozidla_MouseHover(object sender, EventArgs e)
         {
-            toolTip1.SetToolTip(textBox_kod_vozidla, res_man.GetString("napoveda_kod_vozidla", cul));
+            toolTip1.Show(res_man.GetString("napoveda_kod_vozidla", cul), textBox_kod_vozidla);
         }
 
         private void label_info_can_MouseHover(object sender, EventArgs e)
         {
-            toolTip1.SetToolTip(label_info_can, res_man.GetString("napoveda_info_can", cul));
+            toolTip1.Show(res_man.GetString("napoveda_info_can", cul), label_info_can);
         }
 
         //=====================================================================================================================
