@@ -86,13 +86,10 @@ namespace SELBEVAN
 
         /// <summary>
         /// Shows the panel of tab index (0 vseobecne, 1 zapojenie, 2 nastavenia with the GPS panel,
-        /// 3 status, 4 historia, 5 uni immo, 6 RF smart) and keeps the scroll place of the two
-        /// scrolling panels.
+        /// 3 status, 4 historia, 5 uni immo, 6 RF smart).
         /// </summary>
         private void set_tab(int index)
         {
-            if (panel_zapojenie.Visible) panel_zapojenie_vertical_scroll_value = panel_zapojenie.VerticalScroll.Value;
-            if (panel_nastavenia.Visible) panel_nastavenia_vertical_scroll_value = panel_nastavenia.VerticalScroll.Value;
             aktivna_zalozka = index;
             panel_vseobecne.Visible = index == 0;
             panel_zapojenie.Visible = index == 1;
@@ -105,8 +102,6 @@ namespace SELBEVAN
             Label[] l = zalozky();
             for (int i = 0; i < l.Length; i++)
                 l[i].BackColor = (i == index) ? SystemColors.Highlight : SystemColors.Desktop;
-            if (index == 1) panel_zapojenie.VerticalScroll.Value = panel_zapojenie_vertical_scroll_value;
-            if (index == 2) panel_nastavenia.VerticalScroll.Value = panel_nastavenia_vertical_scroll_value;
         }
 
         private void zalozka_MouseEnter(object sender, EventArgs e)
