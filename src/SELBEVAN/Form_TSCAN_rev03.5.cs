@@ -86,13 +86,10 @@ namespace SELBEVAN
 
         /// <summary>
         /// Shows the panel of tab index (0 vseobecne, 1 zapojenie, 2 nastavenia with the GPS panel,
-        /// 3 status, 4 historia, 5 uni immo, 6 RF smart) and keeps the scroll place of the two
-        /// scrolling panels.
+        /// 3 status, 4 historia, 5 uni immo, 6 RF smart).
         /// </summary>
         private void set_tab(int index)
         {
-            if (panel_zapojenie.Visible) panel_zapojenie_vertical_scroll_value = panel_zapojenie.VerticalScroll.Value;
-            if (panel_nastavenia.Visible) panel_nastavenia_vertical_scroll_value = panel_nastavenia.VerticalScroll.Value;
             aktivna_zalozka = index;
             panel_vseobecne.Visible = index == 0;
             panel_zapojenie.Visible = index == 1;
@@ -105,8 +102,6 @@ namespace SELBEVAN
             Label[] l = zalozky();
             for (int i = 0; i < l.Length; i++)
                 l[i].BackColor = (i == index) ? SystemColors.Highlight : SystemColors.Desktop;
-            if (index == 1) panel_zapojenie.VerticalScroll.Value = panel_zapojenie_vertical_scroll_value;
-            if (index == 2) panel_nastavenia.VerticalScroll.Value = panel_nastavenia_vertical_scroll_value;
         }
 
         private void zalozka_MouseEnter(object sender, EventArgs e)
@@ -149,8 +144,11 @@ namespace SELBEVAN
             res_man = new System.Resources.ResourceManager("SELBEVAN.Resource.Res", typeof(Form_TSCAN_rev03).Assembly);
             napln_znacky();
             defaultne_nastavenie();
-            ToolStripMenuItem[] jazyky = jazykove_polozky();
-            jazyky[(jazyk >= 1 && jazyk <= 10) ? jazyk - 1 : 2].Checked = true;
+            // Without a language from config.ini the form shows the system's (else English): that
+            // one is ticked and saved.
+            if (jazyk < 1 || jazyk > 10) jazyk = Array.IndexOf(new[] { "sk", "cs", "en", "de", "pl", "ru", "hu", "et", "hr", "sr" }, cul.TwoLetterISOLanguageName) + 1;
+            if (jazyk == 0) jazyk = 3;
+            jazykove_polozky()[jazyk - 1].Checked = true;
             if (okno_velke == 1) WindowState = FormWindowState.Maximized;
             // bez jednotky
             sede_d_w_r();
@@ -360,12 +358,12 @@ namespace SELBEVAN
 
         private void textBox_kod_vozidla_MouseHover(object sender, EventArgs e)
         {
-            toolTip1.SetToolTip(textBox_kod_vozidla, res_man.GetString("napoveda_kod_vozidla", cul));
+            toolTip1.Show(res_man.GetString("napoveda_kod_vozidla", cul), textBox_kod_vozidla);
         }
 
         private void label_info_can_MouseHover(object sender, EventArgs e)
         {
-            toolTip1.SetToolTip(label_info_can, res_man.GetString("napoveda_info_can", cul));
+            toolTip1.Show(res_man.GetString("napoveda_info_can", cul), label_info_can);
         }
 
         //=====================================================================================================================
