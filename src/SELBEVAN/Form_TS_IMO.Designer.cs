@@ -296,6 +296,7 @@ namespace SELBEVAN
             resources.ApplyResources(this.button_OK, "button_OK");
             this.button_OK.Name = "button_OK";
             this.button_OK.UseVisualStyleBackColor = true;
+            this.button_OK.Click += new System.EventHandler(this.button_aktualizovat_exit_Click);
             // 
             // progressBar_aktualizacia
             // 
