@@ -802,6 +802,10 @@ namespace SELBEVAN
             nacitaj_znacky();
             comboBox_model.Items.Add("");
             defaultne_nastavenie();
+            // Without a language from config.ini the form shows the system's (else English): that
+            // one is ticked and saved.
+            if (jazyk < 1 || jazyk > 10) jazyk = 3;
+            for (int i = 1; i <= 10; i++) if (kultura(i) == cul.TwoLetterISOLanguageName) jazyk = i;
             button_Nacitat.Enabled = false;
             button_Nastavit.Enabled = false;
             button_Povodne.Enabled = false;
@@ -979,7 +983,11 @@ namespace SELBEVAN
             };
             PrintDialog dialog = new PrintDialog();
             dialog.Document = dokument;
-            if (dialog.ShowDialog() == DialogResult.OK) dokument.Print();
+            if (dialog.ShowDialog() == DialogResult.OK)
+            {
+                try { dokument.Print(); }
+                catch (System.Drawing.Printing.InvalidPrinterException ex) { MessageBox.Show(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+            }
         }
 
         private void otvor_navod(string subor)

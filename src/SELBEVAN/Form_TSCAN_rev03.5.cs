@@ -453,7 +453,11 @@ namespace SELBEVAN
                 ev.Graphics.DrawString(textBox_udalosti.Text, new Font("Arial", 11f), Brushes.Black, ev.MarginBounds);
             PrintDialog dialog = new PrintDialog();
             dialog.Document = dokument;
-            if (dialog.ShowDialog() == DialogResult.OK) dokument.Print();
+            if (dialog.ShowDialog() == DialogResult.OK)
+            {
+                try { dokument.Print(); }
+                catch (InvalidPrinterException ex) { MessageBox.Show(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+            }
         }
 
         //=====================================================================================================================
@@ -567,11 +571,11 @@ namespace SELBEVAN
             if (direction == 1)
                 foreach (Point p in new Point[] { new Point(auto.X - 12, auto.Y), new Point(auto.Right + 4, auto.Y), new Point(auto.X - 12, auto.Bottom - 8), new Point(auto.Right + 4, auto.Bottom - 8) })
                     g.FillRectangle(Brushes.Orange, p.X, p.Y, 8, 8);
-            string stav = unlock == 2 ? "?" : (unlock == 1 ? "UNLOCK" : "LOCK");
-            if (rpm == 1) stav += "\nRPM";
-            if (speed == 1) stav += "\nSPEED";
-            if (clutch_pedal == 1) stav += "\nCLUTCH";
-            if (hand_brake == 1) stav += "\nHAND BRAKE";
+            string stav = unlock == 2 ? "?" : res_man.GetString(unlock == 1 ? "odomknutie2" : "zamknutie2", cul);
+            if (rpm == 1) stav += "\n" + res_man.GetString("otacky", cul);
+            if (speed == 1) stav += "\n" + res_man.GetString("rychlost", cul);
+            if (clutch_pedal == 1) stav += "\n" + res_man.GetString("spojkovy_pedal", cul);
+            if (hand_brake == 1) stav += "\n" + res_man.GetString("rucna_brzda", cul);
             using (Font f = new Font("Arial", 8f, FontStyle.Bold))
                 g.DrawString(stav, f, Brushes.Black, auto.X + 4, auto.Y + ch + 4);
         }

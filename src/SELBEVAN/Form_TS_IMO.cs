@@ -396,6 +396,7 @@ namespace SELBEVAN
                     this.progressBar_firmware.Value = 0;
                     this.button_firmware_exit2.Select();
                     this.button_firmware_exit2.Enabled = true;
+                    this.button_firmware_write2.Enabled = true;
                     this.timer1.Enabled = true;
                     this.aktualizáciaZoznamuPodporovanýchVozidielToolStripMenuItem.Enabled = true;
                     this.aktualizáciaFirmwareToolStripMenuItem.Enabled = true;

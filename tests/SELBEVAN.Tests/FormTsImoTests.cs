@@ -509,10 +509,10 @@ namespace SELBEVAN.Tests
                     Assert.Contains(Res("nekompatibilna_verzia_HW"), Boxes);
                     Assert.Equal(0xBB, unit.Player.Received.Last());
                     Assert.Equal(0, unit.Blocks);
+                    Assert.True(UnitPlayer.WaitFor(() => C<Control>(form, "button_firmware_write2").Enabled));
 
                     unit.HwByte = 0x5A;
                     unit.Player.Clear();
-                    Click(form, "aktualizáciaFirmwareToolStripMenuItem");
                     Click(form, "button_firmware_write2");
                     Assert.True(C<Control>(form, "progressBar_firmware").Visible);
                     form.Close();

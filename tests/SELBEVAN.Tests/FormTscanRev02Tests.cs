@@ -162,6 +162,33 @@ namespace SELBEVAN.Tests
         }
 
         [Fact]
+        public void LanguageShownIsTickedAndSaved()
+        {
+            string config = Path.Combine(Application.StartupPath, "config.ini");
+            CultureInfo before = System.Threading.Thread.CurrentThread.CurrentUICulture;
+            File.Delete(config);
+            try
+            {
+                using (var boxes = new Rev02Boxes())
+                {
+                    // A first start without config.ini shows the system's language, ticks it and saves it.
+                    System.Threading.Thread.CurrentThread.CurrentUICulture = new CultureInfo("sk");
+                    var form = new Form_TSCAN_rev02();
+                    form.Show();
+                    Assert.Equal("Načítať", C<Button>(form, "button_Nacitat").Text);
+                    Assert.True(F<ToolStripMenuItem>(form, "slovenskýToolStripMenuItem1").Checked);
+                    form.Close();
+                    Assert.Equal("1", File.ReadAllLines(config)[0]);
+                }
+            }
+            finally
+            {
+                File.Delete(config);
+                System.Threading.Thread.CurrentThread.CurrentUICulture = before;
+            }
+        }
+
+        [Fact]
         public void YearFillsVehicleCode()
         {
             using (var boxes = new Rev02Boxes())
