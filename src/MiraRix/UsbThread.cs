@@ -867,7 +867,6 @@ namespace MiraRix
 
         void Log(String msg)
         {
-            System.Diagnostics.Debug.WriteLine(msg);
         }
 
         private void Read()

@@ -844,7 +844,7 @@ namespace SELBEVAN
                 return;
             }
             timer1.Enabled = false;
-            uloz_config();
+            if (!zmena_jazyka) uloz_config();
             if (usb_pripojene != 0)
             {
                 SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_Close(device);
@@ -1022,59 +1022,39 @@ namespace SELBEVAN
             for (int i = 0; i < jazyky.Length; i++) jazyky[i].Checked = (kultura(i + 1) == cul.TwoLetterISOLanguageName);
         }
 
+        bool zmena_jazyka = false;
+
         /// <summary>
-        /// Keeps the language in config.ini line 1 and shows the form again in it: texts and combo
-        /// items come again from the form's resources; values typed or chosen, places and what is shown stay.
+        /// Saves the language number to config.ini and shows the form again in that language; the
+        /// new form reads config.ini in its constructor. This one stays hidden until it closes.
         /// </summary>
-        private void nastav_jazyk(int cislo)
+        private void zmen_jazyk(int novy_jazyk)
         {
-            jazyk = cislo;
+            jazyk = novy_jazyk;
             uloz_config();
-            Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(kultura(cislo));
-            cul = Thread.CurrentThread.CurrentUICulture;
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form_TSCAN_rev02));
-            Text = resources.GetString("$this.Text");
-            preloz(resources, Controls);
-            foreach (ToolStripItem polozka in menuStrip1.Items) preloz_menu(resources, polozka);
-            zaskrtni_jazyk();
-            pictureBox_car.Invalidate();
-        }
-
-        private void preloz(System.ComponentModel.ComponentResourceManager resources, Control.ControlCollection controls)
-        {
-            foreach (Control c in controls)
+            zmena_jazyka = true;
+            timer1.Enabled = false;
+            if (usb_pripojene != 0)
             {
-                string text = resources.GetString(c.Name + ".Text");
-                if (text != null && !(c is TextBoxBase || c is ComboBox)) c.Text = text;
-                ComboBox combo = c as ComboBox;
-                if (combo != null)
-                    for (int i = 0; i < combo.Items.Count; i++)
-                    {
-                        string polozka = resources.GetString(combo.Name + ".Items" + (i == 0 ? "" : i.ToString()));
-                        if (polozka != null) combo.Items[i] = polozka;
-                    }
-                preloz(resources, c.Controls);
+                SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_Close(device);
+                usb_pripojene = 0;
             }
+            Form_TSCAN_rev02 novy = new Form_TSCAN_rev02();
+            novy.FormClosed += (s, e) => Close();
+            Hide();
+            novy.Show();
         }
 
-        private void preloz_menu(System.ComponentModel.ComponentResourceManager resources, ToolStripItem polozka)
-        {
-            resources.ApplyResources(polozka, polozka.Name);
-            ToolStripMenuItem menu = polozka as ToolStripMenuItem;
-            if (menu != null)
-                foreach (ToolStripItem p in menu.DropDownItems) preloz_menu(resources, p);
-        }
-
-        private void slovenskýToolStripMenuItem1_Click(object sender, EventArgs e) { nastav_jazyk(1); }
-        private void českýToolStripMenuItem1_Click(object sender, EventArgs e) { nastav_jazyk(2); }
-        private void englishToolStripMenuItem1_Click(object sender, EventArgs e) { nastav_jazyk(3); }
-        private void deutschToolStripMenuItem1_Click(object sender, EventArgs e) { nastav_jazyk(4); }
-        private void polskiToolStripMenuItem1_Click(object sender, EventArgs e) { nastav_jazyk(5); }
-        private void русскийToolStripMenuItem1_Click(object sender, EventArgs e) { nastav_jazyk(6); }
-        private void magyarToolStripMenuItem1_Click(object sender, EventArgs e) { nastav_jazyk(7); }
-        private void eestiToolStripMenuItem_Click(object sender, EventArgs e) { nastav_jazyk(8); }
-        private void hrvatskiToolStripMenuItem_Click(object sender, EventArgs e) { nastav_jazyk(9); }
-        private void srpskiToolStripMenuItem_Click(object sender, EventArgs e) { nastav_jazyk(10); }
+        private void slovenskýToolStripMenuItem1_Click(object sender, EventArgs e) { zmen_jazyk(1); }
+        private void českýToolStripMenuItem1_Click(object sender, EventArgs e) { zmen_jazyk(2); }
+        private void englishToolStripMenuItem1_Click(object sender, EventArgs e) { zmen_jazyk(3); }
+        private void deutschToolStripMenuItem1_Click(object sender, EventArgs e) { zmen_jazyk(4); }
+        private void polskiToolStripMenuItem1_Click(object sender, EventArgs e) { zmen_jazyk(5); }
+        private void русскийToolStripMenuItem1_Click(object sender, EventArgs e) { zmen_jazyk(6); }
+        private void magyarToolStripMenuItem1_Click(object sender, EventArgs e) { zmen_jazyk(7); }
+        private void eestiToolStripMenuItem_Click(object sender, EventArgs e) { zmen_jazyk(8); }
+        private void hrvatskiToolStripMenuItem_Click(object sender, EventArgs e) { zmen_jazyk(9); }
+        private void srpskiToolStripMenuItem_Click(object sender, EventArgs e) { zmen_jazyk(10); }
         #endregion
 
         #region firmware

@@ -30,7 +30,7 @@ namespace SLABHIDTOUART_DLL
             public TcpClient client;
             public readonly List<byte> received = new List<byte>();
             public bool closed;
-            public uint readTimeout = 1000, writeTimeout = 1000;
+            public uint readTimeout = 1000;
         }
 
         private static readonly Dictionary<IntPtr, Link> links = new Dictionary<IntPtr, Link>();
@@ -114,7 +114,6 @@ namespace SLABHIDTOUART_DLL
             var link = Get(device);
             if (link == null) return INVALID_HANDLE;
             link.readTimeout = readTimeout;
-            link.writeTimeout = writeTimeout;
             link.client.SendTimeout = (int)writeTimeout;
             return HID_UART_SUCCESS;
         }

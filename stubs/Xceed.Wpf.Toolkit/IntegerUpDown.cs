@@ -1,13 +1,13 @@
 // Stand-in for the WPF toolkit's IntegerUpDown (Xceed.Wpf.Toolkit), which the package source here does
 // not serve. It declares the toolkit's xmlns so pages use it unchanged: an integer box with Value,
-// Minimum, Maximum and ValueChanged, and two buttons that step it within its bounds.
+// Minimum and ValueChanged (the members StatusPage uses), and two buttons that step it, down no
+// lower than Minimum.
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Markup;
 
 [assembly: XmlnsDefinition("http://schemas.xceed.com/wpf/xaml/toolkit", "Xceed.Wpf.Toolkit")]
-[assembly: XmlnsPrefix("http://schemas.xceed.com/wpf/xaml/toolkit", "xctk")]
 
 namespace Xceed.Wpf.Toolkit
 {
@@ -18,8 +18,6 @@ namespace Xceed.Wpf.Toolkit
                 OnValueChanged, CoerceValue));
         public static readonly DependencyProperty MinimumProperty = DependencyProperty.Register("Minimum", typeof(int),
             typeof(IntegerUpDown), new PropertyMetadata(int.MinValue));
-        public static readonly DependencyProperty MaximumProperty = DependencyProperty.Register("Maximum", typeof(int),
-            typeof(IntegerUpDown), new PropertyMetadata(int.MaxValue));
         public static readonly RoutedEvent ValueChangedEvent = EventManager.RegisterRoutedEvent("ValueChanged",
             RoutingStrategy.Bubble, typeof(RoutedPropertyChangedEventHandler<object>), typeof(IntegerUpDown));
 
@@ -29,7 +27,7 @@ namespace Xceed.Wpf.Toolkit
         {
             var up = new RepeatButton { Content = "▲", FontSize = 7 };
             var down = new RepeatButton { Content = "▼", FontSize = 7 };
-            up.Click += (s, e) => Value = (Value ?? 0) < Maximum ? (Value ?? 0) + 1 : Maximum;
+            up.Click += (s, e) => Value = (Value ?? 0) + 1;
             down.Click += (s, e) => Value = (Value ?? 0) > Minimum ? (Value ?? 0) - 1 : Minimum;
             box.LostFocus += (s, e) => ReadBox();
             box.KeyDown += (s, e) => { if (e.Key == System.Windows.Input.Key.Enter) ReadBox(); };
@@ -45,7 +43,6 @@ namespace Xceed.Wpf.Toolkit
 
         public int? Value { get { return (int?)GetValue(ValueProperty); } set { SetValue(ValueProperty, value); } }
         public int Minimum { get { return (int)GetValue(MinimumProperty); } set { SetValue(MinimumProperty, value); } }
-        public int Maximum { get { return (int)GetValue(MaximumProperty); } set { SetValue(MaximumProperty, value); } }
 
         public event RoutedPropertyChangedEventHandler<object> ValueChanged
         {
@@ -66,7 +63,7 @@ namespace Xceed.Wpf.Toolkit
             var control = (IntegerUpDown)d;
             if (value == null) return null;
             int v = (int)value;
-            return v < control.Minimum ? control.Minimum : v > control.Maximum ? control.Maximum : v;
+            return v < control.Minimum ? control.Minimum : v;
         }
 
         private static void OnValueChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)

@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static SELBEVAN.Tests.Ui;
 
 namespace SELBEVAN.Tests
 {
@@ -87,71 +88,29 @@ namespace SELBEVAN.Tests
             return f.ToArray();
         }
 
-        // Message boxes: their texts are recorded and each is closed, as a person would press OK.
-        private static readonly List<string> Boxes = new List<string>();
-
-        private static System.Windows.Forms.Timer BoxCloser()
-        {
-            Boxes.Clear();
-            var t = new System.Windows.Forms.Timer { Interval = 20 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                    if (f.GetType().Name.Contains("MessageBox"))
-                    {
-                        var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        Boxes.Add(text != null ? (string)text.GetValue(f) : f.Text);
-                        f.Close();
-                    }
-            };
-            t.Start();
-            return t;
-        }
-
-        private static T C<T>(Form form, string name)
-        {
-            return (T)typeof(Form_TS_IMO).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        private static void SetField(Form form, string name, object value)
-        {
-            typeof(Form_TS_IMO).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, value);
-        }
-
-        // A click raises the control's (or menu item's) own Click.
-        private static void Click(Form form, string name)
-        {
-            object o = C<object>(form, name);
-            o.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { EventArgs.Empty });
-        }
+        // Message boxes of the running test: their texts are recorded and each is closed, as a person would press OK.
+        private static BoxCloser boxes;
 
         private static void DoubleClick(Form form, string name)
         {
-            object o = C<object>(form, name);
+            object o = F<object>(form, name);
             o.GetType().GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(o, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0) });
         }
 
-        private static string Res(string key) { return Res(key, CultureInfo.CurrentUICulture); }
-
-        private static string Res(string key, CultureInfo c)
-        {
-            return new System.Resources.ResourceManager("SELBEVAN.Resource.Res", typeof(Form_TS_IMO).Assembly).GetString(key, c);
-        }
-
-        private static string Text(Form form, string name) { return C<Control>(form, name).Text; }
+        private static string Text(Form form, string name) { return F<Control>(form, name).Text; }
 
         private static void Run(Action<Form_TS_IMO, Unit> test, bool connect = true)
         {
-            using (var unit = new Unit())
-            using (var boxes = BoxCloser())
+            using (var unit = connect ? new Unit() : null)
+            using (boxes = new BoxCloser())
             using (var form = new Form_TS_IMO())
             {
                 form.Show();
                 try
                 {
                     if (connect)
-                        Assert.True(UnitPlayer.WaitFor(() => C<Control>(form, "panel_io").Visible && C<Control>(form, "label_nacitat").Enabled));
+                        Assert.True(UnitPlayer.WaitFor(() => F<Control>(form, "panel_io").Visible && F<Control>(form, "label_nacitat").Enabled));
                     test(form, unit);
                 }
                 finally
@@ -162,41 +121,25 @@ namespace SELBEVAN.Tests
         }
 
         [Fact]
-        public void OpensFromStartWindowInItsNoUnitState()
-        {
-            using (var start = new Form_Switching())
-            using (var boxes = BoxCloser())
-            {
-                start.Show();
-                ((Button)start.Controls[0].Controls["button_TS_IMO"]).PerformClick();
-                var form = Application.OpenForms.OfType<Form_TS_IMO>().Single();
-                Assert.True(UnitPlayer.WaitFor(() => form.Visible && !start.Visible));
-                Assert.True(C<Control>(form, "panel_status").Visible);
-                Assert.False(C<Control>(form, "panel_nastavenia").Visible);
-                Assert.False(C<Control>(form, "panel_verzie").Visible);
-                Assert.False(C<Control>(form, "label_nacitat").Enabled);
-                Assert.Equal(0, C<ComboBox>(form, "cmbInOut3").SelectedIndex);
-                Assert.Equal("120", Text(form, "txbAuthProcBlockingTime"));
-                form.Close();
-                Assert.True(UnitPlayer.WaitFor(() => start.Visible));
-                start.Close();
-            }
-        }
-
-        [Fact]
         public void SideLabelsSwitchPanels()
         {
             Run((form, unit) =>
             {
+                // Without a unit: the status panel, nothing to read, the defaults.
+                Assert.True(F<Control>(form, "panel_status").Visible);
+                Assert.False(F<Control>(form, "panel_verzie").Visible);
+                Assert.False(F<Control>(form, "label_nacitat").Enabled);
+                Assert.Equal(0, F<ComboBox>(form, "cmbInOut3").SelectedIndex);
+                Assert.Equal("120", Text(form, "txbAuthProcBlockingTime"));
                 string[] labels = { "label_status", "label_nastavenia", "label_zapojenie", "label_rf_smart", "label_RFID", "lblShowAclrTab", "lblShowValidTab" };
                 string[] panels = { "panel_status", "panel_nastavenia", "panel_zapojenie", "panel_rf_smart", "panel_rfid", "pnlAclrSensor", "pnlValidation" };
                 for (int i = labels.Length - 1; i >= 0; i--)
                 {
-                    Click(form, labels[i]);
+                    Click(F<object>(form, labels[i]));
                     for (int k = 0; k < panels.Length; k++)
-                        Assert.Equal(k == i, C<Control>(form, panels[k]).Visible);
+                        Assert.Equal(k == i, F<Control>(form, panels[k]).Visible);
                 }
-                var hover = C<Label>(form, "label_RFID");
+                var hover = F<Label>(form, "label_RFID");
                 hover.GetType().GetMethod("OnMouseEnter", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(hover, new object[] { EventArgs.Empty });
                 Assert.Equal(System.Drawing.SystemColors.HotTrack, hover.BackColor);
                 hover.GetType().GetMethod("OnMouseLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(hover, new object[] { EventArgs.Empty });
@@ -215,12 +158,12 @@ namespace SELBEVAN.Tests
                 Run((form, unit) =>
                 {
                     Assert.Equal("Status", Text(form, "label_status"));
-                    Click(form, "slovenskýToolStripMenuItem1");
+                    Click(F<object>(form, "slovenskýToolStripMenuItem1"));
                     Assert.Equal(new[] { "1", "1", "COM7" }, File.ReadAllLines(config));
                     var novy = Application.OpenForms.OfType<Form_TS_IMO>().Single(f => f != form);
                     Assert.True(novy.Visible && !form.Visible);
                     Assert.Equal("Stav", Text(novy, "label_status"));
-                    Assert.True(C<ToolStripMenuItem>(novy, "slovenskýToolStripMenuItem1").Checked);
+                    Assert.True(F<ToolStripMenuItem>(novy, "slovenskýToolStripMenuItem1").Checked);
                     novy.Close();
                     Assert.True(form.IsDisposed);
                 }, false);
@@ -237,12 +180,12 @@ namespace SELBEVAN.Tests
         {
             Run((form, unit) =>
             {
-                Click(form, "label_nastavenia");
-                C<TrackBar>(form, "trbAclrShakeStrength").Value = 700;
+                Click(F<object>(form, "label_nastavenia"));
+                F<TrackBar>(form, "trbAclrShakeStrength").Value = 700;
                 Assert.Equal("700", Text(form, "txbAclrShakeStrength"));
-                C<TextBox>(form, "txbAuthProcTimeout").Text = "4";
-                Assert.Equal(4, C<TrackBar>(form, "trbAuthProcTimeout").Value);
-                var pin = C<TextBox>(form, "textBox_PIN");
+                F<TextBox>(form, "txbAuthProcTimeout").Text = "4";
+                Assert.Equal(4, F<TrackBar>(form, "trbAuthProcTimeout").Value);
+                var pin = F<TextBox>(form, "textBox_PIN");
                 var key = new KeyPressEventArgs('x');
                 pin.GetType().GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pin, new object[] { key });
                 Assert.True(key.Handled);
@@ -257,28 +200,28 @@ namespace SELBEVAN.Tests
                 Assert.True(unit.Frames[0].SequenceEqual(new byte[] { 0xAA, 0x09, 0x00, 0xA3 }));
                 Assert.True(UnitPlayer.WaitFor(() => Text(form, "label_firmware_v") == "2.5" && Text(form, "lblRfidCnt") == "3"));
                 Assert.Equal("A1", Text(form, "label_hardware_v"));
-                Assert.True(C<Control>(form, "panel_verzie").Visible);
+                Assert.True(F<Control>(form, "panel_verzie").Visible);
                 Assert.True(unit.Sent(0x01)[0].SequenceEqual(new byte[] { 0xAA, 0x01, 0x00, 0xAB }));
                 Assert.Equal("2", Text(form, "lblRfKeyCnt"));
-                Assert.Equal(System.Drawing.Color.YellowGreen, C<Control>(form, "lblIndicatorIn1").BackColor);
-                Assert.Equal(System.Drawing.Color.YellowGreen, C<Control>(form, "lblIndicatorOut1").BackColor);
-                Assert.Equal(System.Drawing.Color.LightGray, C<Control>(form, "lblIndicatorOut2").BackColor);
-                Assert.Equal(System.Drawing.Color.YellowGreen, C<Control>(form, "lblIndicatorAclr2").BackColor);
+                Assert.Equal(System.Drawing.Color.YellowGreen, F<Control>(form, "lblIndicatorIn1").BackColor);
+                Assert.Equal(System.Drawing.Color.YellowGreen, F<Control>(form, "lblIndicatorOut1").BackColor);
+                Assert.Equal(System.Drawing.Color.LightGray, F<Control>(form, "lblIndicatorOut2").BackColor);
+                Assert.Equal(System.Drawing.Color.YellowGreen, F<Control>(form, "lblIndicatorAclr2").BackColor);
                 Assert.Equal("300", Text(form, "txbAclrActualAclr"));
                 Assert.Equal("450", Text(form, "txbAclrMaxAclr"));
-                Assert.Equal(0, C<int>(form, "unlock"));
+                Assert.Equal(0, F<int>(form, "unlock"));
 
                 unit.Player.Unplug();
-                Assert.True(UnitPlayer.WaitFor(() => Boxes.Contains(Res("Chyba_komunikacie"))));
-                Assert.False(C<Control>(form, "label_nacitat").Enabled);
-                Assert.False(C<Control>(form, "panel_verzie").Visible);
-                Assert.Equal(2, C<int>(form, "unlock"));
+                Assert.True(UnitPlayer.WaitFor(() => boxes.Has(Res("Chyba_komunikacie"))));
+                Assert.False(F<Control>(form, "label_nacitat").Enabled);
+                Assert.False(F<Control>(form, "panel_verzie").Visible);
+                Assert.Equal(2, F<int>(form, "unlock"));
                 UnitPlayer.WaitFor(() => false, 1500);
-                Assert.Equal(1, Boxes.Count(b => b == Res("Chyba_komunikacie")));
+                Assert.Equal(1, boxes.Count(Res("Chyba_komunikacie")));
 
                 unit.Player.Plug();
-                Assert.True(UnitPlayer.WaitFor(() => Boxes.Contains(Res("Komunikacia_bola_obnovena")) && C<Control>(form, "panel_verzie").Visible));
-                Assert.True(C<Control>(form, "label_nacitat").Enabled);
+                Assert.True(UnitPlayer.WaitFor(() => boxes.Has(Res("Komunikacia_bola_obnovena")) && F<Control>(form, "panel_verzie").Visible));
+                Assert.True(F<Control>(form, "label_nacitat").Enabled);
             });
         }
 
@@ -287,22 +230,22 @@ namespace SELBEVAN.Tests
         {
             Run((form, unit) =>
             {
-                Click(form, "label_nacitat");
-                Assert.True(UnitPlayer.WaitFor(() => Boxes.Contains(Res("Aktualne_nastavenie_alarmu_nacitane"))));
+                Click(F<object>(form, "label_nacitat"));
+                Assert.True(UnitPlayer.WaitFor(() => boxes.Has(Res("Aktualne_nastavenie_alarmu_nacitane"))));
                 Assert.True(unit.Sent(0x02)[0].SequenceEqual(new byte[] { 0xAA, 0x02, 0x00, 0xA8 }));
-                Assert.Equal(1, C<ComboBox>(form, "cmbImoMode").SelectedIndex);
-                Assert.Equal(2, C<ComboBox>(form, "cmbInOut1").SelectedIndex);
-                Assert.Equal(1, C<ComboBox>(form, "cmbInOutPol1").SelectedIndex);
-                Assert.Equal(5, C<ComboBox>(form, "cmbInOut4").SelectedIndex);
-                Assert.Equal(2, C<ComboBox>(form, "cmbSirenMode").SelectedIndex);
-                Assert.Equal(1, C<ComboBox>(form, "cmbSirenPol").SelectedIndex);
-                Assert.True(C<CheckBox>(form, "chbAuthProcModeLogic").Checked);
-                Assert.False(C<CheckBox>(form, "chbAuthProcModeValid").Checked);
+                Assert.Equal(1, F<ComboBox>(form, "cmbImoMode").SelectedIndex);
+                Assert.Equal(2, F<ComboBox>(form, "cmbInOut1").SelectedIndex);
+                Assert.Equal(1, F<ComboBox>(form, "cmbInOutPol1").SelectedIndex);
+                Assert.Equal(5, F<ComboBox>(form, "cmbInOut4").SelectedIndex);
+                Assert.Equal(2, F<ComboBox>(form, "cmbSirenMode").SelectedIndex);
+                Assert.Equal(1, F<ComboBox>(form, "cmbSirenPol").SelectedIndex);
+                Assert.True(F<CheckBox>(form, "chbAuthProcModeLogic").Checked);
+                Assert.False(F<CheckBox>(form, "chbAuthProcModeValid").Checked);
                 Assert.Equal("60", Text(form, "txbAuthProcBlockingTime"));
                 Assert.Equal("500", Text(form, "txbAclrShakeStrength"));
                 Assert.Equal("30", Text(form, "txbAclrTilt"));
-                Assert.Equal(2, C<ComboBox>(form, "cmbAlarmSettings").SelectedIndex);
-                Assert.Equal(1, C<MyControls.MySwitch>(form, "mswAntiHijackSwitch").SelectedIndex);
+                Assert.Equal(2, F<ComboBox>(form, "cmbAlarmSettings").SelectedIndex);
+                Assert.Equal(1, F<MyControls.MySwitch>(form, "mswAntiHijackSwitch").SelectedIndex);
             });
         }
 
@@ -311,18 +254,18 @@ namespace SELBEVAN.Tests
         {
             Run((form, unit) =>
             {
-                Click(form, "label_nacitat");
-                Assert.True(UnitPlayer.WaitFor(() => Boxes.Count > 0));
-                C<TextBox>(form, "textBox_PIN").Text = "12a";
-                Click(form, "label_nastavit");
-                Assert.Contains(Res("PIN_musi"), Boxes);
+                Click(F<object>(form, "label_nacitat"));
+                Assert.True(UnitPlayer.WaitFor(() => boxes.Texts.Count > 0));
+                F<TextBox>(form, "textBox_PIN").Text = "12a";
+                Click(F<object>(form, "label_nastavit"));
+                Assert.Contains(Res("PIN_musi"), boxes.Texts);
                 UnitPlayer.WaitFor(() => false, 300);
                 Assert.Empty(unit.Sent(0x03));
 
-                C<TextBox>(form, "textBox_PIN").Text = "1234";
-                C<TrackBar>(form, "trbAclrShakeStrength").Value = 0x2AA;
-                Click(form, "label_nastavit");
-                Assert.True(UnitPlayer.WaitFor(() => Boxes.Contains(Res("Konfiguracia_bola_zapisana"))));
+                F<TextBox>(form, "textBox_PIN").Text = "1234";
+                F<TrackBar>(form, "trbAclrShakeStrength").Value = 0x2AA;
+                Click(F<object>(form, "label_nastavit"));
+                Assert.True(UnitPlayer.WaitFor(() => boxes.Has(Res("Konfiguracia_bola_zapisana"))));
                 byte[] f = unit.Sent(0x03).Single();
                 Assert.Equal(49, f.Length);
                 var payload = Enumerable.Range(0, 22).Select(i => (byte)(f[4 + 2 * i] ^ f[5 + 2 * i])).ToArray();
@@ -339,17 +282,17 @@ namespace SELBEVAN.Tests
         {
             Run((form, unit) =>
             {
-                Click(form, "label_povodne");
-                Assert.True(UnitPlayer.WaitFor(() => Boxes.Contains(Res("Aktualne_nastavenie_alarmu_nacitane"))));
+                Click(F<object>(form, "label_povodne"));
+                Assert.True(UnitPlayer.WaitFor(() => boxes.Has(Res("Aktualne_nastavenie_alarmu_nacitane"))));
                 Assert.True(unit.Sent(0x05)[0].SequenceEqual(new byte[] { 0xAA, 0x05, 0x00, 0xAF }));
                 Assert.Single(unit.Sent(0x02));
-                Assert.Equal(1, C<ComboBox>(form, "cmbImoMode").SelectedIndex);
+                Assert.Equal(1, F<ComboBox>(form, "cmbImoMode").SelectedIndex);
             });
         }
 
         private static string[] Rows(Form form, string grid)
         {
-            return C<DataGridView>(form, grid).Rows.Cast<DataGridViewRow>().Select(r => string.Join(",", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToArray();
+            return F<DataGridView>(form, grid).Rows.Cast<DataGridViewRow>().Select(r => string.Join(",", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToArray();
         }
 
         [Fact]
@@ -358,34 +301,34 @@ namespace SELBEVAN.Tests
             Run((form, unit) =>
             {
                 unit.Replies[0x16] = Safe(0x16, 0x12, 0x34, 0x56, 0x78, 0x0A, 0xBB, 0xCC, 0xDD);
-                Click(form, "label_rf_smart");
-                Click(form, "button_parovat_RF_Smart");
+                Click(F<object>(form, "label_rf_smart"));
+                Click(F<object>(form, "button_parovat_RF_Smart"));
                 Assert.True(UnitPlayer.WaitFor(() => Text(form, "button_parovat_RF_Smart") == Res("Ukoncit_parovanie")));
-                Assert.True(C<Control>(form, "progressBar_parovat_RF_Smart").Visible);
+                Assert.True(F<Control>(form, "progressBar_parovat_RF_Smart").Visible);
                 Assert.True(unit.Sent(0x14)[0].SequenceEqual(new byte[] { 0xAA, 0x14, 0x00, 0xBE }));
-                Click(form, "button_parovat_RF_Smart");
+                Click(F<object>(form, "button_parovat_RF_Smart"));
                 Assert.True(UnitPlayer.WaitFor(() => Rows(form, "dgvRfSmartList").Length == 2));
                 Assert.Equal(new[] { "12345678", "abbccdd" }, Rows(form, "dgvRfSmartList"));
-                Assert.Contains(Res("Pocet_RF") + " 2", Boxes);
+                Assert.Contains(Res("Pocet_RF") + " 2", boxes.Texts);
                 Assert.Equal(Res("Parovat_RF"), Text(form, "button_parovat_RF_Smart"));
-                Assert.False(C<Control>(form, "progressBar_parovat_RF_Smart").Visible);
+                Assert.False(F<Control>(form, "progressBar_parovat_RF_Smart").Visible);
 
                 // The progress timer running out stops the pairing by itself.
-                Click(form, "button_parovat_RF_Smart");
-                Assert.True(UnitPlayer.WaitFor(() => C<int>(form, "tmr_RF_Smart") > 0));
-                C<DataGridView>(form, "dgvRfSmartList").Rows.Clear();
-                SetField(form, "tmr_RF_Smart", 5);
+                Click(F<object>(form, "button_parovat_RF_Smart"));
+                Assert.True(UnitPlayer.WaitFor(() => F<int>(form, "tmr_RF_Smart") > 0));
+                F<DataGridView>(form, "dgvRfSmartList").Rows.Clear();
+                Set(form, "tmr_RF_Smart", 5);
                 Assert.True(UnitPlayer.WaitFor(() => Rows(form, "dgvRfSmartList").Length == 2));
                 Assert.Equal(2, unit.Sent(0x15).Length);
 
                 DoubleClick(form, "dgvRfSmartList");
                 Assert.True(UnitPlayer.WaitFor(() => unit.Sent(0x16).Length == 3));
 
-                Click(form, "button_spustit_test_rf");
-                Assert.True(UnitPlayer.WaitFor(() => C<Control>(form, "button_ukoncit_test_rf").Enabled));
-                Assert.False(C<Control>(form, "button_spustit_test_rf").Enabled);
-                Click(form, "button_ukoncit_test_rf");
-                Assert.True(UnitPlayer.WaitFor(() => C<Control>(form, "button_spustit_test_rf").Enabled));
+                Click(F<object>(form, "button_spustit_test_rf"));
+                Assert.True(UnitPlayer.WaitFor(() => F<Control>(form, "button_ukoncit_test_rf").Enabled));
+                Assert.False(F<Control>(form, "button_spustit_test_rf").Enabled);
+                Click(F<object>(form, "button_ukoncit_test_rf"));
+                Assert.True(UnitPlayer.WaitFor(() => F<Control>(form, "button_spustit_test_rf").Enabled));
                 Assert.True(unit.Sent(0x18)[0].SequenceEqual(new byte[] { 0xAA, 0x18, 0x00, 0xB2 }));
             });
         }
@@ -396,29 +339,29 @@ namespace SELBEVAN.Tests
             Run((form, unit) =>
             {
                 unit.Replies[0x20] = Safe(0x20, 0, 0, 0, 0, 0x12, 0x34, 0x56, 0x78, 0x01, 0x02, 0x03, 0x04, 0x05, 0x06, 0x07, 0x08);
-                Click(form, "label_RFID");
-                Click(form, "btnRfidPairingStart");
+                Click(F<object>(form, "label_RFID"));
+                Click(F<object>(form, "btnRfidPairingStart"));
                 Assert.True(UnitPlayer.WaitFor(() => Text(form, "btnRfidPairingStart") == Res("Ukoncit_parovanie")));
-                Assert.True(C<Control>(form, "progressBar_parovat_RFID").Visible);
-                SetField(form, "tmr_RFID", 5);
+                Assert.True(F<Control>(form, "progressBar_parovat_RFID").Visible);
+                Set(form, "tmr_RFID", 5);
                 Assert.True(UnitPlayer.WaitFor(() => Rows(form, "dgwRfidList").Length == 2));
                 Assert.Equal(new[] { "12345678", "102030405060708" }, Rows(form, "dgwRfidList"));
-                Assert.Contains(Res("Pocet_RFID") + " 3", Boxes);
+                Assert.Contains(Res("Pocet_RFID") + " 3", boxes.Texts);
                 Assert.Equal(Res("Parovat_RFID"), Text(form, "btnRfidPairingStart"));
 
-                Click(form, "btnRfidPairingStart");
-                Assert.True(UnitPlayer.WaitFor(() => C<int>(form, "tmr_RFID") > 0));
-                C<DataGridView>(form, "dgwRfidList").Rows.Clear();
-                Click(form, "btnRfidPairingStart");
+                Click(F<object>(form, "btnRfidPairingStart"));
+                Assert.True(UnitPlayer.WaitFor(() => F<int>(form, "tmr_RFID") > 0));
+                F<DataGridView>(form, "dgwRfidList").Rows.Clear();
+                Click(F<object>(form, "btnRfidPairingStart"));
                 Assert.True(UnitPlayer.WaitFor(() => Rows(form, "dgwRfidList").Length == 2));
                 Assert.Equal(2, unit.Sent(0x1F).Length);
                 DoubleClick(form, "dgwRfidList");
                 Assert.True(UnitPlayer.WaitFor(() => unit.Sent(0x20).Length == 3));
 
-                Click(form, "btnRfidTestStart");
-                Assert.True(UnitPlayer.WaitFor(() => C<Control>(form, "btnRfidTestStop").Enabled));
-                Click(form, "btnRfidTestStop");
-                Assert.True(UnitPlayer.WaitFor(() => C<Control>(form, "btnRfidTestStart").Enabled && !C<Control>(form, "btnRfidTestStop").Enabled));
+                Click(F<object>(form, "btnRfidTestStart"));
+                Assert.True(UnitPlayer.WaitFor(() => F<Control>(form, "btnRfidTestStop").Enabled));
+                Click(F<object>(form, "btnRfidTestStop"));
+                Assert.True(UnitPlayer.WaitFor(() => F<Control>(form, "btnRfidTestStart").Enabled && !F<Control>(form, "btnRfidTestStop").Enabled));
                 Assert.True(unit.Sent(0x21)[0].SequenceEqual(new byte[] { 0xAA, 0x21, 0x00, 0x8B }));
             });
         }
@@ -428,17 +371,17 @@ namespace SELBEVAN.Tests
         {
             Run((form, unit) =>
             {
-                Click(form, "lblShowAclrTab");
-                Assert.False(C<Control>(form, "btnAclrSensorTestStop").Enabled);
-                Click(form, "btnAclrSensorTestStart");
-                Assert.True(UnitPlayer.WaitFor(() => C<Control>(form, "btnAclrSensorTestStop").Enabled && Boxes.Contains("OK")));
-                Assert.False(C<Control>(form, "btnAclrSensorTestStart").Enabled);
+                Click(F<object>(form, "lblShowAclrTab"));
+                Assert.False(F<Control>(form, "btnAclrSensorTestStop").Enabled);
+                Click(F<object>(form, "btnAclrSensorTestStart"));
+                Assert.True(UnitPlayer.WaitFor(() => F<Control>(form, "btnAclrSensorTestStop").Enabled && boxes.Has("OK")));
+                Assert.False(F<Control>(form, "btnAclrSensorTestStart").Enabled);
                 unit.Status = 0;
                 Assert.True(UnitPlayer.WaitFor(() => Text(form, "txbAclrActualAclr") == "300"));
                 Assert.Equal("450", Text(form, "txbAclrMaxAclr"));
                 Assert.Equal("18", Text(form, "txbAclrActualTiltChange"));
-                Click(form, "btnAclrSensorTestStop");
-                Assert.True(UnitPlayer.WaitFor(() => C<Control>(form, "btnAclrSensorTestStart").Enabled));
+                Click(F<object>(form, "btnAclrSensorTestStop"));
+                Assert.True(UnitPlayer.WaitFor(() => F<Control>(form, "btnAclrSensorTestStart").Enabled));
                 Assert.True(unit.Sent(0x29)[0].SequenceEqual(new byte[] { 0xAA, 0x29, 0x00, 0x83 }));
             });
         }
@@ -449,11 +392,11 @@ namespace SELBEVAN.Tests
             Run((form, unit) =>
             {
                 unit.Replies[0x34] = Safe(0x34, 0x01, 0x0A, 0x0F);
-                Click(form, "lblShowValidTab");
-                Click(form, "btnValidLoadingStart");
+                Click(F<object>(form, "lblShowValidTab"));
+                Click(F<object>(form, "btnValidLoadingStart"));
                 Assert.True(UnitPlayer.WaitFor(() => Text(form, "btnValidLoadingStart") == Res("Ukoncit_Nahravanie_Validacie")));
-                Assert.True(C<Control>(form, "pgbValidationLoading").Visible);
-                Click(form, "btnValidLoadingStart");
+                Assert.True(F<Control>(form, "pgbValidationLoading").Visible);
+                Click(F<object>(form, "btnValidLoadingStart"));
                 Assert.True(UnitPlayer.WaitFor(() => Rows(form, "dgvValidSeq").Length == 3));
                 Assert.Equal(new[] { "1,0,0,0", "0,1,0,1", "1,1,1,1" }, Rows(form, "dgvValidSeq"));
                 Assert.Equal(Res("Spustit_Nahravanie_Validacie"), Text(form, "btnValidLoadingStart"));
@@ -469,11 +412,11 @@ namespace SELBEVAN.Tests
         {
             Run((form, unit) =>
             {
-                C<NumericUpDown>(form, "nudLogsLevel").Value = 3;
+                F<NumericUpDown>(form, "nudLogsLevel").Value = 3;
                 Assert.True(UnitPlayer.WaitFor(() => unit.Sent(0x07).Length == 1));
                 // Its ack clears the request counter, so the next value waits for it.
                 UnitPlayer.WaitFor(() => false, 300);
-                C<NumericUpDown>(form, "nudLogsLevel").Value = 0;
+                F<NumericUpDown>(form, "nudLogsLevel").Value = 0;
                 Assert.True(UnitPlayer.WaitFor(() => unit.Sent(0x07).Length == 2));
                 Assert.Equal(new byte[] { 0xAA, 0x07, 0x03, 0x04, 0x03, 0x00, 0xA9 }, unit.Sent(0x07)[0]);
                 Assert.Equal(new byte[] { 0xAA, 0x07, 0x03, 0x05, 0x00, 0x00, 0xAB }, unit.Sent(0x07)[1]);
@@ -496,31 +439,31 @@ namespace SELBEVAN.Tests
             {
                 Run((form, unit) =>
                 {
-                    Click(form, "aktualizáciaFirmwareToolStripMenuItem");
-                    Assert.True(C<Control>(form, "panel_firmware_update").Visible);
-                    Click(form, "button_firmware_write2");
-                    Assert.Contains(Res("vyberte_firmware"), Boxes);
+                    Click(F<object>(form, "aktualizáciaFirmwareToolStripMenuItem"));
+                    Assert.True(F<Control>(form, "panel_firmware_update").Visible);
+                    Click(F<object>(form, "button_firmware_write2"));
+                    Assert.Contains(Res("vyberte_firmware"), boxes.Texts);
 
                     // A file for other hardware is refused with 0xBB.
-                    SetField(form, "nazov_firmware", file);
+                    Set(form, "nazov_firmware", file);
                     unit.HwByte = 0x33;
-                    Click(form, "button_firmware_write2");
+                    Click(F<object>(form, "button_firmware_write2"));
                     Assert.True(UnitPlayer.WaitFor(() => Text(form, "label_firmware_update") == Res("chyba"), 15000));
-                    Assert.Contains(Res("nekompatibilna_verzia_HW"), Boxes);
+                    Assert.Contains(Res("nekompatibilna_verzia_HW"), boxes.Texts);
                     Assert.Equal(0xBB, unit.Player.Received.Last());
                     Assert.Equal(0, unit.Blocks);
-                    Assert.True(UnitPlayer.WaitFor(() => C<Control>(form, "button_firmware_write2").Enabled));
+                    Assert.True(UnitPlayer.WaitFor(() => F<Control>(form, "button_firmware_write2").Enabled));
 
                     unit.HwByte = 0x5A;
                     unit.Player.Clear();
-                    Click(form, "button_firmware_write2");
-                    Assert.True(C<Control>(form, "progressBar_firmware").Visible);
+                    Click(F<object>(form, "button_firmware_write2"));
+                    Assert.True(F<Control>(form, "progressBar_firmware").Visible);
                     form.Close();
-                    Assert.True(form.Visible && Boxes.Contains(Res("neodpajajte_zariadenie")));
+                    Assert.True(form.Visible && boxes.Has(Res("neodpajajte_zariadenie")));
                     Assert.True(UnitPlayer.WaitFor(() => Text(form, "label_firmware_update") == Res("Hotovo"), 15000));
                     Assert.Equal(3, unit.Blocks);
                     Assert.False(unit.Bootloader);
-                    Assert.False(C<Control>(form, "progressBar_firmware").Visible);
+                    Assert.False(F<Control>(form, "progressBar_firmware").Visible);
                     byte[] got = unit.Player.Received;
                     int block0 = Array.IndexOf(got, (byte)0x31) + 2;
                     Assert.Equal(new byte[] { 0x02, 0x00, 0xFF }, got.Skip(block0).Take(3).ToArray());
@@ -530,7 +473,7 @@ namespace SELBEVAN.Tests
 
                     // The form finds the unit again.
                     int checks = unit.Sent(0x09).Length;
-                    Assert.True(UnitPlayer.WaitFor(() => unit.Sent(0x09).Length > checks && C<int>(form, "alarm_komunikuje") == 1));
+                    Assert.True(UnitPlayer.WaitFor(() => unit.Sent(0x09).Length > checks && F<int>(form, "alarm_komunikuje") == 1));
                 });
             }
             finally
@@ -547,17 +490,17 @@ namespace SELBEVAN.Tests
                 byte[] bad = Safe(0x02, Config);
                 bad[bad.Length - 1] ^= 0x10;
                 unit.Replies[0x02] = bad;
-                Click(form, "label_nacitat");
+                Click(F<object>(form, "label_nacitat"));
                 Assert.True(UnitPlayer.WaitFor(() => unit.Sent(0x02).Length == 1));
                 UnitPlayer.WaitFor(() => false, 500);
-                Assert.Empty(Boxes);
-                Assert.Equal(0, C<ComboBox>(form, "cmbImoMode").SelectedIndex);
-                Assert.True(C<Control>(form, "panel_io").Visible);
+                Assert.Empty(boxes.Texts);
+                Assert.Equal(0, F<ComboBox>(form, "cmbImoMode").SelectedIndex);
+                Assert.True(F<Control>(form, "panel_io").Visible);
 
                 unit.Replies[0x02] = Empty(0xFF);
-                Click(form, "label_nacitat");
-                Assert.True(UnitPlayer.WaitFor(() => Boxes.Contains("COMMAND REJECTED")));
-                Assert.Equal(0, C<ComboBox>(form, "cmbImoMode").SelectedIndex);
+                Click(F<object>(form, "label_nacitat"));
+                Assert.True(UnitPlayer.WaitFor(() => boxes.Has("COMMAND REJECTED")));
+                Assert.Equal(0, F<ComboBox>(form, "cmbImoMode").SelectedIndex);
             });
         }
     }

@@ -4,39 +4,13 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Resources;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
+using static SELBEVAN.Tests.Ui;
 
 namespace SELBEVAN.Tests
 {
-    /// <summary>Closes each message box and file dialog the form opens, keeping the message texts.</summary>
-    sealed class Rev02Boxes : IDisposable
-    {
-        public readonly List<string> Texts = new List<string>();
-        private readonly Timer timer = new Timer { Interval = 30 };
-
-        public Rev02Boxes()
-        {
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    if (text != null) lock (Texts) Texts.Add((string)text.GetValue(f));
-                    if (text != null || f.Modal) f.Close();
-                }
-            };
-            timer.Start();
-        }
-
-        public bool Has(string text) { lock (Texts) return Texts.Contains(text); }
-        public int Count(string text) { lock (Texts) return Texts.Count(t => t == text); }
-
-        public void Dispose() { timer.Dispose(); }
-    }
-
     /// <summary>The CAN alarm unit of Form_TSCAN_rev02: ASCII frames "$...*XX", and its bootloader when Boot is set.</summary>
     sealed class Rev02Unit : IDisposable
     {
@@ -112,12 +86,6 @@ namespace SELBEVAN.Tests
     public class FormTscanRev02Tests
     {
         const string Status = "St,010101";
-        static readonly ResourceManager Res = new ResourceManager("SELBEVAN.Resource.Res", typeof(Form_TSCAN_rev02).Assembly);
-
-        static string R(string key) { return Res.GetString(key, CultureInfo.CurrentUICulture); }
-        static T F<T>(Form form, string name) { return (T)typeof(Form_TSCAN_rev02).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form); }
-        static void Set(Form form, string name, object value) { typeof(Form_TSCAN_rev02).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, value); }
-        static T C<T>(Form form, string name) where T : Control { return (T)form.Controls.Find(name, true).Single(); }
 
         // The program's folder under the test host is the host's: list2.csv and config.ini are taken from the tests' folder.
         static void Here(Form form)
@@ -138,47 +106,41 @@ namespace SELBEVAN.Tests
         static Form_TSCAN_rev02 Connected(Rev02Unit unit)
         {
             var form = Open();
-            Assert.True(UnitPlayer.WaitFor(() => C<Button>(form, "button_Nacitat").Enabled));
+            Assert.True(UnitPlayer.WaitFor(() => F<Button>(form, "button_Nacitat").Enabled));
             return form;
         }
 
         [Fact]
-        public void OpensFromStartWindowAndComesBack()
-        {
-            using (var boxes = new Rev02Boxes())
-            using (var start = new Form_Switching())
-            {
-                start.Show();
-                ((Button)start.Controls.Find("button_TSCAN_rev02", true).Single()).PerformClick();
-                Form form = null;
-                Assert.True(UnitPlayer.WaitFor(() => (form = Application.OpenForms.OfType<Form_TSCAN_rev02>().FirstOrDefault()) != null && form.Visible));
-                Here(form);
-                Assert.False(start.Visible);
-                Assert.Equal("4321", C<TextBox>(form, "textBox_PIN").Text);
-                form.Close();
-                Assert.True(UnitPlayer.WaitFor(() => start.Visible));
-                start.Close();
-            }
-        }
-
-        [Fact]
-        public void LanguageShownIsTickedAndSaved()
+        public void LanguageIsSavedAndTheFormShownAgainInTheChosenOne()
         {
             string config = Path.Combine(Application.StartupPath, "config.ini");
             CultureInfo before = System.Threading.Thread.CurrentThread.CurrentUICulture;
             File.Delete(config);
             try
             {
-                using (var boxes = new Rev02Boxes())
+                using (var boxes = new BoxCloser())
                 {
                     // A first start without config.ini shows the system's language, ticks it and saves it.
                     System.Threading.Thread.CurrentThread.CurrentUICulture = new CultureInfo("sk");
                     var form = new Form_TSCAN_rev02();
                     form.Show();
-                    Assert.Equal("Načítať", C<Button>(form, "button_Nacitat").Text);
+                    Assert.Equal("Načítať", F<Button>(form, "button_Nacitat").Text);
                     Assert.True(F<ToolStripMenuItem>(form, "slovenskýToolStripMenuItem1").Checked);
                     form.Close();
                     Assert.Equal("1", File.ReadAllLines(config)[0]);
+
+                    // A language item saves its number and shows a new form in that language.
+                    form = new Form_TSCAN_rev02();
+                    form.Show();
+                    F<ToolStripMenuItem>(form, "englishToolStripMenuItem1").PerformClick();
+                    Assert.Equal("3", File.ReadAllLines(config)[0]);
+                    var novy = Application.OpenForms.OfType<Form_TSCAN_rev02>().Single(f => f != form);
+                    Assert.True(novy.Visible && !form.Visible);
+                    Assert.Equal("Read", F<Button>(novy, "button_Nacitat").Text);
+                    Assert.True(F<ToolStripMenuItem>(novy, "englishToolStripMenuItem1").Checked);
+                    novy.Close();
+                    Assert.True(form.IsDisposed);
+                    Assert.Equal("3", File.ReadAllLines(config)[0]);
                 }
             }
             finally
@@ -191,19 +153,20 @@ namespace SELBEVAN.Tests
         [Fact]
         public void YearFillsVehicleCode()
         {
-            using (var boxes = new Rev02Boxes())
+            using (var boxes = new BoxCloser())
             using (var form = Open())
             {
-                Assert.Equal(new[] { "", "Skoda", "Volkswagen", "Ford", "Hyundai" }, C<ComboBox>(form, "comboBox_znacka").Items.Cast<string>());
-                C<ComboBox>(form, "comboBox_znacka").SelectedItem = "Skoda";
-                var model = C<ComboBox>(form, "comboBox_model");
+                Assert.Equal("4321", F<TextBox>(form, "textBox_PIN").Text);
+                Assert.Equal(new[] { "", "Skoda", "Volkswagen", "Ford", "Hyundai" }, F<ComboBox>(form, "comboBox_znacka").Items.Cast<string>());
+                F<ComboBox>(form, "comboBox_znacka").SelectedItem = "Skoda";
+                var model = F<ComboBox>(form, "comboBox_model");
                 Assert.Equal(new[] { "Octavia III ", "Fabia II no alarm" }, model.Items.Cast<string>());
                 model.SelectedItem = "Fabia II no alarm";
-                Assert.Equal(R("vozidlo_bez_originalneho_autoalarmu") + "\n", C<TextBox>(form, "textBox_info").Text.Replace("\r", ""));
+                Assert.Equal(Res("vozidlo_bez_originalneho_autoalarmu") + "\n", F<TextBox>(form, "textBox_info").Text.Replace("\r", ""));
                 model.SelectedItem = "Octavia III ";
-                C<ComboBox>(form, "comboBox_rok_vyroby").SelectedItem = "2017-2020";
-                Assert.Equal("102", C<TextBox>(form, "textBox_TSSID").Text);
-                Assert.True(C<Button>(form, "button_pripojny_bod").Enabled);
+                F<ComboBox>(form, "comboBox_rok_vyroby").SelectedItem = "2017-2020";
+                Assert.Equal("102", F<TextBox>(form, "textBox_TSSID").Text);
+                Assert.True(F<Button>(form, "button_pripojny_bod").Enabled);
                 form.Close();
             }
         }
@@ -213,21 +176,21 @@ namespace SELBEVAN.Tests
         {
             string file = Path.Combine(Path.GetTempPath(), "rev02_profile.txt");
             File.Delete(file);
-            using (var boxes = new Rev02Boxes())
+            using (var boxes = new BoxCloser())
             using (var form = Open())
             {
                 var menu = F<ToolStripMenuItem>(form, "uloziťProfilAkoToolStripMenuItem");
                 F<SaveFileDialog>(form, "write_config_dialog").FileName = file;
-                C<ComboBox>(form, "comboBox_imo_rele").SelectedIndex = 1;
-                C<ComboBox>(form, "comboBox_ticha_aktivacia").SelectedIndex = 0;
+                F<ComboBox>(form, "comboBox_imo_rele").SelectedIndex = 1;
+                F<ComboBox>(form, "comboBox_ticha_aktivacia").SelectedIndex = 0;
                 menu.PerformClick();
                 Assert.True(File.Exists(file));
-                C<ComboBox>(form, "comboBox_imo_rele").SelectedIndex = 0;
-                C<ComboBox>(form, "comboBox_ticha_aktivacia").SelectedIndex = 1;
+                F<ComboBox>(form, "comboBox_imo_rele").SelectedIndex = 0;
+                F<ComboBox>(form, "comboBox_ticha_aktivacia").SelectedIndex = 1;
                 F<OpenFileDialog>(form, "open_config_dialog").FileName = file;
                 F<ToolStripMenuItem>(form, "otvoriťProfilToolStripMenuItem").PerformClick();
-                Assert.Equal(1, C<ComboBox>(form, "comboBox_imo_rele").SelectedIndex);
-                Assert.Equal(0, C<ComboBox>(form, "comboBox_ticha_aktivacia").SelectedIndex);
+                Assert.Equal(1, F<ComboBox>(form, "comboBox_imo_rele").SelectedIndex);
+                Assert.Equal(0, F<ComboBox>(form, "comboBox_ticha_aktivacia").SelectedIndex);
                 form.Close();
             }
         }
@@ -237,13 +200,13 @@ namespace SELBEVAN.Tests
         {
             string status = Status;
             using (var unit = new Rev02Unit(c => c == "$Rs,0*3D" ? status : null))
-            using (var boxes = new Rev02Boxes())
+            using (var boxes = new BoxCloser())
             using (var form = Connected(unit))
             {
                 string[] state = { "unlock", "ignition", "door", "trunk", "hood", "ext" };
                 Assert.True(UnitPlayer.WaitFor(() => F<int>(form, "ignition") == 1));
                 Assert.Equal(new[] { 1, 1, 0, 1, 0, 1 }, state.Select(n => F<int>(form, n)));
-                var picture = C<PictureBox>(form, "pictureBox_car");
+                var picture = F<PictureBox>(form, "pictureBox_car");
                 var bitmap = new System.Drawing.Bitmap(picture.Width, picture.Height);
                 picture.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, picture.Width, picture.Height));
                 Assert.Equal(System.Drawing.Color.Red.ToArgb(), bitmap.GetPixel(16, 16).ToArgb());
@@ -255,13 +218,13 @@ namespace SELBEVAN.Tests
                 Assert.Equal(new[] { 1, 1, 0, 1, 0, 1 }, state.Select(n => F<int>(form, n)));
 
                 unit.Player.Unplug();
-                Assert.True(UnitPlayer.WaitFor(() => boxes.Has(R("Chyba_komunikacie"))));
-                Assert.False(C<Button>(form, "button_Nacitat").Enabled);
+                Assert.True(UnitPlayer.WaitFor(() => boxes.Has(Res("Chyba_komunikacie"))));
+                Assert.False(F<Button>(form, "button_Nacitat").Enabled);
                 Assert.Equal(2, F<int>(form, "unlock"));
                 status = Status;
                 unit.Player.Plug();
-                Assert.True(UnitPlayer.WaitFor(() => boxes.Has(R("Komunikacia_bola_obnovena")) && C<Button>(form, "button_Nacitat").Enabled));
-                Assert.Equal(1, boxes.Count(R("Chyba_komunikacie")));
+                Assert.True(UnitPlayer.WaitFor(() => boxes.Has(Res("Komunikacia_bola_obnovena")) && F<Button>(form, "button_Nacitat").Enabled));
+                Assert.Equal(1, boxes.Count(Res("Chyba_komunikacie")));
                 form.Close();
             }
         }
@@ -278,19 +241,19 @@ namespace SELBEVAN.Tests
         public void ReadsConfiguration()
         {
             using (var unit = new Rev02Unit(c => c == "$Rs,0*3D" ? Status : c == "$Rconf,0*4A" ? Conf : null))
-            using (var boxes = new Rev02Boxes())
+            using (var boxes = new BoxCloser())
             using (var form = Connected(unit))
             {
-                C<Button>(form, "button_Nacitat").PerformClick();
-                string message = R("Aktualne_nastavenie_alarmu_nacitane") + " \nFirmware: v1.05";
+                F<Button>(form, "button_Nacitat").PerformClick();
+                string message = Res("Aktualne_nastavenie_alarmu_nacitane") + " \nFirmware: v1.05";
                 Assert.True(UnitPlayer.WaitFor(() => boxes.Has(message)));
                 Assert.Equal(Flags, string.Concat(Settings(form).Select(c => c.SelectedIndex)));
-                Assert.Equal("123", C<TextBox>(form, "textBox_TSSID").Text);
-                Assert.Equal("0071", C<TextBox>(form, "textBox_PIN").Text);
-                Assert.Equal("625", C<TextBox>(form, "textBox_zapis_id").Text);
-                Assert.Equal(new[] { "Poplach_pridavny_snimac", "Poplach_dverovy_vystup", "Poplach_vstup_kapoty", "Poplach_vstup_batozinoveho_priestoru", "Poplach_vstup_zapalovanie", "Poplach_Smart_snimac" }.Select(R),
-                    C<TextBox>(form, "textBox_udalosti").Lines.Where(l => l != ""));
-                Assert.True(C<Button>(form, "button_zmazat_historiu").Enabled);
+                Assert.Equal("123", F<TextBox>(form, "textBox_TSSID").Text);
+                Assert.Equal("0071", F<TextBox>(form, "textBox_PIN").Text);
+                Assert.Equal("625", F<TextBox>(form, "textBox_zapis_id").Text);
+                Assert.Equal(new[] { "Poplach_pridavny_snimac", "Poplach_dverovy_vystup", "Poplach_vstup_kapoty", "Poplach_vstup_batozinoveho_priestoru", "Poplach_vstup_zapalovanie", "Poplach_Smart_snimac" }.Select(Res),
+                    F<TextBox>(form, "textBox_udalosti").Lines.Where(l => l != ""));
+                Assert.True(F<Button>(form, "button_zmazat_historiu").Enabled);
                 form.Close();
             }
         }
@@ -300,22 +263,22 @@ namespace SELBEVAN.Tests
         {
             string answer = "Write_OK";
             using (var unit = new Rev02Unit(c => c == "$Rs,0*3D" ? Status : c.StartsWith("$Wconf,") ? answer : null))
-            using (var boxes = new Rev02Boxes())
+            using (var boxes = new BoxCloser())
             using (var form = Connected(unit))
             {
-                C<ComboBox>(form, "comboBox_imo_rele").SelectedIndex = 1;
-                C<TextBox>(form, "textBox_TSSID").Text = "42";
+                F<ComboBox>(form, "comboBox_imo_rele").SelectedIndex = 1;
+                F<TextBox>(form, "textBox_TSSID").Text = "42";
                 string flags = string.Concat(Settings(form).Select(c => c.SelectedIndex));
                 string sent = Encoding.ASCII.GetString(Rev02Unit.Frame("Wconf," + flags + ",042" + "4321" + "0600"));
-                C<Button>(form, "button_Nastavit").PerformClick();
-                Assert.True(UnitPlayer.WaitFor(() => boxes.Has(R("Konfiguracia_bola_zapisana"))));
+                F<Button>(form, "button_Nastavit").PerformClick();
+                Assert.True(UnitPlayer.WaitFor(() => boxes.Has(Res("Konfiguracia_bola_zapisana"))));
                 Assert.True(unit.Got(sent));
 
                 // The unit refuses the vehicle code: its message, and the write is not repeated.
                 answer = "Write_Wrong_TSSID";
                 lock (unit.Commands) unit.Commands.Clear();
-                C<Button>(form, "button_Nastavit").PerformClick();
-                Assert.True(UnitPlayer.WaitFor(() => boxes.Has(R("Neznamy_kod_vozidla"))));
+                F<Button>(form, "button_Nastavit").PerformClick();
+                Assert.True(UnitPlayer.WaitFor(() => boxes.Has(Res("Neznamy_kod_vozidla"))));
                 UnitPlayer.WaitFor(() => false, 500);
                 lock (unit.Commands) Assert.Single(unit.Commands.Where(c => c.StartsWith("$Wconf,")));
                 form.Close();
@@ -327,19 +290,19 @@ namespace SELBEVAN.Tests
         {
             using (var unit = new Rev02Unit(c => c == "$Rs,0*3D" ? Status : c == "$Rconf,0*4A" ? Conf
                 : c == "$Delete_H,0*32" ? "History_deleted" : c == "$Reset,0*49" ? "Reset_OK" : null))
-            using (var boxes = new Rev02Boxes())
+            using (var boxes = new BoxCloser())
             using (var form = Connected(unit))
             {
-                C<Button>(form, "button_Nacitat").PerformClick();
-                Assert.True(UnitPlayer.WaitFor(() => C<Button>(form, "button_zmazat_historiu").Enabled));
-                C<Button>(form, "button_zmazat_historiu").PerformClick();
-                Assert.True(UnitPlayer.WaitFor(() => boxes.Has(R("historia_zmazana"))));
-                Assert.Equal("", C<TextBox>(form, "textBox_udalosti").Text);
-                Assert.False(C<Button>(form, "button_zmazat_historiu").Enabled);
+                F<Button>(form, "button_Nacitat").PerformClick();
+                Assert.True(UnitPlayer.WaitFor(() => F<Button>(form, "button_zmazat_historiu").Enabled));
+                F<Button>(form, "button_zmazat_historiu").PerformClick();
+                Assert.True(UnitPlayer.WaitFor(() => boxes.Has(Res("historia_zmazana"))));
+                Assert.Equal("", F<TextBox>(form, "textBox_udalosti").Text);
+                Assert.False(F<Button>(form, "button_zmazat_historiu").Enabled);
 
-                C<Button>(form, "button_Povodne").PerformClick();
-                Assert.True(UnitPlayer.WaitFor(() => boxes.Has(R("vychodzie_nastavenie")) && C<TextBox>(form, "textBox_TSSID").Text == "111"));
-                Assert.Equal("4321", C<TextBox>(form, "textBox_PIN").Text);
+                F<Button>(form, "button_Povodne").PerformClick();
+                Assert.True(UnitPlayer.WaitFor(() => boxes.Has(Res("vychodzie_nastavenie")) && F<TextBox>(form, "textBox_TSSID").Text == "111"));
+                Assert.Equal("4321", F<TextBox>(form, "textBox_PIN").Text);
                 Assert.Equal("10000000000000101110000000001", string.Concat(Settings(form).Select(c => c.SelectedIndex)));
                 form.Close();
             }
@@ -353,7 +316,7 @@ namespace SELBEVAN.Tests
             return ":" + string.Concat(bytes.Select(b => b.ToString("X2")));
         }
 
-        static Tuple<Form_TSCAN_rev02, Rev02Bootloader, Rev02Unit> UpdateFirmware(Rev02Boxes boxes, params string[] hex)
+        static Tuple<Form_TSCAN_rev02, Rev02Bootloader, Rev02Unit> UpdateFirmware(BoxCloser boxes, params string[] hex)
         {
             string file = Path.Combine(Path.GetTempPath(), "rev02_firmware.tss");
             File.WriteAllLines(file, hex);
@@ -367,23 +330,23 @@ namespace SELBEVAN.Tests
             var form = Connected(unit);
             Set(form, "nazov_firmware", file);
             F<ToolStripMenuItem>(form, "aktualizáciaFirmwareToolStripMenuItem").PerformClick();
-            Assert.True(C<Panel>(form, "panel_firmware_update").Visible);
-            C<Button>(form, "button_firmware_write").PerformClick();
-            Assert.True(UnitPlayer.WaitFor(() => C<Button>(form, "button_firmware_ok").Visible && !F<System.Threading.Thread>(form, "thread_firmware").IsAlive, 30000));
+            Assert.True(F<Panel>(form, "panel_firmware_update").Visible);
+            F<Button>(form, "button_firmware_write").PerformClick();
+            Assert.True(UnitPlayer.WaitFor(() => F<Button>(form, "button_firmware_ok").Visible && !F<System.Threading.Thread>(form, "thread_firmware").IsAlive, 30000));
             return Tuple.Create(form, boot, unit);
         }
 
         [Fact]
         public void FirmwareUpdateSendsTheFileAndPollingResumes()
         {
-            using (var boxes = new Rev02Boxes())
+            using (var boxes = new BoxCloser())
             {
                 byte[] first = Enumerable.Range(0, 16).Select(i => (byte)i).ToArray();
                 var run = UpdateFirmware(boxes, Record(0, first), Record(0x40, 0x11, 0x22), ":00000001FF");
                 Form_TSCAN_rev02 form = run.Item1;
                 using (Rev02Unit unit = run.Item3)
                 {
-                    Assert.Equal(R("Hotovo"), C<Button>(form, "button_firmware_ok").Text);
+                    Assert.Equal(Res("Hotovo"), F<Button>(form, "button_firmware_ok").Text);
                     var blocks = run.Item2.Blocks;
                     Assert.Equal(new[] { 0, 0x40, 0x7F00 }, blocks.Take(3).Select(b => b.Item1));
                     // The entry jump to the bootloader, then the file's bytes scrambled; its first 8 also above flash.
@@ -391,7 +354,7 @@ namespace SELBEVAN.Tests
                     Assert.Equal(0x00 ^ 0x65, blocks[2].Item2[0x38]);
                     Assert.Equal(blocks[0].Item2.Skip(4).Take(4), blocks[2].Item2.Skip(0x3C).Take(4));
                     Assert.Equal(256, blocks.Count(b => b.Item1 >= 0x400000 && b.Item2.SequenceEqual(new byte[] { 0xFF })));
-                    C<Button>(form, "button_firmware_ok").PerformClick();
+                    F<Button>(form, "button_firmware_ok").PerformClick();
                     lock (unit.Commands) unit.Commands.Clear();
                     Assert.True(UnitPlayer.WaitFor(() => unit.Got("$Rs,0*3D")));
                     form.Close();
@@ -402,12 +365,12 @@ namespace SELBEVAN.Tests
         [Fact]
         public void FirmwareLineInTheBootloaderIsRefused()
         {
-            using (var boxes = new Rev02Boxes())
+            using (var boxes = new BoxCloser())
             {
                 var run = UpdateFirmware(boxes, Record(0, 1, 2), Record(0x7F80, 3, 4), ":00000001FF");
                 using (run.Item3)
                 {
-                    Assert.Equal(R("chyba"), C<Button>(run.Item1, "button_firmware_ok").Text);
+                    Assert.Equal(Res("chyba"), F<Button>(run.Item1, "button_firmware_ok").Text);
                     Assert.Empty(run.Item2.Blocks);
                     Assert.True(F<System.Windows.Forms.Timer>(run.Item1, "timer1").Enabled);
                     run.Item1.Close();
@@ -421,20 +384,20 @@ namespace SELBEVAN.Tests
             string file = Path.Combine(Path.GetTempPath(), "rev02_firmware.tss");
             File.WriteAllLines(file, new[] { Record(0, 1, 2) });
             using (var unit = new Rev02Unit(c => c == "$Rs,0*3D" ? Status : null))
-            using (var boxes = new Rev02Boxes())
+            using (var boxes = new BoxCloser())
             using (var form = Connected(unit))
             {
                 Set(form, "nazov_firmware", file);
                 F<ToolStripMenuItem>(form, "aktualizáciaFirmwareToolStripMenuItem").PerformClick();
-                C<Button>(form, "button_firmware_write").PerformClick();
+                F<Button>(form, "button_firmware_write").PerformClick();
                 Assert.True(UnitPlayer.WaitFor(() => unit.Got("$Restart*57")));
                 form.Close();
-                Assert.True(UnitPlayer.WaitFor(() => boxes.Has(R("neodpajajte_zariadenie"))));
+                Assert.True(UnitPlayer.WaitFor(() => boxes.Has(Res("neodpajajte_zariadenie"))));
                 Assert.True(form.Visible);
-                C<Button>(form, "button_firmware_exit").PerformClick();
+                F<Button>(form, "button_firmware_exit").PerformClick();
                 Assert.True(UnitPlayer.WaitFor(() => !F<System.Threading.Thread>(form, "thread_firmware").IsAlive));
-                Assert.Equal(R("chyba"), C<Button>(form, "button_firmware_ok").Text);
-                Assert.False(C<Panel>(form, "panel_firmware_update").Visible);
+                Assert.Equal(Res("chyba"), F<Button>(form, "button_firmware_ok").Text);
+                Assert.False(F<Panel>(form, "panel_firmware_update").Visible);
                 Assert.True(F<System.Windows.Forms.Timer>(form, "timer1").Enabled);
                 form.Close();
             }

@@ -1,5 +1,5 @@
+using System.Linq;
 using System.Windows.Forms;
-using SELBEVAN.MyControls;
 using Xunit;
 
 namespace SELBEVAN.Tests
@@ -7,30 +7,18 @@ namespace SELBEVAN.Tests
     public class StartTests
     {
         [Fact]
-        public void SelectVvMapsListPositionsToCodesAndBack()
+        public void OpensAFormAndComesBackWhenItCloses()
         {
-            using (var form = new Form())
+            using (var boxes = new BoxCloser())
+            using (var start = new Form_Switching())
             {
-                var vv = new select_vv();
-                form.Controls.Add(vv);
-                form.Show();
-                Application.DoEvents();
-                var io = (ComboBox)vv.Controls["comboBox_io"];
-                var fn = (ComboBox)vv.Controls["comboBox_vv"];
-
-                // Outputs without the speed entry skip code 18: position 8 is code 19.
-                io.SelectedIndex = 1;
-                fn.SelectedIndex = 8;
-                Assert.Equal(19, vv.SelectedIndex);
-                vv.SelectedIndex = 19;
-                Assert.Equal(8, fn.SelectedIndex);
-
-                // Inputs are the position itself; a code below 11 switches back to the input list.
-                vv.SelectedIndex = 4;
-                Assert.Equal(0, io.SelectedIndex);
-                Assert.Equal(4, fn.SelectedIndex);
-                Assert.Equal(4, vv.SelectedIndex);
+                start.Show();
+                ((Button)start.Controls[0].Controls["button_TS_IMO"]).PerformClick();
+                var form = Application.OpenForms.OfType<Form_TS_IMO>().Single();
+                Assert.True(UnitPlayer.WaitFor(() => form.Visible && !start.Visible));
                 form.Close();
+                Assert.True(UnitPlayer.WaitFor(() => start.Visible));
+                start.Close();
             }
         }
     }

@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -98,5 +101,61 @@ namespace SELBEVAN.Tests
             Unplug();
             listener.Stop();
         }
+    }
+
+    /// <summary>What the form tests reach in a form: a field (a control) by name, a click, a string of Res.</summary>
+    public static class Ui
+    {
+        public static T F<T>(object o, string name) { return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o); }
+
+        public static void Set(object o, string name, object v) { o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(o, v); }
+
+        /// <summary>Raises the control's (or menu item's) own Click.</summary>
+        public static void Click(object o) { o.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { EventArgs.Empty }); }
+
+        public static IEnumerable<Control> All(Control c)
+        {
+            foreach (Control k in c.Controls) { yield return k; foreach (var x in All(k)) yield return x; }
+        }
+
+        public static string Res(string key)
+        {
+            return new System.Resources.ResourceManager("SELBEVAN.Resource.Res", Assembly.Load("SELBEVAN")).GetString(key, CultureInfo.CurrentUICulture);
+        }
+    }
+
+    /// <summary>
+    /// Answers what a form opens as a person would: a message box is recorded and closed, a file or print dialog
+    /// confirmed with what is set on it, an error dialog printed and closed.
+    /// </summary>
+    public sealed class BoxCloser : IDisposable
+    {
+        public readonly List<string> Texts = new List<string>();
+        private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 20 };
+
+        public BoxCloser()
+        {
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (text != null) { lock (Texts) Texts.Add((string)text.GetValue(f)); f.Close(); }
+                    else if (f.GetType().Name == "ThreadExceptionDialog") { Console.WriteLine(string.Join("|", Ui.All(f).Select(c => c.Text))); f.Close(); }
+                    else if (f.GetType().Name == "DialogForm")
+                        Ui.All(f).OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save" || b.Text == "OK").PerformClick();
+                }
+            };
+            timer.Start();
+        }
+
+        public bool Has(string text) { lock (Texts) return Texts.Contains(text); }
+
+        public int Count(string text) { lock (Texts) return Texts.Count(t => t == text); }
+
+        /// <summary>Waits for a message that holds the text.</summary>
+        public bool Shown(string text) { return UnitPlayer.WaitFor(() => { lock (Texts) return Texts.Any(t => t.Contains(text)); }); }
+
+        public void Dispose() { timer.Dispose(); }
     }
 }
