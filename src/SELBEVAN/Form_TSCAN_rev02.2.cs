@@ -1019,7 +1019,7 @@ namespace SELBEVAN
         {
             ToolStripMenuItem[] jazyky = { slovenskýToolStripMenuItem1, českýToolStripMenuItem1, englishToolStripMenuItem1, deutschToolStripMenuItem1,
                 polskiToolStripMenuItem1, русскийToolStripMenuItem1, magyarToolStripMenuItem1, eestiToolStripMenuItem, hrvatskiToolStripMenuItem, srpskiToolStripMenuItem };
-            for (int i = 0; i < jazyky.Length; i++) jazyky[i].Checked = (kultura(i + 1) == cul.TwoLetterISOLanguageName);
+            jazyky[jazyk - 1].Checked = true;
         }
 
         bool zmena_jazyka = false;
