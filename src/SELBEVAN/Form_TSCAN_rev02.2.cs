@@ -457,10 +457,9 @@ namespace SELBEVAN
         /// </summary>
         private void otvoriťProfilToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            open_config_dialog.ShowDialog();
+            // A cancelled dialog keeps the profile name and the settings on the form.
+            if (open_config_dialog.ShowDialog() != DialogResult.OK) return;
             nazov_config_suboru = open_config_dialog.FileName;
-            // If the dialog is cancelled, FileName stays at its previous value, so a profile that
-            // was loaded before can be read again.
             if (File.Exists(nazov_config_suboru))
             {
                 otvoreny_profil = 1;
@@ -557,9 +556,8 @@ namespace SELBEVAN
         private void ulozit_ako()
         {
             otvoreny_profil = 1;
-            write_config_dialog.ShowDialog();
-            // An empty FileName, when the dialog was cancelled and never used before, skips the
-            // save.
+            // A cancelled dialog skips the save, even when its FileName holds an earlier name.
+            if (write_config_dialog.ShowDialog() != DialogResult.OK) return;
             if (!write_config_dialog.FileName.Equals(""))
             {
 

@@ -191,6 +191,19 @@ namespace SELBEVAN.Tests
                 F<ToolStripMenuItem>(form, "otvoriťProfilToolStripMenuItem").PerformClick();
                 Assert.Equal(1, F<ComboBox>(form, "comboBox_imo_rele").SelectedIndex);
                 Assert.Equal(0, F<ComboBox>(form, "comboBox_ticha_aktivacia").SelectedIndex);
+
+                // Open and Save As cancelled: the edit stays on the form and out of the file.
+                boxes.Dispose();
+                using (var cancel = new System.Windows.Forms.Timer { Interval = 20 })
+                {
+                    cancel.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm").ToArray()) All(f).OfType<Button>().First(b => b.Text == "Cancel").PerformClick(); };
+                    cancel.Start();
+                    F<ComboBox>(form, "comboBox_imo_rele").SelectedIndex = 0;
+                    F<ToolStripMenuItem>(form, "otvoriťProfilToolStripMenuItem").PerformClick();
+                    Assert.Equal(0, F<ComboBox>(form, "comboBox_imo_rele").SelectedIndex);
+                    menu.PerformClick();
+                    Assert.Equal("1", File.ReadAllLines(file)[5]);
+                }
                 form.Close();
             }
         }
