@@ -938,7 +938,7 @@ namespace SELBEVAN
                     }
                 }
             }
-            if (isEEPROM)
+            if (!isEEPROM)
             {
                 for (i = 0; i < selectedPicInfos.eepromMem; i++)
                     picEEPROM[i] = 0xFF;

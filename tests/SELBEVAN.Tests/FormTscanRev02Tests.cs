@@ -355,7 +355,7 @@ namespace SELBEVAN.Tests
             using (var boxes = new BoxCloser())
             {
                 byte[] first = Enumerable.Range(0, 16).Select(i => (byte)i).ToArray();
-                var run = UpdateFirmware(boxes, Record(0, first), Record(0x40, 0x11, 0x22), ":00000001FF");
+                var run = UpdateFirmware(boxes, Record(0, first), Record(0x40, 0x11, 0x22), ":0200000400F00A", Record(0, 0x12, 0x34), ":00000001FF");
                 Form_TSCAN_rev02 form = run.Item1;
                 using (Rev02Unit unit = run.Item3)
                 {
@@ -366,7 +366,10 @@ namespace SELBEVAN.Tests
                     Assert.Equal(new byte[] { 0xA0, 0xEF, 0x3F, 0xF0 }, blocks[0].Item2.Take(4));
                     Assert.Equal(0x00 ^ 0x65, blocks[2].Item2[0x38]);
                     Assert.Equal(blocks[0].Item2.Skip(4).Take(4), blocks[2].Item2.Skip(0x3C).Take(4));
-                    Assert.Equal(256, blocks.Count(b => b.Item1 >= 0x400000 && b.Item2.SequenceEqual(new byte[] { 0xFF })));
+                    // EEPROM, one byte a block from 0x400000: the file's two bytes, the rest erased.
+                    var eeprom = blocks.Where(b => b.Item1 >= 0x400000).ToList();
+                    Assert.Equal(Enumerable.Range(0x400000, 256), eeprom.Select(b => b.Item1));
+                    Assert.Equal(new byte[] { 0x12, 0x34 }.Concat(Enumerable.Repeat((byte)0xFF, 254)), eeprom.Select(b => b.Item2.Single()));
                     F<Button>(form, "button_firmware_ok").PerformClick();
                     lock (unit.Commands) unit.Commands.Clear();
                     Assert.True(UnitPlayer.WaitFor(() => unit.Got("$Rs,0*3D")));
