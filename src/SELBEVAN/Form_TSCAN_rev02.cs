@@ -521,7 +521,14 @@ namespace SELBEVAN
         {
             if (selectedPicInfos.family.Equals("F"))
             {
-               	progressBar_firmware.Value=0;
+                if (this.InvokeRequired)
+                {
+                    this.Invoke(new EventHandler(delegate
+                    {
+                        progressBar_firmware.Value = 0;
+                    }));
+
+                }
                 // Boot flash goes in 16-byte blocks starting at 0x10, with the last block at
                 // 0x2F80. The first 16 bytes and the tail of the 0x3000 buffer are not sent.
                 for (int memPos = 0x10; memPos < 0x2F90; memPos += 0x10)
