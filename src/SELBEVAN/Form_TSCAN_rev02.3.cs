@@ -56,18 +56,25 @@ namespace SELBEVAN
                 this.Popup += new System.Windows.Forms.PopupEventHandler(this.OnPopup);
             }
             /// <summary>
-            /// This constructor hooks no Popup handler, so tooltips made through it keep the
-            /// default size while drawing text in the larger font.
+            /// The tooltip joins the container, so it and its font are disposed with the form.
             /// </summary>
-            public MyTooltip(System.ComponentModel.IContainer Cont)
+            public MyTooltip(System.ComponentModel.IContainer Cont) : base(Cont)
             {
                 this.OwnerDraw = true;
                 this.Draw += new System.Windows.Forms.DrawToolTipEventHandler(this.OnDraw);
+                this.Popup += new System.Windows.Forms.PopupEventHandler(this.OnPopup);
+            }
+            protected override void Dispose(bool disposing)
+            {
+                if (disposing) newFont.Dispose();
+                base.Dispose(disposing);
             }
             private void OnPopup(object sender, System.Windows.Forms.PopupEventArgs e)
             {
                 //Specify the size of the tool tip about to be drawn, measured with the tooltip font on the associated control.
-                SizeF textSize = e.AssociatedControl.CreateGraphics().MeasureString(this.GetToolTip(e.AssociatedControl), newFont);
+                SizeF textSize;
+                using (Graphics g = e.AssociatedControl.CreateGraphics())
+                    textSize = g.MeasureString(this.GetToolTip(e.AssociatedControl), newFont);
                 // The 20 extra pixels on each axis leave room for the border and padding around
                 // the measured text, e.g. a 100x15 text gives a 120x35 tooltip.
                 e.ToolTipSize = new Size((Convert.ToInt32(textSize.Width) + 20), (Convert.ToInt32(textSize.Height) + 20));
