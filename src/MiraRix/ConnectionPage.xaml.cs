@@ -180,12 +180,13 @@ namespace MiraRix {
                     this.io1InputValidation.IsChecked = true;
                     break;
                 case 2:
-                    this.io1InputDoor.IsChecked = true;
+                    // The logic text goes first: the Checked handler reads it to pick the NO or NC code.
                     this.io1Logic.Text = "NO";
+                    this.io1InputDoor.IsChecked = true;
                     break;
                 case 3:
-                    this.io1InputDoor.IsChecked = true;
                     this.io1Logic.Text = "NC";
+                    this.io1InputDoor.IsChecked = true;
                     break;
                 case 4:
                     this.io1InputTurnOff.IsChecked = true;
@@ -209,28 +210,28 @@ namespace MiraRix {
                     this.io1OutputStartStop.IsChecked = true;
                     break;
                 case 11:
-                    this.io1IMOStateNormal.IsChecked = true;
                     this.io1Logic.Text = "NO";
+                    this.io1IMOStateNormal.IsChecked = true;
                     break;
                 case 12:
-                    this.io1IMOStateNormal.IsChecked = true;
                     this.io1Logic.Text = "NC";
+                    this.io1IMOStateNormal.IsChecked = true;
                     break;
                 case 13:
-                    this.io1IMOStatePositioning.IsChecked = true;
                     this.io1Logic.Text = "NO";
+                    this.io1IMOStatePositioning.IsChecked = true;
                     break;
                 case 14:
-                    this.io1IMOStatePositioning.IsChecked = true;
                     this.io1Logic.Text = "NC";
+                    this.io1IMOStatePositioning.IsChecked = true;
                     break;
                 case 15:
-                    this.io1OutputRelay.IsChecked = true;
                     this.io1Logic.Text = "NO";
+                    this.io1OutputRelay.IsChecked = true;
                     break;
                 case 16:
-                    this.io1OutputRelay.IsChecked = true;
                     this.io1Logic.Text = "NC";
+                    this.io1OutputRelay.IsChecked = true;
                     break;
             }
             switch (Config.InOut2) {
@@ -256,12 +257,12 @@ namespace MiraRix {
                     this.io2InputValidation.IsChecked = true;
                     break;
                 case 2:
-                    this.io2InputDoor.IsChecked = true;
                     this.io2Logic.Text = "NO";
+                    this.io2InputDoor.IsChecked = true;
                     break;
                 case 3:
-                    this.io2InputDoor.IsChecked = true;
                     this.io2Logic.Text = "NC";
+                    this.io2InputDoor.IsChecked = true;
                     break;
                 case 4:
                     this.io2InputTurnOff.IsChecked = true;
@@ -285,28 +286,28 @@ namespace MiraRix {
                     this.io2OutputStartStop.IsChecked = true;
                     break;
                 case 11:
-                    this.io2IMOStateNormal.IsChecked = true;
                     this.io2Logic.Text = "NO";
+                    this.io2IMOStateNormal.IsChecked = true;
                     break;
                 case 12:
-                    this.io2IMOStateNormal.IsChecked = true;
                     this.io2Logic.Text = "NC";
+                    this.io2IMOStateNormal.IsChecked = true;
                     break;
                 case 13:
-                    this.io2IMOStatePositioning.IsChecked = true;
                     this.io2Logic.Text = "NO";
+                    this.io2IMOStatePositioning.IsChecked = true;
                     break;
                 case 14:
-                    this.io2IMOStatePositioning.IsChecked = true;
                     this.io2Logic.Text = "NC";
+                    this.io2IMOStatePositioning.IsChecked = true;
                     break;
                 case 15:
-                    this.io2OutputRelay.IsChecked = true;
                     this.io2Logic.Text = "NO";
+                    this.io2OutputRelay.IsChecked = true;
                     break;
                 case 16:
-                    this.io2OutputRelay.IsChecked = true;
                     this.io2Logic.Text = "NC";
+                    this.io2OutputRelay.IsChecked = true;
                     break;
             }
             switch (Config.InOut3) {
@@ -332,12 +333,12 @@ namespace MiraRix {
                     this.io3InputValidation.IsChecked = true;
                     break;
                 case 2:
-                    this.io3InputDoor.IsChecked = true;
                     this.io3Logic.Text = "NO";
+                    this.io3InputDoor.IsChecked = true;
                     break;
                 case 3:
-                    this.io3InputDoor.IsChecked = true;
                     this.io3Logic.Text = "NC";
+                    this.io3InputDoor.IsChecked = true;
                     break;
                 case 4:
                     this.io3InputTurnOff.IsChecked = true;
@@ -361,28 +362,28 @@ namespace MiraRix {
                     this.io3OutputStartStop.IsChecked = true;
                     break;
                 case 11:
-                    this.io3IMOStateNormal.IsChecked = true;
                     this.io3Logic.Text = "NO";
+                    this.io3IMOStateNormal.IsChecked = true;
                     break;
                 case 12:
-                    this.io3IMOStateNormal.IsChecked = true;
                     this.io3Logic.Text = "NC";
+                    this.io3IMOStateNormal.IsChecked = true;
                     break;
                 case 13:
-                    this.io3IMOStatePositioning.IsChecked = true;
                     this.io3Logic.Text = "NO";
+                    this.io3IMOStatePositioning.IsChecked = true;
                     break;
                 case 14:
-                    this.io3IMOStatePositioning.IsChecked = true;
                     this.io3Logic.Text = "NC";
+                    this.io3IMOStatePositioning.IsChecked = true;
                     break;
                 case 15:
-                    this.io3OutputRelay.IsChecked = true;
                     this.io3Logic.Text = "NO";
+                    this.io3OutputRelay.IsChecked = true;
                     break;
                 case 16:
-                    this.io3OutputRelay.IsChecked = true;
                     this.io3Logic.Text = "NC";
+                    this.io3OutputRelay.IsChecked = true;
                     break;
             }
             switch (Config.InOut4) {
@@ -408,12 +409,12 @@ namespace MiraRix {
                     this.io4InputValidation.IsChecked = true;
                     break;
                 case 2:
-                    this.io4InputDoor.IsChecked = true;
                     this.io4Logic.Text = "NO";
+                    this.io4InputDoor.IsChecked = true;
                     break;
                 case 3:
-                    this.io4InputDoor.IsChecked = true;
                     this.io4Logic.Text = "NC";
+                    this.io4InputDoor.IsChecked = true;
                     break;
                 case 4:
                     this.io4InputTurnOff.IsChecked = true;
@@ -437,28 +438,28 @@ namespace MiraRix {
                     this.io4OutputStartStop.IsChecked = true;
                     break;
                 case 11:
-                    this.io4IMOStateNormal.IsChecked = true;
                     this.io4Logic.Text = "NO";
+                    this.io4IMOStateNormal.IsChecked = true;
                     break;
                 case 12:
-                    this.io4IMOStateNormal.IsChecked = true;
                     this.io4Logic.Text = "NC";
+                    this.io4IMOStateNormal.IsChecked = true;
                     break;
                 case 13:
-                    this.io4IMOStatePositioning.IsChecked = true;
                     this.io4Logic.Text = "NO";
+                    this.io4IMOStatePositioning.IsChecked = true;
                     break;
                 case 14:
-                    this.io4IMOStatePositioning.IsChecked = true;
                     this.io4Logic.Text = "NC";
+                    this.io4IMOStatePositioning.IsChecked = true;
                     break;
                 case 15:
-                    this.io4OutputRelay.IsChecked = true;
                     this.io4Logic.Text = "NO";
+                    this.io4OutputRelay.IsChecked = true;
                     break;
                 case 16:
-                    this.io4OutputRelay.IsChecked = true;
                     this.io4Logic.Text = "NC";
+                    this.io4OutputRelay.IsChecked = true;
                     break;
             }
         }
