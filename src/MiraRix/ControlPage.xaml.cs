@@ -176,9 +176,9 @@ namespace MiraRix
                         break;
 
                     // A full reset does not depend on pairing, so every button is restored to its
-                    // "on" image and pairing goes to 0. The progress bar visibility is left
-                    // unchanged here.
+                    // "on" image, the progress bar is hidden and pairing goes to 0.
                     case 2:
+                        pg_bar.Visibility = Visibility.Hidden;
                         pairing = 0;
                         PairRfSmart.Source = new BitmapImage(new Uri("/Resources/rf_key_pair_on.png", UriKind.RelativeOrAbsolute));
                         RfSmartTest.Source = new BitmapImage(new Uri("/Resources/rf_key_test_on.png", UriKind.RelativeOrAbsolute));
