@@ -1233,9 +1233,9 @@ namespace MiraRix
 
         /// <summary>
         /// Sends the file in 1024-byte blocks with CRC-16 and returns false on a missing or
-        /// unexpected reply. Opening the FileStream is outside the try, so a missing file throws to
-        /// the caller. Exceptions other than TimeoutException also propagate, after the stream is
-        /// closed.
+        /// unexpected reply, or on a file for other hardware. Opening the FileStream is outside the
+        /// try, so a missing file throws to the caller. Exceptions other than TimeoutException also
+        /// propagate, after the stream is closed.
         /// </summary>
         public bool YmodemUploadFile(String fwName)
         {
@@ -1251,11 +1251,23 @@ namespace MiraRix
                 HidUart_Read(device, rx_buf, READ_TIMEOUT, ref lenght);
                 if (lenght == 1)
                     flag = rx_buf[0];
+                // The first 1 KB is the image's header, read only for the hardware check; it is not
+                // sent, and the data blocks start after it. The unit's byte must be in its first
+                // 100 bytes, or the file is refused with 0xBB.
                 fileStream.Read(buffer, 0, 1024);
+                bool compatible = flag == 0;
                 if (flag != 0)
                     for (int i = 0; i < 100; i++)
                         if (buffer[i] == flag)
+                        {
+                            compatible = true;
                             break;
+                        }
+                if (!compatible)
+                {
+                    HidUart_Write(device, new byte[] { 0xBB }, 1, ref j);
+                    return false;
+                }
                 HidUart_Write(device, new byte[] { 0xAA }, 1, ref j);
                 // Block 0 carries the file name and size, numbered 0 with complement 0xFF.
                 sendYmodemInitialPacket(2, packetNumber, invertedPacketNumber, buffer, 1024, fwName, fileStream, 2);

@@ -27,7 +27,7 @@ namespace MiraRix.Tests
         private readonly List<byte[]> frames = new List<byte[]>();
         private readonly List<byte[]> blocks = new List<byte[]>();
         private readonly List<string> events = new List<string>();
-        private bool bootloader, eot;
+        private bool bootloader, eot, refused;
         private volatile TsImoStatus status;
         private volatile TsImoConfig config;
         private int statusCount;
@@ -195,6 +195,12 @@ namespace MiraRix.Tests
                 usb.setPause(true);
                 Thread.Sleep(500);
                 usb.SetTimeouts(500);
+                // A file whose header lacks the unit's hardware byte (7) is refused with 0xBB.
+                File.WriteAllBytes(path, new byte[3000]);
+                Assert.False(usb.YmodemUploadFile(path));
+                Assert.True(UnitPlayer.WaitFor(() => refused));
+                Assert.Empty(blocks);
+                File.WriteAllBytes(path, file);
                 Assert.True(usb.YmodemUploadFile(path));
                 usb.SetTimeouts(10);
                 usb.setPause(false);
@@ -268,6 +274,7 @@ namespace MiraRix.Tests
             {
                 case 0x31: Take(1); unit.Send(0x07); return true;
                 case 0x04: Take(1); eot = true; return true;
+                case 0xBB: Take(1); refused = true; return true;
                 case 0x02:
                     if (pending.Count < 1029) return false;
                     blocks.Add(Take(1029));
