@@ -1251,10 +1251,11 @@ namespace MiraRix
                 HidUart_Read(device, rx_buf, READ_TIMEOUT, ref lenght);
                 if (lenght == 1)
                     flag = rx_buf[0];
-                // The first 1 KB is the image's header, read only for the hardware check; it is not
-                // sent, and the data blocks start after it. The unit's byte must be in its first
-                // 100 bytes, or the file is refused with 0xBB.
+                // The first 1 KB is read only for the hardware check: the unit's byte must be in its
+                // first 100 bytes, or the file is refused with 0xBB. The stream is then rewound, so
+                // the data blocks carry the whole file, as the size in block 0 says.
                 fileStream.Read(buffer, 0, 1024);
+                fileStream.Seek(0, SeekOrigin.Begin);
                 bool compatible = flag == 0;
                 if (flag != 0)
                     for (int i = 0; i < 100; i++)

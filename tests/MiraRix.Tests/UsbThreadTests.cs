@@ -206,16 +206,17 @@ namespace MiraRix.Tests
                 usb.setPause(false);
                 Assert.True(UnitPlayer.WaitFor(() => eot));
 
-                Assert.Equal(3, blocks.Count);
+                // Block 0, then the whole file from its first byte.
+                Assert.Equal(4, blocks.Count);
                 Assert.Equal(Path.GetFileName(path) + "\03000\0\0", Encoding.ASCII.GetString(blocks[0], 3, Path.GetFileName(path).Length + 7));
-                for (int n = 0; n < 3; n++)
+                for (int n = 0; n < 4; n++)
                 {
                     Assert.Equal(new byte[] { 2, (byte)n, (byte)(255 - n) }, blocks[n].Take(3));
                     Assert.Equal(Crc(blocks[n]), blocks[n][1027] << 8 | blocks[n][1028]);
                     if (n > 0)
-                        Assert.Equal(file.Skip(1024 * n).Take(1024).Concat(new byte[1024]).Take(1024), blocks[n].Skip(3).Take(1024));
+                        Assert.Equal(file.Skip(1024 * (n - 1)).Take(1024).Concat(new byte[1024]).Take(1024), blocks[n].Skip(3).Take(1024));
                 }
-                lock (events) Assert.Equal(new[] { "fw 2", "fw 0", "fw 0" }, events.Where(e => e.StartsWith("fw")));
+                lock (events) Assert.Equal(new[] { "fw 2", "fw 0", "fw 0", "fw 0" }, events.Where(e => e.StartsWith("fw")));
             }
             finally { File.Delete(path); }
         }
