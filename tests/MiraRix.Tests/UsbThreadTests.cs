@@ -27,7 +27,7 @@ namespace MiraRix.Tests
         private readonly List<byte[]> frames = new List<byte[]>();
         private readonly List<byte[]> blocks = new List<byte[]>();
         private readonly List<string> events = new List<string>();
-        private bool bootloader, eot;
+        private bool bootloader, eot, refused;
         private volatile TsImoStatus status;
         private volatile TsImoConfig config;
         private int statusCount;
@@ -195,21 +195,28 @@ namespace MiraRix.Tests
                 usb.setPause(true);
                 Thread.Sleep(500);
                 usb.SetTimeouts(500);
+                // A file whose header lacks the unit's hardware byte (7) is refused with 0xBB.
+                File.WriteAllBytes(path, new byte[3000]);
+                Assert.False(usb.YmodemUploadFile(path));
+                Assert.True(UnitPlayer.WaitFor(() => refused));
+                Assert.Empty(blocks);
+                File.WriteAllBytes(path, file);
                 Assert.True(usb.YmodemUploadFile(path));
                 usb.SetTimeouts(10);
                 usb.setPause(false);
                 Assert.True(UnitPlayer.WaitFor(() => eot));
 
-                Assert.Equal(3, blocks.Count);
+                // Block 0, then the whole file from its first byte.
+                Assert.Equal(4, blocks.Count);
                 Assert.Equal(Path.GetFileName(path) + "\03000\0\0", Encoding.ASCII.GetString(blocks[0], 3, Path.GetFileName(path).Length + 7));
-                for (int n = 0; n < 3; n++)
+                for (int n = 0; n < 4; n++)
                 {
                     Assert.Equal(new byte[] { 2, (byte)n, (byte)(255 - n) }, blocks[n].Take(3));
                     Assert.Equal(Crc(blocks[n]), blocks[n][1027] << 8 | blocks[n][1028]);
                     if (n > 0)
-                        Assert.Equal(file.Skip(1024 * n).Take(1024).Concat(new byte[1024]).Take(1024), blocks[n].Skip(3).Take(1024));
+                        Assert.Equal(file.Skip(1024 * (n - 1)).Take(1024).Concat(new byte[1024]).Take(1024), blocks[n].Skip(3).Take(1024));
                 }
-                lock (events) Assert.Equal(new[] { "fw 2", "fw 0", "fw 0" }, events.Where(e => e.StartsWith("fw")));
+                lock (events) Assert.Equal(new[] { "fw 2", "fw 0", "fw 0", "fw 0" }, events.Where(e => e.StartsWith("fw")));
             }
             finally { File.Delete(path); }
         }
@@ -268,6 +275,7 @@ namespace MiraRix.Tests
             {
                 case 0x31: Take(1); unit.Send(0x07); return true;
                 case 0x04: Take(1); eot = true; return true;
+                case 0xBB: Take(1); refused = true; return true;
                 case 0x02:
                     if (pending.Count < 1029) return false;
                     blocks.Add(Take(1029));
