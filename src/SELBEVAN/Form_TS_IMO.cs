@@ -243,10 +243,11 @@ namespace SELBEVAN
                         this.progressBar_firmware.Value = 0;
                     }));
                 }
-                // This first read of the file is only used for the hardware check. It also moves
-                // the stream position forward by up to 1024 bytes before the data loop reads
-                // again.
+                // This first read of the file is only used for the hardware check. The stream is
+                // then rewound, so the data blocks carry the whole file from its first byte, as
+                // the size in block 0 says.
                 fileStream.Read(indataBytes, 0, 1024);
+                fileStream.Seek(0, SeekOrigin.Begin);
                 // The unit's one-byte answer to 0x31 has to appear somewhere in the first 100
                 // bytes of the firmware file for the file to be accepted. An answer of 0 (no byte
                 // received) always fails the check.

@@ -461,7 +461,7 @@ namespace SELBEVAN.Tests
                     form.Close();
                     Assert.True(form.Visible && boxes.Has(Res("neodpajajte_zariadenie")));
                     Assert.True(UnitPlayer.WaitFor(() => Text(form, "label_firmware_update") == Res("Hotovo"), 15000));
-                    Assert.Equal(3, unit.Blocks);
+                    Assert.Equal(4, unit.Blocks);
                     Assert.False(unit.Bootloader);
                     Assert.False(F<Control>(form, "progressBar_firmware").Visible);
                     byte[] got = unit.Player.Received;
@@ -469,7 +469,8 @@ namespace SELBEVAN.Tests
                     Assert.Equal(new byte[] { 0x02, 0x00, 0xFF }, got.Skip(block0).Take(3).ToArray());
                     Assert.Equal("ts_imo_test.enc\u00003000\u0000", System.Text.Encoding.ASCII.GetString(got, block0 + 3, 21));
                     Assert.Equal(new byte[] { 0x02, 0x01, 0xFE }, got.Skip(block0 + 1029).Take(3).ToArray());
-                    Assert.Equal(data.Skip(1024).Take(1024), got.Skip(block0 + 1029 + 3).Take(1024));
+                    // The first data block carries the file from its first byte, the KB with the hardware byte too.
+                    Assert.Equal(data.Take(1024), got.Skip(block0 + 1029 + 3).Take(1024));
 
                     // The form finds the unit again.
                     int checks = unit.Sent(0x09).Length;
