@@ -369,11 +369,9 @@ namespace SELBEVAN
                                                                                 arr[2] = 0;
                                                                                 send_data(arr, Form_TS_IMO.T_DataFormat.CMD_DATA_FORMAT_EMPTY);
                                                                                 oneskorenie_nacitania_usartu = 5;
-                                                                                // The RFID list read sets the blocking flag, and no
-                                                                                // shown stop command for it clears the flag. The
-                                                                                // flag stays set until another stop command in this
-                                                                                // chain is sent.
-                                                                                boTimeoutBlockingFlag = true;
+                                                                                // A list read is short and no stop command follows
+                                                                                // it, so it leaves the blocking flag as it is, as the
+                                                                                // RF list read does.
                                                                             }
                                                                             else
                                                                                 if (posli_spust_test_aclr > 0)
@@ -433,7 +431,6 @@ namespace SELBEVAN
                                                                                                     arr[2] = 0;
                                                                                                     send_data(arr, Form_TS_IMO.T_DataFormat.CMD_DATA_FORMAT_EMPTY);
                                                                                                     oneskorenie_nacitania_usartu = 5;
-                                                                                                    boTimeoutBlockingFlag = true;
                                                                                                 }
                                                                                                 else
                                                                                                     if (posli_check == 0)

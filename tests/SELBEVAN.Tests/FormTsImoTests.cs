@@ -363,6 +363,12 @@ namespace SELBEVAN.Tests
                 Click(F<object>(form, "btnRfidTestStop"));
                 Assert.True(UnitPlayer.WaitFor(() => F<Control>(form, "btnRfidTestStart").Enabled && !F<Control>(form, "btnRfidTestStop").Enabled));
                 Assert.True(unit.Sent(0x21)[0].SequenceEqual(new byte[] { 0xAA, 0x21, 0x00, 0x8B }));
+
+                // After a list read a unit that is gone is still noticed.
+                DoubleClick(form, "dgwRfidList");
+                Assert.True(UnitPlayer.WaitFor(() => unit.Sent(0x20).Length == 4));
+                unit.Player.Unplug();
+                Assert.True(UnitPlayer.WaitFor(() => boxes.Has(Res("Chyba_komunikacie"))));
             });
         }
 
@@ -404,6 +410,8 @@ namespace SELBEVAN.Tests
                 Assert.True(UnitPlayer.WaitFor(() => unit.Sent(0x34).Length == 2));
                 unit.Status = 1UL << 32;
                 Assert.True(UnitPlayer.WaitFor(() => Text(form, "lblValidSeqCnt") == "1"));
+                unit.Player.Unplug();
+                Assert.True(UnitPlayer.WaitFor(() => boxes.Has(Res("Chyba_komunikacie"))));
             });
         }
 
