@@ -333,9 +333,9 @@ namespace SELBEVAN
           // throws.
           string result = encoding.GetString(ui8Command, 14 , (ui8Command[2] - 1 - 10));
           rtbLogs.AppendText(Environment.NewLine+ "["+ui8Command[4] +"]["+ui32Tick +"]["+ui32SessionId +"]"+ result );
-          // Both device buffers are flushed after each log line, so bytes already queued behind it
-          // are dropped.
-          SLABHIDTOUART.HidUart_FlushBuffers(device, true, true);
+          // Only the transmit buffer is flushed after each log line; frames already received behind
+          // it stay queued for the next reads.
+          SLABHIDTOUART.HidUart_FlushBuffers(device, true, false);
         break;
         case 0x09: //verzie
           // k = length - 7. The version text starts at [9] after two version characters in [4..5].

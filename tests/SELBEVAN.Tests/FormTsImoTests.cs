@@ -428,8 +428,12 @@ namespace SELBEVAN.Tests
                 Assert.True(UnitPlayer.WaitFor(() => unit.Sent(0x07).Length == 2));
                 Assert.Equal(new byte[] { 0xAA, 0x07, 0x03, 0x04, 0x03, 0x00, 0xA9 }, unit.Sent(0x07)[0]);
                 Assert.Equal(new byte[] { 0xAA, 0x07, 0x03, 0x05, 0x00, 0x00, 0xAB }, unit.Sent(0x07)[1]);
-                unit.Player.Send(Safe(0x08, new byte[] { 3, 0, 0, 1, 0xE2, 0x40, 0, 0, 0, 42 }.Concat(System.Text.Encoding.ASCII.GetBytes("hello")).ToArray()));
+                // Two lines back to back: the second waits behind the first and is shown too.
+                byte[] head = { 3, 0, 0, 1, 0xE2, 0x40, 0, 0, 0, 42 };
+                unit.Player.Send(Safe(0x08, head.Concat(System.Text.Encoding.ASCII.GetBytes("hello")).ToArray())
+                    .Concat(Safe(0x08, head.Concat(System.Text.Encoding.ASCII.GetBytes("again")).ToArray())).ToArray());
                 Assert.True(UnitPlayer.WaitFor(() => Text(form, "rtbLogs").Contains("[3][123456][42]hello")));
+                Assert.True(UnitPlayer.WaitFor(() => Text(form, "rtbLogs").Contains("[3][123456][42]again")));
                 DoubleClick(form, "rtbLogs");
                 Assert.Equal("", Text(form, "rtbLogs"));
             });
