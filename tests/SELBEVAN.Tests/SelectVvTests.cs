@@ -25,6 +25,12 @@ namespace SELBEVAN.Tests
                 vv.SelectedIndex = 19;
                 Assert.Equal(8, fn.SelectedIndex);
 
+                // Code 0 is the empty item of the output list shown; a pick then stores an output code.
+                vv.SelectedIndex = 0;
+                Assert.Equal(1, io.SelectedIndex);
+                fn.SelectedIndex = 1;
+                Assert.Equal(11, vv.SelectedIndex);
+
                 // Inputs are the position itself; a code below 11 switches back to the input list.
                 vv.SelectedIndex = 4;
                 Assert.Equal(0, io.SelectedIndex);

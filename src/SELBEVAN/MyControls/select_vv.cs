@@ -86,8 +86,9 @@ namespace SELBEVAN.MyControls
         }
 
         /// <summary>
-        /// Reverse of the mapping in comboBox_vv_SelectedIndexChanged. Codes below 11 select the
-        /// input list and 11 or more select the output list. Does nothing until Load has finished.
+        /// Reverse of the mapping in comboBox_vv_SelectedIndexChanged. Codes 1 to 10 select the
+        /// input list, 11 or more the output list, and 0 keeps the list shown. Does nothing until
+        /// Load has finished.
         /// </summary>
         private void nastav_index(int ind)
         {
@@ -118,7 +119,9 @@ namespace SELBEVAN.MyControls
 
                 if (ind < 11)
                 {
-                    napln_combo(true);
+                    // Code 0 is the empty item of either list, so like the io box above it keeps
+                    // the list shown.
+                    napln_combo(ind != 0 || isInput);
                     comboBox_vv.SelectedIndex = ind;
                 }
                 else
