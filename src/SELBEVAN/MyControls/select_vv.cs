@@ -71,9 +71,10 @@ namespace SELBEVAN.MyControls
             get { return comboBox_pol.SelectedIndex; }
             set 
             {
-                // For outputs the polarity is fixed from PositiveOutput and the box is disabled,
-                // so writes are ignored.
-                if (comboBox_pol.Enabled)
+                // For outputs (io position 1) the polarity is fixed from PositiveOutput and the box
+                // is disabled, so writes are ignored. The io box is asked, as Enabled also reads
+                // false while the control or its form is disabled.
+                if (comboBox_io.SelectedIndex != 1)
                     comboBox_pol.SelectedIndex = value;
             }
         }
