@@ -363,6 +363,12 @@ namespace SELBEVAN.Tests
                 Click(F<object>(form, "btnRfidTestStop"));
                 Assert.True(UnitPlayer.WaitFor(() => F<Control>(form, "btnRfidTestStart").Enabled && !F<Control>(form, "btnRfidTestStop").Enabled));
                 Assert.True(unit.Sent(0x21)[0].SequenceEqual(new byte[] { 0xAA, 0x21, 0x00, 0x8B }));
+
+                // After a list read a unit that is gone is still noticed.
+                DoubleClick(form, "dgwRfidList");
+                Assert.True(UnitPlayer.WaitFor(() => unit.Sent(0x20).Length == 4));
+                unit.Player.Unplug();
+                Assert.True(UnitPlayer.WaitFor(() => boxes.Has(Res("Chyba_komunikacie"))));
             });
         }
 
@@ -404,6 +410,8 @@ namespace SELBEVAN.Tests
                 Assert.True(UnitPlayer.WaitFor(() => unit.Sent(0x34).Length == 2));
                 unit.Status = 1UL << 32;
                 Assert.True(UnitPlayer.WaitFor(() => Text(form, "lblValidSeqCnt") == "1"));
+                unit.Player.Unplug();
+                Assert.True(UnitPlayer.WaitFor(() => boxes.Has(Res("Chyba_komunikacie"))));
             });
         }
 
@@ -420,8 +428,12 @@ namespace SELBEVAN.Tests
                 Assert.True(UnitPlayer.WaitFor(() => unit.Sent(0x07).Length == 2));
                 Assert.Equal(new byte[] { 0xAA, 0x07, 0x03, 0x04, 0x03, 0x00, 0xA9 }, unit.Sent(0x07)[0]);
                 Assert.Equal(new byte[] { 0xAA, 0x07, 0x03, 0x05, 0x00, 0x00, 0xAB }, unit.Sent(0x07)[1]);
-                unit.Player.Send(Safe(0x08, new byte[] { 3, 0, 0, 1, 0xE2, 0x40, 0, 0, 0, 42 }.Concat(System.Text.Encoding.ASCII.GetBytes("hello")).ToArray()));
+                // Two lines back to back: the second waits behind the first and is shown too.
+                byte[] head = { 3, 0, 0, 1, 0xE2, 0x40, 0, 0, 0, 42 };
+                unit.Player.Send(Safe(0x08, head.Concat(System.Text.Encoding.ASCII.GetBytes("hello")).ToArray())
+                    .Concat(Safe(0x08, head.Concat(System.Text.Encoding.ASCII.GetBytes("again")).ToArray())).ToArray());
                 Assert.True(UnitPlayer.WaitFor(() => Text(form, "rtbLogs").Contains("[3][123456][42]hello")));
+                Assert.True(UnitPlayer.WaitFor(() => Text(form, "rtbLogs").Contains("[3][123456][42]again")));
                 DoubleClick(form, "rtbLogs");
                 Assert.Equal("", Text(form, "rtbLogs"));
             });
@@ -461,7 +473,7 @@ namespace SELBEVAN.Tests
                     form.Close();
                     Assert.True(form.Visible && boxes.Has(Res("neodpajajte_zariadenie")));
                     Assert.True(UnitPlayer.WaitFor(() => Text(form, "label_firmware_update") == Res("Hotovo"), 15000));
-                    Assert.Equal(3, unit.Blocks);
+                    Assert.Equal(4, unit.Blocks);
                     Assert.False(unit.Bootloader);
                     Assert.False(F<Control>(form, "progressBar_firmware").Visible);
                     byte[] got = unit.Player.Received;
@@ -469,7 +481,8 @@ namespace SELBEVAN.Tests
                     Assert.Equal(new byte[] { 0x02, 0x00, 0xFF }, got.Skip(block0).Take(3).ToArray());
                     Assert.Equal("ts_imo_test.enc\u00003000\u0000", System.Text.Encoding.ASCII.GetString(got, block0 + 3, 21));
                     Assert.Equal(new byte[] { 0x02, 0x01, 0xFE }, got.Skip(block0 + 1029).Take(3).ToArray());
-                    Assert.Equal(data.Skip(1024).Take(1024), got.Skip(block0 + 1029 + 3).Take(1024));
+                    // The first data block carries the file from its first byte, the KB with the hardware byte too.
+                    Assert.Equal(data.Take(1024), got.Skip(block0 + 1029 + 3).Take(1024));
 
                     // The form finds the unit again.
                     int checks = unit.Sent(0x09).Length;

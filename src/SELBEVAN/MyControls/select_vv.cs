@@ -71,9 +71,10 @@ namespace SELBEVAN.MyControls
             get { return comboBox_pol.SelectedIndex; }
             set 
             {
-                // For outputs the polarity is fixed from PositiveOutput and the box is disabled,
-                // so writes are ignored.
-                if (comboBox_pol.Enabled)
+                // For outputs (io position 1) the polarity is fixed from PositiveOutput and the box
+                // is disabled, so writes are ignored. The io box is asked, as Enabled also reads
+                // false while the control or its form is disabled.
+                if (comboBox_io.SelectedIndex != 1)
                     comboBox_pol.SelectedIndex = value;
             }
         }
@@ -86,8 +87,9 @@ namespace SELBEVAN.MyControls
         }
 
         /// <summary>
-        /// Reverse of the mapping in comboBox_vv_SelectedIndexChanged. Codes below 11 select the
-        /// input list and 11 or more select the output list. Does nothing until Load has finished.
+        /// Reverse of the mapping in comboBox_vv_SelectedIndexChanged. Codes 1 to 10 select the
+        /// input list, 11 or more the output list, and 0 keeps the list shown. Does nothing until
+        /// Load has finished.
         /// </summary>
         private void nastav_index(int ind)
         {
@@ -118,7 +120,9 @@ namespace SELBEVAN.MyControls
 
                 if (ind < 11)
                 {
-                    napln_combo(true);
+                    // Code 0 is the empty item of either list, so like the io box above it keeps
+                    // the list shown.
+                    napln_combo(ind != 0 || isInput);
                     comboBox_vv.SelectedIndex = ind;
                 }
                 else
