@@ -48,8 +48,9 @@ namespace SELBEVAN
             if (start < 2)
             {
                 // A frame spans length + 4 bytes, so a length of 10 gives 14 bytes. XOR-ing all of
-                // them, the trailing checksum included, must give 0.
-                for (int i = 0; i < vystup[2 + start] + 4; i++)
+                // them, the trailing checksum included, must give 0. The XOR stops at the bytes read,
+                // so a length byte larger than the read (noise) is refused by the check below.
+                for (int i = 0; i < vystup[2 + start] + 4 && start + i < neprecitane; i++)
                     crc = (Byte)(crc ^ vystup[start + i]);
                 // Both checks must pass. The checksum must be zero, and the declared frame size
                 // must equal the bytes read minus the skipped leading byte. For example, length 10
@@ -100,7 +101,7 @@ namespace SELBEVAN
                             // The extra status byte at start+12 is decoded only when the length
                             // byte is 10; shorter status frames leave the brake and light fields
                             // unchanged.
-                            if (vystup[2] == 10)
+                            if (vystup[start + 2] == 10)
                             {
                                 if ((vystup[start + 12] & 0x01) > 0)                                                    
                                     pictureBox_alarm.Visible = true;                             
@@ -442,7 +443,7 @@ namespace SELBEVAN
                         // The ten event bytes are codes. Only codes 2 to 9 add a line and enable
                         // clearing the history; every other value is skipped.
                         for (int i = 169; i < 169 + 10; i++)                                                                                                       
-                            switch (vystup[i].ToString())
+                            switch (vystup[start + i].ToString())
                             {   
                                 case "3": textBox_udalosti.AppendText(res_man.GetString("Poplach_dverovy_vystup", cul)); textBox_udalosti.AppendText("\n"); button_zmazat_historiu.Enabled = true; break;
                                 case "5": textBox_udalosti.AppendText(res_man.GetString("Poplach_vstup_batozinoveho_priestoru", cul)); textBox_udalosti.AppendText("\n"); button_zmazat_historiu.Enabled = true; break;
@@ -554,71 +555,71 @@ namespace SELBEVAN
                             bool in6 = false;
                             s1 ="";
                         
-                            // The five error bytes are read at fixed offsets 3 to 8. A sum of zero
+                            // The six error bytes are read at start+3 to start+8. A sum of zero
                             // means no error bit is set.
                             posli_self_test = 0;
-                            if ((vystup[3] + vystup[4] + vystup[5] + vystup[6] + vystup[7] + vystup[8]) != 0)
+                            if ((vystup[start + 3] + vystup[start + 4] + vystup[start + 5] + vystup[start + 6] + vystup[start + 7] + vystup[start + 8]) != 0)
                             {                             
-                                if ((vystup[3] & 0x01) != 0) s1 = s1 + "Wrong Read / Write to virual EEprom" + Environment.NewLine;
+                                if ((vystup[start + 3] & 0x01) != 0) s1 = s1 + "Wrong Read / Write to virual EEprom" + Environment.NewLine;
 
                                 // The in1 to in6 flags record which lines have already been
                                 // reported, so a later byte does not list the same fault twice.
-                                if ((vystup[4] & 0x01) != 0) {in1 = true;   s1 = s1 + "Wrong Input1 / Direction out/ External input" + Environment.NewLine; }
+                                if ((vystup[start + 4] & 0x01) != 0) {in1 = true;   s1 = s1 + "Wrong Input1 / Direction out/ External input" + Environment.NewLine; }
                               
-                                if ((vystup[4] & 0x02) != 0) {in2 = true;   s1 = s1 + "Wrong Input2 / Siren out" + Environment.NewLine;}
+                                if ((vystup[start + 4] & 0x02) != 0) {in2 = true;   s1 = s1 + "Wrong Input2 / Siren out" + Environment.NewLine;}
                               
-                                if ((vystup[4] & 0x04) != 0) {in3 = true;   s1 = s1 + "Wrong Input3 / Power for external  (Switched ground from Q7)" + Environment.NewLine;}
+                                if ((vystup[start + 4] & 0x04) != 0) {in3 = true;   s1 = s1 + "Wrong Input3 / Power for external  (Switched ground from Q7)" + Environment.NewLine;}
                  
-                                if ((vystup[4] & 0x08) != 0) {in4 = true;   s1 = s1 + "Wrong Input4 / OUT1" + Environment.NewLine;}
+                                if ((vystup[start + 4] & 0x08) != 0) {in4 = true;   s1 = s1 + "Wrong Input4 / OUT1" + Environment.NewLine;}
                   
-                                if ((vystup[4] & 0x10) != 0) {in5 = true;    s1 = s1 + "Wrong Input5 / OUT2" + Environment.NewLine;}
+                                if ((vystup[start + 4] & 0x10) != 0) {in5 = true;    s1 = s1 + "Wrong Input5 / OUT2" + Environment.NewLine;}
                  
-                                if ((vystup[4] & 0x20) != 0) {in6 = true;   s1 = s1 + "Wrong Input6 / OUT3" + Environment.NewLine;}
+                                if ((vystup[start + 4] & 0x20) != 0) {in6 = true;   s1 = s1 + "Wrong Input6 / OUT3" + Environment.NewLine;}
                 
-                                if (((vystup[5] & 0x01) != 0) && (in1 == false)) {in1 = true; s1 = s1 + "Wrong Input1 / Direction out/ External input" + Environment.NewLine;}
+                                if (((vystup[start + 5] & 0x01) != 0) && (in1 == false)) {in1 = true; s1 = s1 + "Wrong Input1 / Direction out/ External input" + Environment.NewLine;}
                 
-                                if (((vystup[5] & 0x02) != 0) && (in2 == false)) {in2 = true; s1 = s1 + "Wrong Input2 / Siren out" + Environment.NewLine;}                            
+                                if (((vystup[start + 5] & 0x02) != 0) && (in2 == false)) {in2 = true; s1 = s1 + "Wrong Input2 / Siren out" + Environment.NewLine;}                            
 
-                                if (((vystup[5] & 0x04) != 0) && (in3 == false)) {in3 = true; s1 = s1 + "Wrong Input3 / Power for external  (Switched ground from Q7)" + Environment.NewLine;}
+                                if (((vystup[start + 5] & 0x04) != 0) && (in3 == false)) {in3 = true; s1 = s1 + "Wrong Input3 / Power for external  (Switched ground from Q7)" + Environment.NewLine;}
                  
-                                if (((vystup[5] & 0x08) != 0) && (in4 == false)) {in4 = true; s1 = s1 + "Wrong Input4 / OUT1" + Environment.NewLine;}
+                                if (((vystup[start + 5] & 0x08) != 0) && (in4 == false)) {in4 = true; s1 = s1 + "Wrong Input4 / OUT1" + Environment.NewLine;}
                   
-                                if (((vystup[5] & 0x10) != 0) && (in5 == false)) {in5 = true; s1 = s1 + "Wrong Input5 / OUT2" + Environment.NewLine;}
+                                if (((vystup[start + 5] & 0x10) != 0) && (in5 == false)) {in5 = true; s1 = s1 + "Wrong Input5 / OUT2" + Environment.NewLine;}
                  
-                                if (((vystup[5] & 0x20) != 0) && (in6 == false)) {in6 = true; s1 = s1 + "Wrong Input6 / OUT3" + Environment.NewLine;}
+                                if (((vystup[start + 5] & 0x20) != 0) && (in6 == false)) {in6 = true; s1 = s1 + "Wrong Input6 / OUT3" + Environment.NewLine;}
 
                                 
-                                if (((vystup[6] & 0x01) != 0) && (in1 == false)) {in1 = true; s1 = s1 + "Wrong Direction +12V output" + Environment.NewLine;}
+                                if (((vystup[start + 6] & 0x01) != 0) && (in1 == false)) {in1 = true; s1 = s1 + "Wrong Direction +12V output" + Environment.NewLine;}
                   
-                                if (((vystup[6] & 0x02) != 0) && (in1 == false)) {in1 = true; s1 = s1 + "Wrong Direction 0V output" + Environment.NewLine;}
+                                if (((vystup[start + 6] & 0x02) != 0) && (in1 == false)) {in1 = true; s1 = s1 + "Wrong Direction 0V output" + Environment.NewLine;}
                        
                                 // A siren fault is listed only when input 2, a power fault only
                                 // when input 3, was not already reported.
-                                if (((vystup[6] & 0x04) != 0) && (in2 == false))  s1 = s1 + "Wrong Siren output" + Environment.NewLine;
+                                if (((vystup[start + 6] & 0x04) != 0) && (in2 == false))  s1 = s1 + "Wrong Siren output" + Environment.NewLine;
                                 
-                                if (((vystup[6] & 0x08) != 0) && (in3 == false))  s1 = s1 + "Wrong Power for external sensors  (Switched ground from Q7)" + Environment.NewLine;
+                                if (((vystup[start + 6] & 0x08) != 0) && (in3 == false))  s1 = s1 + "Wrong Power for external sensors  (Switched ground from Q7)" + Environment.NewLine;
                             
-                                if (((vystup[6] & 0x10) != 0) && (in4 == false))  s1 = s1 + "Wrong OUT1" + Environment.NewLine;
+                                if (((vystup[start + 6] & 0x10) != 0) && (in4 == false))  s1 = s1 + "Wrong OUT1" + Environment.NewLine;
                                
-                                if (((vystup[6] & 0x20) != 0) && (in5 == false))  s1 = s1 + "Wrong OUT2" + Environment.NewLine;
+                                if (((vystup[start + 6] & 0x20) != 0) && (in5 == false))  s1 = s1 + "Wrong OUT2" + Environment.NewLine;
                            
-                                if (((vystup[6] & 0x40) != 0) && (in6 == false))  s1 = s1 + "Wrong OUT3" + Environment.NewLine;
+                                if (((vystup[start + 6] & 0x40) != 0) && (in6 == false))  s1 = s1 + "Wrong OUT3" + Environment.NewLine;
                      
-                                if (((vystup[6] & 0x80) != 0) && (in1 == false))  s1 = s1 + "Wrong External sensor input" + Environment.NewLine;
+                                if (((vystup[start + 6] & 0x80) != 0) && (in1 == false))  s1 = s1 + "Wrong External sensor input" + Environment.NewLine;
 
-                                if (((vystup[7] & 0x01) != 0) && (in1 == false))  s1 = s1 + "Wrong Direction input" + Environment.NewLine;
+                                if (((vystup[start + 7] & 0x01) != 0) && (in1 == false))  s1 = s1 + "Wrong Direction input" + Environment.NewLine;
 
-                                if ((vystup[8] & 0x01) != 0) //USART4 TX / USART3 RX
+                                if ((vystup[start + 8] & 0x01) != 0) //USART4 TX / USART3 RX
                                 {
                                     s1 = s1 + "Wrong USART4 TX / USART3 RX" + Environment.NewLine;
                                 } 
                                 
-                                if ((vystup[8] & 0x02) != 0) //USART3 TX / USART4 RX            
+                                if ((vystup[start + 8] & 0x02) != 0) //USART3 TX / USART4 RX            
                                 {
                                     s1 = s1 + "Wrong USART3 TX / USART4 RX" + Environment.NewLine;
                                 }
 
-                                if ((vystup[8] & 0x04) != 0) //CAN BUS            
+                                if ((vystup[start + 8] & 0x04) != 0) //CAN BUS            
                                 {
                                     s1 = s1 + "Wrong CAN BUS" + Environment.NewLine;
                                 }
