@@ -204,8 +204,8 @@ namespace SELBEVAN
                     }));
                 }                  
 
-                // This first read only checks compatibility. The stream position is not reset, so
-                // the data loop starts at the second 1 KB block. The header packet carries the
+                // This first read only checks compatibility; the stream is rewound after the check,
+                // so the data loop starts at the first 1 KB block. The header packet carries the
                 // file name and size, and no data.
                 fileStream.Read(packetData, 0, 1024);                                               //nacitanie prveho paketu                                          
                 if (znak != 0)                                                                      //ak dojde prenos zo slave          
@@ -224,6 +224,7 @@ namespace SELBEVAN
                     // bootloader apart from a plain failure (1).
                     return (1 + znak);                                                           //verzia bootloadera -nekompatibilna
                 }
+                fileStream.Position = 0;
                 SLABHIDTOUART.HidUart_Write(device, new byte[] { 170 }, 1, ref j);  //odoslanie settings
                 sendYmodemInitialPacket(0x02, packetNumber, invertedPacketNumber, packetData, 1024, nazov_firmware, fileStream, CRC, 2);//odoslanie prvej hlavicky a informacii 
                 System.Array.Clear(rx_buf, 0, rx_buf.Length);                                       //vymazanie pola
