@@ -15,6 +15,7 @@ namespace SELBEVAN
         {
              byte[] usb_pole = new byte[168];
                     int i, kod_zapis, kod_veh, PIN;
+                    byte sms_limit, first_distance, next_distance;
                     int x = 0;
                     // KOD VOZIDLA
                     if (!int.TryParse(textBox_kod_vozidla.Text, out kod_veh) || kod_veh >= 900)
@@ -65,6 +66,14 @@ namespace SELBEVAN
                                 {
                                     posli_set = 0;
                                     MessageBox.Show(res_man.GetString("verzia_fw_nepodporuje", cul), "", MessageBoxButtons.OK, MessageBoxIcon.Information
+);
+                                }
+                                // SMS limit and both distances go as one byte each, so each box must
+                                // hold a number from 0 to 255.
+                                else if (!byte.TryParse(textBox_sms_limit.Text, out sms_limit) || !byte.TryParse(textBox_first_distance.Text, out first_distance) || !byte.TryParse(textBox_next_distance.Text, out next_distance))
+                                {
+                                    posli_set = 0;
+                                    MessageBox.Show(label_sms_limit.Text.TrimEnd(':') + ", " + label_first_distance.Text.TrimEnd(':') + ", " + label_next_distance.Text + " 0 - 255", "", MessageBoxButtons.OK, MessageBoxIcon.Information
 );
                                 }
                                 else
@@ -179,11 +188,10 @@ namespace SELBEVAN
                                     usb_pole[50] = Convert.ToByte(comboBox_datovy_roaming.SelectedIndex);
                                     usb_pole[51] = Convert.ToByte(comboBox_towed.SelectedIndex);
                                     usb_pole[52] = Convert.ToByte(comboBox_monitor.SelectedIndex);
-                                    // These three come straight from text boxes; Convert.ToByte
-                                    // throws on text that is not a number or on values above 255.
-                                    usb_pole[53] = Convert.ToByte(textBox_sms_limit.Text);
-                                    usb_pole[54] = Convert.ToByte(textBox_first_distance.Text);
-                                    usb_pole[55] = Convert.ToByte(textBox_next_distance.Text);
+                                    // These three come from the text boxes checked above.
+                                    usb_pole[53] = sms_limit;
+                                    usb_pole[54] = first_distance;
+                                    usb_pole[55] = next_distance;
                                     usb_pole[56] = Convert.ToByte(comboBox_vyber_tel_1.SelectedIndex);
                                     usb_pole[57] = Convert.ToByte(comboBox_vyber_tel_2.SelectedIndex);
                                     usb_pole[58] = Convert.ToByte(comboBox_vyber_tel_3.SelectedIndex);
