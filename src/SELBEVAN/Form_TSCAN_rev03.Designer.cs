@@ -1424,24 +1424,28 @@ namespace SELBEVAN
             // textBox_tel_4
             // 
             resources.ApplyResources(this.textBox_tel_4, "textBox_tel_4");
+            this.textBox_tel_4.MaxLength = 12;
             this.textBox_tel_4.Name = "textBox_tel_4";
             this.textBox_tel_4.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.text_only_numt_KeyPress);
             // 
             // textBox_tel_3
             // 
             resources.ApplyResources(this.textBox_tel_3, "textBox_tel_3");
+            this.textBox_tel_3.MaxLength = 12;
             this.textBox_tel_3.Name = "textBox_tel_3";
             this.textBox_tel_3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.text_only_numt_KeyPress);
             // 
             // textBox_tel_2
             // 
             resources.ApplyResources(this.textBox_tel_2, "textBox_tel_2");
+            this.textBox_tel_2.MaxLength = 12;
             this.textBox_tel_2.Name = "textBox_tel_2";
             this.textBox_tel_2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.text_only_numt_KeyPress);
             // 
             // textBox_tel_1
             // 
             resources.ApplyResources(this.textBox_tel_1, "textBox_tel_1");
+            this.textBox_tel_1.MaxLength = 12;
             this.textBox_tel_1.Name = "textBox_tel_1";
             this.textBox_tel_1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.text_only_numt_KeyPress);
             // 
