@@ -225,7 +225,7 @@ namespace MiraRix
                         // deviceNumber is never assigned in this class, so the device at index 0
                         // is opened.
                         var openState = HidUart_Open(ref device, deviceNumber, vid, pid);
-                        if (openState == 0x00)
+                        if (openState == HID_UART_SUCCESS)
                         {
                             var uartConfigState = HidUart_SetUartConfig(
                             device,
@@ -835,13 +835,13 @@ namespace MiraRix
                     // keeps it equal to the XOR of the bytes actually sent, so the receiver's
                     // plain XOR check still passes. The config byte starts as 0x04 and can only
                     // gain 0x02 before this, so its bit 0 is always clear here.
-                    if (rawXor == 0xAA)
+                    if (rawXor == CMD_START_CHARACTER)
                     {
                         txBufSafeFormat[(ushort)T_CmdParserBytes.CMD_DATA_CONFIG_B_INDEX] |= CMD_CFG_ADAPTED_XOR_MASK;
                         rawXor = (byte)(rawXor ^ 0x01);
                     }
 
-                    txBufSafeFormat[txBufSafeFormat[2] + CMD_HEADER_LENGTH] = (byte)rawXor;
+                    txBufSafeFormat[txBufSafeFormat[2] + CMD_HEADER_LENGTH] = rawXor;
 
                     HidUart_Write(device, txBufSafeFormat, (UInt32)(txBufSafeFormat[2] + CMD_HEADER_LENGTH + CMD_XOR_LENGTH), ref numBytesWritten);
                     break;
@@ -963,7 +963,7 @@ namespace MiraRix
                 {
                     // A full frame is 3 header bytes + DLC + 1 XOR byte, where DLC includes the
                     // config byte. For example, DLC 45 needs 49 bytes.
-                    while (uiCmdRawDataLength < (0x03 + ch + 0x01))
+                    while (uiCmdRawDataLength < (CMD_HEADER_LENGTH + ch + CMD_XOR_LENGTH))
                     {
                         HidUart_Read(device, ch_buf, 1, ref numBytesRead);
                         if (numBytesRead == 0)
@@ -981,7 +981,7 @@ namespace MiraRix
                         uiCmdRawDataLength++;
                     }
 
-                    if (uiCmdRawDataLength < (0x03 + ch + 0x01))
+                    if (uiCmdRawDataLength < (CMD_HEADER_LENGTH + ch + CMD_XOR_LENGTH))
                     {
                         return;
                     }
