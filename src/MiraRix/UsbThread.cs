@@ -872,7 +872,7 @@ namespace MiraRix
         private void Read()
         {
             UInt32 numBytesRead = 0;
-            byte ch;
+            byte dlc;
             byte[] ch_buf = new byte[1];
             byte ch_xor = 0;
 
@@ -953,9 +953,9 @@ namespace MiraRix
                     Log("PARSER|TIMEOUT");
                     return;
                 }
-                ch = ui8CmdRawData[(ushort)T_CmdParserBytes.CMD_HEADER_DLC_B_INDEX];
+                dlc = ui8CmdRawData[(ushort)T_CmdParserBytes.CMD_HEADER_DLC_B_INDEX];
 
-                if (ch == 0)
+                if (dlc == 0)
                 {
                     tCmdParserState = T_CmdParserState.CMD_PARS_CMD_PROCESSING;
                 }
@@ -963,7 +963,7 @@ namespace MiraRix
                 {
                     // A full frame is 3 header bytes + DLC + 1 XOR byte, where DLC includes the
                     // config byte. For example, DLC 45 needs 49 bytes.
-                    while (uiCmdRawDataLength < (CMD_HEADER_LENGTH + ch + CMD_XOR_LENGTH))
+                    while (uiCmdRawDataLength < (CMD_HEADER_LENGTH + dlc + CMD_XOR_LENGTH))
                     {
                         HidUart_Read(device, ch_buf, 1, ref numBytesRead);
                         if (numBytesRead == 0)
@@ -981,7 +981,7 @@ namespace MiraRix
                         uiCmdRawDataLength++;
                     }
 
-                    if (uiCmdRawDataLength < (CMD_HEADER_LENGTH + ch + CMD_XOR_LENGTH))
+                    if (uiCmdRawDataLength < (CMD_HEADER_LENGTH + dlc + CMD_XOR_LENGTH))
                     {
                         return;
                     }
@@ -1245,31 +1245,31 @@ namespace MiraRix
             FileStream fileStream = new FileStream(fwName, FileMode.Open, FileAccess.Read);
             try
             {
-                int flag = 0;
+                int hardwareByte = 0;
                 HidUart_FlushBuffers(device, true, true);
-                HidUart_Write(device, new byte[] { 0x31 }, 1, ref j);
-                HidUart_Read(device, rx_buf, READ_TIMEOUT, ref lenght);
-                if (lenght == 1)
-                    flag = rx_buf[0];
+                HidUart_Write(device, new byte[] { 0x31 }, 1, ref ymodemBytesWritten);
+                HidUart_Read(device, rx_buf, READ_TIMEOUT, ref ymodemBytesRead);
+                if (ymodemBytesRead == 1)
+                    hardwareByte = rx_buf[0];
                 // The first 1 KB is read only for the hardware check: the unit's byte must be in its
                 // first 100 bytes, or the file is refused with 0xBB. The stream is then rewound, so
                 // the data blocks carry the whole file, as the size in block 0 says.
                 fileStream.Read(buffer, 0, 1024);
                 fileStream.Seek(0, SeekOrigin.Begin);
-                bool compatible = flag == 0;
-                if (flag != 0)
+                bool compatible = hardwareByte == 0;
+                if (hardwareByte != 0)
                     for (int i = 0; i < 100; i++)
-                        if (buffer[i] == flag)
+                        if (buffer[i] == hardwareByte)
                         {
                             compatible = true;
                             break;
                         }
                 if (!compatible)
                 {
-                    HidUart_Write(device, new byte[] { 0xBB }, 1, ref j);
+                    HidUart_Write(device, new byte[] { 0xBB }, 1, ref ymodemBytesWritten);
                     return false;
                 }
-                HidUart_Write(device, new byte[] { 0xAA }, 1, ref j);
+                HidUart_Write(device, new byte[] { 0xAA }, 1, ref ymodemBytesWritten);
                 // Block 0 carries the file name and size, numbered 0 with complement 0xFF.
                 sendYmodemInitialPacket(2, packetNumber, invertedPacketNumber, buffer, 1024, fwName, fileStream, 2);
 
@@ -1280,7 +1280,7 @@ namespace MiraRix
                 for (int i = 0; i < 100; i++)
                 {
                     Thread.Sleep(10);
-                    HidUart_Read(device, rx_buf, READ_TIMEOUT, ref lenght);
+                    HidUart_Read(device, rx_buf, READ_TIMEOUT, ref ymodemBytesRead);
                     if (rx_buf[0] == 6)
                         break;
                 }
@@ -1320,12 +1320,12 @@ namespace MiraRix
                     UpdateFWEvent?.Invoke(0);
                     // Each block needs a one-byte reply of 6. Anything else, or no byte at all,
                     // aborts with false.
-                    HidUart_Read(device, rx_buf, 1, ref lenght);
+                    HidUart_Read(device, rx_buf, 1, ref ymodemBytesRead);
 
-                    if (rx_buf[0] != 6 || lenght == 0)
+                    if (rx_buf[0] != 6 || ymodemBytesRead == 0)
                         return false;
                 } while (readed == 1024);
-                HidUart_Write(device, new byte[] { 0x04 }, lenght, ref j);
+                HidUart_Write(device, new byte[] { 0x04 }, ymodemBytesRead, ref ymodemBytesWritten);
             }
             catch (TimeoutException)
             {
@@ -1370,12 +1370,12 @@ namespace MiraRix
             byte[] crcValue = ccitt.ComputeChecksumBytes(data);
             // Header, data and CRC go out as three back-to-back writes of exactly the given byte
             // counts.
-            HidUart_Write(device, new byte[] { STX, (byte)packetNumber, (byte)invertedPacketNumber }, 3, ref j);
-            HidUart_Write(device, data, (uint)dataSize, ref j);
-            HidUart_Write(device, crcValue, (uint)crcSize, ref j);
+            HidUart_Write(device, new byte[] { STX, (byte)packetNumber, (byte)invertedPacketNumber }, 3, ref ymodemBytesWritten);
+            HidUart_Write(device, data, (uint)dataSize, ref ymodemBytesWritten);
+            HidUart_Write(device, crcValue, (uint)crcSize, ref ymodemBytesWritten);
         }
 
-        uint lenght = 0;
-        uint j = 0;
+        uint ymodemBytesRead = 0;
+        uint ymodemBytesWritten = 0;
     }
 }
