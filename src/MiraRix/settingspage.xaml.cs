@@ -73,8 +73,6 @@ namespace MiraRix
         /// </summary>
         private void SetConfig()
         {
-            uint val;
-
             if (Config.AuthProcModeRfid)
             {
                 rfid.Opacity = 1;
@@ -119,7 +117,7 @@ namespace MiraRix
                 combo.Opacity = 0.5;
             }
 
-            if (Config.AuthProcStarter == 0)
+            if (Config.AuthProcStarter == TsImoParameters.IGNITION)
             {
                 ignDoor.Source = new BitmapImage(new Uri(@"/Resources/ign.png", UriKind.RelativeOrAbsolute));
             }
@@ -128,7 +126,7 @@ namespace MiraRix
                 ignDoor.Source = new BitmapImage(new Uri(@"/Resources/ign+door.png", UriKind.RelativeOrAbsolute));
             }
 
-            if (Config.RelayMode == 0)
+            if (Config.RelayMode == TsImoParameters.NC)
             {
                 noNc.Source = new BitmapImage(new Uri(@"/Resources/nc_button.png", UriKind.RelativeOrAbsolute));
             }
@@ -141,21 +139,21 @@ namespace MiraRix
             // in place.
             switch (Config.Siren)
             {
-                case 0:
+                case TsImoParameters.DISABLED:
                     siren.Source = new BitmapImage(new Uri(@"/Resources/siren_off.png", UriKind.RelativeOrAbsolute));
                     siren.Opacity = 0.5;
                     break;
-                case 1:
+                case TsImoParameters.PULSE:
                     siren.Source = new BitmapImage(new Uri(@"/Resources/siren_pulse.png", UriKind.RelativeOrAbsolute));
                     siren.Opacity = 1;
                     break;
-                case 2:
+                case TsImoParameters.PERMANENT:
                     siren.Source = new BitmapImage(new Uri(@"/Resources/siren_permanent.png", UriKind.RelativeOrAbsolute));
                     siren.Opacity = 1;
                     break;
             }
 
-            if (Config.SirenPolarity == 0)
+            if (Config.SirenPolarity == TsImoParameters.POSITIVE)
             {
                 polarity.Source = new BitmapImage(new Uri(@"/Resources/plus.png", UriKind.RelativeOrAbsolute));
             }
@@ -164,7 +162,7 @@ namespace MiraRix
                 polarity.Source = new BitmapImage(new Uri(@"/Resources/minus.png", UriKind.RelativeOrAbsolute));
             }
 
-            if (Config.Buzzer == 1)
+            if (Config.Buzzer == TsImoParameters.ON)
             {
                 buzzer.Source = new BitmapImage(new Uri(@"/Resources/buzzer_on.png", UriKind.RelativeOrAbsolute));
                 buzzer.Opacity = 1;
@@ -177,14 +175,14 @@ namespace MiraRix
 
             // The sound option is shown only while anti-hijack is on. Its image is refreshed only
             // in that branch, because it is hidden otherwise.
-            if(Config.AntiHijack == 1)
+            if(Config.AntiHijack == TsImoParameters.ON)
             {
                 antiHijack.Source = new BitmapImage(new Uri(@"/Resources/antihijack_on.png", UriKind.RelativeOrAbsolute));
                 antiHijackSound.Visibility = Visibility.Visible;
                 antiHijackSoundLabel.Visibility = Visibility.Visible;
                 antiHijack.Opacity = 1;
 
-                if(Config.AntiHijackSound == 1)
+                if(Config.AntiHijackSound == TsImoParameters.ON)
                 {
                     antiHijackSound.Source = new BitmapImage(new Uri(@"/Resources/antihijack_sound_on.png", UriKind.RelativeOrAbsolute));
                     antiHijackSound.Opacity = 1;
@@ -219,10 +217,8 @@ namespace MiraRix
             tilt.Text = Config.Tilt.ToString();
             tiltSlider.Value = Config.Tilt;
 
-            // Copied to a local so the switch compares a uint against the TsImoParameters
-            // constants. Values above 3 match no case and keep the previous alarm image.
-            val = Config.AlarmSettings;
-            switch (val)
+            // Values above CONTACT_PIN_SENSOR match no case and keep the previous alarm image.
+            switch (Config.AlarmSettings)
             {
                 case TsImoParameters.OFF:
                     alarm.Source = new BitmapImage(new Uri(@"/Resources/alarm_off.png", UriKind.RelativeOrAbsolute));
@@ -236,7 +232,7 @@ namespace MiraRix
                     alarm.Source = new BitmapImage(new Uri(@"/Resources/alarm_sensor.png", UriKind.RelativeOrAbsolute));
                     alarm.Opacity = 1;
                     break;
-                case 3:
+                case TsImoParameters.CONTACT_PIN_SENSOR:
                     alarm.Source = new BitmapImage(new Uri(@"/Resources/alarm_door_sensor.png", UriKind.RelativeOrAbsolute));
                     alarm.Opacity = 1;
                     break;
