@@ -96,7 +96,7 @@ namespace MiraRix
         public delegate void writeConfigDelegat();
         public delegate void disconnectDelegat();
         public delegate void logDelegat(String log);
-        public delegate void controlDelegat(int ok);
+        public delegate void controlDelegat(int response);
         public delegate void updateFWDelegat(int max);
 
         IntPtr device = IntPtr.Zero;

@@ -343,7 +343,7 @@ namespace MiraRix.Tests
         private void OnConnected(ushort device, string hw, string fw) { Note("connected " + device + " " + hw + " " + fw); }
         private void OnDisconnected() { Note("disconnected"); }
         private void OnWritten() { Note("write"); }
-        private void OnControl(int ok) { Note("control " + ok); }
+        private void OnControl(int response) { Note("control " + response); }
         private void OnLog(string log) { Note("log " + log); }
         private void OnUpdateFW(int max) { Note("fw " + max); }
         private void OnStatus(TsImoStatus s) { status = s; Interlocked.Increment(ref statusCount); }
