@@ -381,13 +381,10 @@ namespace SELBEVAN
         // Seed of the scramble key. It is reset before each parse so every transfer starts the key
         // sequence from the same value.
         lfsr = 0x65;
-        bool trans_ok = true;
         isEEPROM = false;
         if(System.IO.File.Exists(nazov_firmware))
         {
             string hexFile = nazov_firmware;
-            string info = hexFile.ToLower();
-            info = info.Replace(".tss", "");
             // Reset so the flash pass runs; transferringFile skips flash whenever eepromflag is
             // EEP_FILE_EXISTS.
             selectedPicInfos.eepromflag = EEP_FILE_NONE;
@@ -408,43 +405,40 @@ namespace SELBEVAN
                 if (System.IO.File.Exists(hexFile))
                 {
                     lines = System.IO.File.ReadAllLines(hexFile);
-                    if (trans_ok)
+                    if (transferringFile(lines))
                     {
-                        if (transferringFile(lines))
+                        System.Threading.Thread.Sleep(1000);
+                        if (this.InvokeRequired)
                         {
-                            System.Threading.Thread.Sleep(1000);
-                            if (this.InvokeRequired)
+                            this.Invoke(new EventHandler(delegate
                             {
-                                this.Invoke(new EventHandler(delegate
-                                {
-                                    button_firmware_ok.Text = res_man.GetString("Hotovo", cul);
-                                    progressBar_firmware.Visible = false;
-                                    button_firmware_ok.Visible = true;
-                                    button_firmware_ok.Select();
-                                    timeout = 400;
-                                    timer1.Enabled = true;
-                                    // Sets the link to 4800 baud, 8 data bits, no parity, one stop
-                                    // bit and no flow control. The same call is made on success
-                                    // and on both failure paths.
-                                    SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_SetUartConfig(device, 4800, 3, 0, 0, 0);
-                                }));
-                            }
+                                button_firmware_ok.Text = res_man.GetString("Hotovo", cul);
+                                progressBar_firmware.Visible = false;
+                                button_firmware_ok.Visible = true;
+                                button_firmware_ok.Select();
+                                timeout = 400;
+                                timer1.Enabled = true;
+                                // Sets the link to 4800 baud, 8 data bits, no parity, one stop
+                                // bit and no flow control. The same call is made on success
+                                // and on both failure paths.
+                                SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_SetUartConfig(device, 4800, 3, 0, 0, 0);
+                            }));
                         }
-                        else
+                    }
+                    else
+                    {
+                        if (this.InvokeRequired)
                         {
-                            if (this.InvokeRequired)
+                            this.Invoke(new EventHandler(delegate
                             {
-                                this.Invoke(new EventHandler(delegate
-                                {
-                                    button_firmware_ok.Text = res_man.GetString("chyba", cul);
-                                    progressBar_firmware.Visible = false;
-                                    button_firmware_ok.Visible = true;
-                                    button_firmware_ok.Select();
-                                    SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_SetUartConfig(device, 4800, 3, 0, 0, 0);
-                                    timeout = 400;
-                                    timer1.Enabled = true;
-                                }));
-                            }
+                                button_firmware_ok.Text = res_man.GetString("chyba", cul);
+                                progressBar_firmware.Visible = false;
+                                button_firmware_ok.Visible = true;
+                                button_firmware_ok.Select();
+                                SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_SetUartConfig(device, 4800, 3, 0, 0, 0);
+                                timeout = 400;
+                                timer1.Enabled = true;
+                            }));
                         }
                     }
                     if (this.InvokeRequired)
@@ -740,10 +734,7 @@ namespace SELBEVAN
             }
             else
             {
-                if (result == 90)
-                    return false;
-                else
-                    return false;
+                return false;
             }
         }
         catch
@@ -966,25 +957,26 @@ namespace SELBEVAN
          /// </summary>
          private bool configureTransfert()
          {
-            UInt32 temp;
+            UInt32 target;
             if (selectedPicInfos.family == "C" || selectedPicInfos.family == "J")
             {
                 // The target is the first byte past the 8 relocated bytes, halved to a word
-                // address. Byte a keeps only 4 bits, so the target must stay below byte address
-                // 0x200000.
-                temp = ((UInt32)(selectedPicInfos.flashMem - selectedPicInfos.bootloaderSize + 8) / 2);
-                byte a = (byte)(((temp) >> 16) & 0x0F);
-                byte b = (byte)(((temp) >> 8) & 0xFF);
-                byte c = (byte)((temp) & 0xFF);
+                // address. Byte upper keeps only 4 bits, so the target must stay below byte
+                // address 0x200000.
+                target = ((UInt32)(selectedPicInfos.flashMem - selectedPicInfos.bootloaderSize + 8) / 2);
+                byte upper = (byte)(((target) >> 16) & 0x0F);
+                byte high = (byte)(((target) >> 8) & 0xFF);
+                byte low = (byte)((target) & 0xFF);
                
-                // Bytes 0..3 are replaced by a two-word entry built from the word address temp.
-                // Its bits are split over c, b and the low nibble of a, with 0xEF and 0xF0 as
-                // fixed parts. Example: flashMem 0x8000 and bootloaderSize 0xC8 give temp 0x3FA0
-                // and the bytes A0 EF 3F F0. These four bytes are stored without the key XOR.
-                picMem[0] = c;
+                // Bytes 0..3 are replaced by a two-word entry built from the word address target.
+                // Its bits are split over low, high and the low nibble of upper, with 0xEF and
+                // 0xF0 as fixed parts. Example: flashMem 0x8000 and bootloaderSize 0xC8 give
+                // target 0x3FA0 and the bytes A0 EF 3F F0. These four bytes are stored without the
+                // key XOR.
+                picMem[0] = low;
                 picMem[1] = 0xEF;
-                picMem[2] = b;
-                picMem[3] = (byte)(0xF0 + a);
+                picMem[2] = high;
+                picMem[3] = (byte)(0xF0 + upper);
 			    selectedPicInfos.dividerHexToMemory = 1;
 			    // The flash pass stops right after the 8 relocated bytes. The rest of the
 			    // bootloader area is left out of the loop.
@@ -1006,24 +998,23 @@ namespace SELBEVAN
         private bool checkPIC(int nbTries, bool verbose)
         {
         byte[] sendBuf = new byte[2];
-        bool recievedOk = false;
         bool success = false;
-        int x = 0;
+        int attempt = 0;
         string str = "";
 
-        while (x < nbTries && !success)
+        while (attempt < nbTries && !success)
         {
             if (aborted)
             {
                 break;
             }
-            x++;
+            attempt++;
 
             if (nbTries > 1)
             {
                 // From the third attempt on, each try moves the bar by Maximum / nbTries. The bar
                 // is reset to 0 at the end, so transfer progress starts from empty.
-                if (x > 2)
+                if (attempt > 2)
                 {
                     if (this.InvokeRequired)
                     {
@@ -1054,7 +1045,6 @@ namespace SELBEVAN
 
                 if (sendBuf[0] == 0xAA)
                 {
-                    recievedOk = true;
                     selectedPicInfos = getPicInfos(sendBuf[0], str);
                     success = true;
                 }
@@ -1066,10 +1056,9 @@ namespace SELBEVAN
             }
             // From the third attempt on, the UART is enabled again. The message depends on the
             // result, where 0 means success in this library.
-            if (x > 2)
+            if (attempt > 2)
             {
-                var status2 = SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_SetUartEnable(device, true);
-                if (status2 == 0)
+                if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_SetUartEnable(device, true) == 0)
                 {
                     if (this.InvokeRequired)
                     {
