@@ -602,11 +602,11 @@ namespace SELBEVAN
                 {
                     zoznam_auta = reader.ReadLine();
                     auta = zoznam_auta.Split(',');
-                    if (!auta[0].ToString().Equals(""))
+                    if (!auta[0].Equals(""))
                         if (0 == string.Compare(auta[0], znacka_vyber, true))
                             if ((0 != string.Compare(auta[1], znacka_povodna, true)) || (0 != string.Compare(auta[2], model_povodny, true)))
                                 if (auta[2].IndexOf("KP") == -1)
-                                    comboBox_model.Items.Add(auta[1].ToString() + " " + auta[2].ToString());
+                                    comboBox_model.Items.Add(auta[1] + " " + auta[2]);
                     // The previous row's fields are remembered even for rows of another make, so
                     // the duplicate check only compares neighbouring rows.
                     znacka_povodna = auta[1];
@@ -643,11 +643,11 @@ namespace SELBEVAN
                 {
                     zoznam_auta = reader.ReadLine();
                     auta = zoznam_auta.Split(',');
-                    if (!auta[0].ToString().Equals(""))
+                    if (!auta[0].Equals(""))
                         if (0 == string.Compare((auta[1] + " " + auta[2]), model_vyber, true))
                         {
 
-                            comboBox_rok_vyroby.Items.Add(auta[3].ToString());
+                            comboBox_rok_vyroby.Items.Add(auta[3]);
                             // zvolene_auto has a fixed size, and pocet_rocnikov has no upper bound
                             // here.
                             zvolene_auto[pocet_rocnikov] = zoznam_auta;
@@ -953,7 +953,7 @@ namespace SELBEVAN
         /// Car state from the last status frame: lock, ignition, door, trunk, hood and the extra input,
         /// red when active; all grey while the state is unknown (unlock 2).
         /// </summary>
-        private void pictureBox1_Paint(object sender, PaintEventArgs e)
+        private void pictureBox_car_Paint(object sender, PaintEventArgs e)
         {
             string[] nazvy = { res_man.GetString(unlock == 1 ? "odomknutie2" : "zamknutie2", cul), res_man.GetString("zapalovanie2", cul),
                 res_man.GetString("dvere2", cul), res_man.GetString("kufor2", cul), res_man.GetString("kapota2", cul), res_man.GetString("vstup", cul) };
