@@ -35,18 +35,18 @@ namespace SELBEVAN.MyControls
             InitializeComponent();
         }
 
-        private void comboBox_pol_SelectedIndexChanged(object sender, EventArgs e)
+        private void comboBox_io_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (!nemen_index)
             {
                 if (comboBox_io.SelectedIndex == 0)
                 {
-                    if (!nemen_index) napln_combo(true);
+                    napln_combo(true);
                     comboBox_pol.Enabled = true;
                 }
                 else
                 {
-                    if (!nemen_index) napln_combo(false);
+                    napln_combo(false);
                     comboBox_pol.Enabled = false;
 
                     // Position 0 is "(+)" and 1 is "(-)".
@@ -292,7 +292,7 @@ namespace SELBEVAN.MyControls
             comboBox_io.Name = "comboBox_io";
             comboBox_io.Size = new Size(104, 24);
             comboBox_io.TabIndex = 0;
-            comboBox_io.SelectedIndexChanged += new EventHandler(comboBox_pol_SelectedIndexChanged);
+            comboBox_io.SelectedIndexChanged += new EventHandler(comboBox_io_SelectedIndexChanged);
 
             comboBox_vv.DropDownStyle = ComboBoxStyle.DropDownList;
             comboBox_vv.Font = new Font("Arial", 10f);
