@@ -9,7 +9,7 @@ using System.Reflection;
 namespace SELBEVAN {
     public partial class Form_TSCAN_rev02 : Form
     {
-        #region SELBEVAN CONST
+        #region picInfos
 
         private struct picInfos
         {
