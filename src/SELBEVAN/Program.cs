@@ -9,7 +9,7 @@ namespace SELBEVAN
         [DllImport("user32.dll")]
         static extern bool SetProcessDPIAware();
         /// <summary>
-        /// 해당 응용 프로그램의 주 진입점입니다.
+        /// The main entry point for the application.
         /// </summary>
         [STAThread]
         static void Main()
