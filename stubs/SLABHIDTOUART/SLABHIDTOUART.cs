@@ -1,4 +1,5 @@
-// Stand-in for the USB-to-UART bridge library (SLABHIDTOUART_DLL), a device driver this machine lacks.
+// Stand-in for Silicon Labs' USB-to-UART bridge library SLABHIDtoUART (namespace SLABHIDTOUART_DLL),
+// a device driver this machine lacks.
 // It carries the bytes to a unit played over TCP on this machine: the environment setting
 // HIDUART_UNITS lists the attached units as VVVV:PPPP=host:port (hex VID:PID), separated by ';'.
 // Only the members the programs call are here; each returns 0 on success.
