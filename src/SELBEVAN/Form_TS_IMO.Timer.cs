@@ -12,8 +12,6 @@ namespace SELBEVAN
 {
 	public partial class Form_TS_IMO : Form
 	{
-		#region Component Designer
-
         /// <summary>
         /// Called on every timer tick. All counters below are measured in ticks, so their real
         /// durations depend on the timer interval. The handler does five jobs: probe and open the
@@ -528,7 +526,5 @@ namespace SELBEVAN
                 }
             }
         }
-
-        #endregion
     }
 }
