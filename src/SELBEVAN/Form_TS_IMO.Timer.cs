@@ -228,10 +228,10 @@ namespace SELBEVAN
                                     // arr[4] and is sent in the SAFE format. Every other frame
                                     // here is sent as EMPTY.
                                     byte[] arr = new byte[6];
-                                    arr[0] = 0xAA;
-                                    arr[1] = 7;
+                                    arr[0] = CMD_START_CHARACTER;
+                                    arr[1] = (byte)T_Commands.CMD_LOG_LEVEL;
                                     arr[2] = 0x02;
-                                    arr[3] = 0x04;
+                                    arr[3] = CMD_CFG_SAFE_FORMAT_MASK;
                                     arr[4] = (byte)nudLogsLevel.Value;
                                     send_data(arr, Form_TS_IMO.T_DataFormat.CMD_DATA_FORMAT_SAFE);
                                     oneskorenie_nacitania_usartu = 2;
@@ -243,8 +243,8 @@ namespace SELBEVAN
                                         byte[] arr = new byte[4];
                                         // Every frame starts with the 0xAA header. The command
                                         // code is in arr[1], and arr[2] is 0 in the EMPTY frames.
-                                        arr[0] = 0xAA;
-                                        arr[1] = 20;
+                                        arr[0] = CMD_START_CHARACTER;
+                                        arr[1] = (byte)T_Commands.CMD_RF_PAIRING_ON;
                                         arr[2] = 0;
                                         send_data(arr, Form_TS_IMO.T_DataFormat.CMD_DATA_FORMAT_EMPTY);
                                         oneskorenie_nacitania_usartu = 50;
@@ -260,8 +260,8 @@ namespace SELBEVAN
                                         {
                                             posli_rf_smart_stop--;
                                             byte[] arr = new byte[4];
-                                            arr[0] = 0xAA;
-                                            arr[1] = 21;
+                                            arr[0] = CMD_START_CHARACTER;
+                                            arr[1] = (byte)T_Commands.CMD_RF_PAIRING_OFF;
                                             arr[2] = 0;
                                             send_data(arr, Form_TS_IMO.T_DataFormat.CMD_DATA_FORMAT_EMPTY);
                                             oneskorenie_nacitania_usartu = 5;
@@ -274,8 +274,8 @@ namespace SELBEVAN
                                             {
                                                 posli_spust_test_rf--;
                                                 byte[] arr = new byte[4];
-                                                arr[0] = 0xAA;
-                                                arr[1] = 23;
+                                                arr[0] = CMD_START_CHARACTER;
+                                                arr[1] = (byte)T_Commands.CMD_RF_TEST_ON;
                                                 arr[2] = 0;
                                                 send_data(arr, Form_TS_IMO.T_DataFormat.CMD_DATA_FORMAT_EMPTY);
                                                 oneskorenie_nacitania_usartu = 50;
@@ -287,8 +287,8 @@ namespace SELBEVAN
                                                 {
                                                     posli_ukonci_test_rf--;
                                                     byte[] arr = new byte[4];
-                                                    arr[0] = 0xAA;
-                                                    arr[1] = 24;
+                                                    arr[0] = CMD_START_CHARACTER;
+                                                    arr[1] = (byte)T_Commands.CMD_RF_TEST_OFF;
                                                     arr[2] = 0;
                                                     send_data(arr, Form_TS_IMO.T_DataFormat.CMD_DATA_FORMAT_EMPTY);
                                                     oneskorenie_nacitania_usartu = 2;
@@ -299,8 +299,8 @@ namespace SELBEVAN
                                                     {
                                                         posli_read_rf_list--;
                                                         byte[] arr = new byte[4];
-                                                        arr[0] = 0xAA;
-                                                        arr[1] = 22;
+                                                        arr[0] = CMD_START_CHARACTER;
+                                                        arr[1] = (byte)T_Commands.CMD_RF_READ_LIST;
                                                         arr[2] = 0;
                                                         send_data(arr, Form_TS_IMO.T_DataFormat.CMD_DATA_FORMAT_EMPTY);
                                                         oneskorenie_nacitania_usartu = 5;
@@ -314,8 +314,8 @@ namespace SELBEVAN
                                                             {
                                                                 posli_rfid_start--;
                                                                 byte[] arr = new byte[4];
-                                                                arr[0] = 0xAA;
-                                                                arr[1] = 30;
+                                                                arr[0] = CMD_START_CHARACTER;
+                                                                arr[1] = (byte)T_Commands.CMD_RFID_PAIRING_ON;
                                                                 arr[2] = 0;
                                                                 send_data(arr, Form_TS_IMO.T_DataFormat.CMD_DATA_FORMAT_EMPTY);
                                                                 oneskorenie_nacitania_usartu = 2;
@@ -326,8 +326,8 @@ namespace SELBEVAN
                                                                 {
                                                                     posli_rfid_stop--;
                                                                     byte[] arr = new byte[4];
-                                                                    arr[0] = 0xAA;
-                                                                    arr[1] = 31;
+                                                                    arr[0] = CMD_START_CHARACTER;
+                                                                    arr[1] = (byte)T_Commands.CMD_RFID_PAIRING_OFF;
                                                                     arr[2] = 0;
                                                                     send_data(arr, Form_TS_IMO.T_DataFormat.CMD_DATA_FORMAT_EMPTY);
                                                                     oneskorenie_nacitania_usartu = 2;
@@ -338,8 +338,8 @@ namespace SELBEVAN
                                                                     {
                                                                         posli_spust_test_rfid--;
                                                                         byte[] arr = new byte[4];
-                                                                        arr[0] = 0xAA;
-                                                                        arr[1] = 33;
+                                                                        arr[0] = CMD_START_CHARACTER;
+                                                                        arr[1] = (byte)T_Commands.CMD_RFID_TEST_ON;
                                                                         arr[2] = 0;
                                                                         send_data(arr, Form_TS_IMO.T_DataFormat.CMD_DATA_FORMAT_EMPTY);
                                                                         oneskorenie_nacitania_usartu = 2;
@@ -350,8 +350,8 @@ namespace SELBEVAN
                                                                         {
                                                                             posli_ukonci_test_rfid--;
                                                                             byte[] arr = new byte[4];
-                                                                            arr[0] = 0xAA;
-                                                                            arr[1] = 34;
+                                                                            arr[0] = CMD_START_CHARACTER;
+                                                                            arr[1] = (byte)T_Commands.CMD_RFID_TEST_OFF;
                                                                             arr[2] = 0;
                                                                             send_data(arr, Form_TS_IMO.T_DataFormat.CMD_DATA_FORMAT_EMPTY);
                                                                             oneskorenie_nacitania_usartu = 2;
@@ -362,8 +362,8 @@ namespace SELBEVAN
                                                                             {
                                                                                 posli_read_rfid--;
                                                                                 byte[] arr = new byte[4];
-                                                                                arr[0] = 0xAA;
-                                                                                arr[1] = 32;
+                                                                                arr[0] = CMD_START_CHARACTER;
+                                                                                arr[1] = (byte)T_Commands.CMD_RFID_READ_LIST;
                                                                                 arr[2] = 0;
                                                                                 send_data(arr, Form_TS_IMO.T_DataFormat.CMD_DATA_FORMAT_EMPTY);
                                                                                 oneskorenie_nacitania_usartu = 5;
@@ -376,8 +376,8 @@ namespace SELBEVAN
                                                                                 {
                                                                                     posli_spust_test_aclr--;
                                                                                     byte[] arr = new byte[4];
-                                                                                    arr[0] = 0xAA;
-                                                                                    arr[1] = 40;
+                                                                                    arr[0] = CMD_START_CHARACTER;
+                                                                                    arr[1] = (byte)T_Commands.CMD_ACLR_TEST_ON;
                                                                                     arr[2] = 0;
                                                                                     send_data(arr, Form_TS_IMO.T_DataFormat.CMD_DATA_FORMAT_EMPTY);
                                                                                     oneskorenie_nacitania_usartu = 2;
@@ -388,8 +388,8 @@ namespace SELBEVAN
                                                                                     {
                                                                                         posli_ukonci_test_aclr--;
                                                                                         byte[] arr = new byte[4];
-                                                                                        arr[0] = 0xAA;
-                                                                                        arr[1] = 41;
+                                                                                        arr[0] = CMD_START_CHARACTER;
+                                                                                        arr[1] = (byte)T_Commands.CMD_ACLR_TEST_OFF;
                                                                                         arr[2] = 0;
                                                                                         send_data(arr, Form_TS_IMO.T_DataFormat.CMD_DATA_FORMAT_EMPTY);
                                                                                         oneskorenie_nacitania_usartu = 2;
@@ -400,8 +400,8 @@ namespace SELBEVAN
                                                                                         {
                                                                                             posli_validacia_start--;
                                                                                             byte[] arr = new byte[4];
-                                                                                            arr[0] = 0xAA;
-                                                                                            arr[1] = 50;
+                                                                                            arr[0] = CMD_START_CHARACTER;
+                                                                                            arr[1] = (byte)T_Commands.CMD_VALID_REC_RUN;
                                                                                             arr[2] = 0;
                                                                                             send_data(arr, Form_TS_IMO.T_DataFormat.CMD_DATA_FORMAT_EMPTY);
                                                                                             oneskorenie_nacitania_usartu = 2;
@@ -412,8 +412,8 @@ namespace SELBEVAN
                                                                                             {
                                                                                                 posli_validacia_stop--;
                                                                                                 byte[] arr = new byte[4];
-                                                                                                arr[0] = 0xAA;
-                                                                                                arr[1] = 51;
+                                                                                                arr[0] = CMD_START_CHARACTER;
+                                                                                                arr[1] = (byte)T_Commands.CMD_VALID_REC_STOP;
                                                                                                 arr[2] = 0;
                                                                                                 send_data(arr, Form_TS_IMO.T_DataFormat.CMD_DATA_FORMAT_EMPTY);
                                                                                                 oneskorenie_nacitania_usartu = 2;
@@ -424,8 +424,8 @@ namespace SELBEVAN
                                                                                                 {
                                                                                                     posli_validacia_read--;
                                                                                                     byte[] arr = new byte[4];
-                                                                                                    arr[0] = 0xAA;
-                                                                                                    arr[1] = 52;
+                                                                                                    arr[0] = CMD_START_CHARACTER;
+                                                                                                    arr[1] = (byte)T_Commands.CMD_VALID_REC_READ;
                                                                                                     arr[2] = 0;
                                                                                                     send_data(arr, Form_TS_IMO.T_DataFormat.CMD_DATA_FORMAT_EMPTY);
                                                                                                     oneskorenie_nacitania_usartu = 5;
@@ -434,8 +434,8 @@ namespace SELBEVAN
                                                                                                     if (posli_check == 0)
                                                                                                     {
                                                                                                         byte[] arr = new byte[4];
-                                                                                                        arr[0] = 0xAA;
-                                                                                                        arr[1] = 1;
+                                                                                                        arr[0] = CMD_START_CHARACTER;
+                                                                                                        arr[1] = (byte)T_Commands.CMD_STATUS;
                                                                                                         arr[2] = 0;
                                                                                                         send_data(arr, Form_TS_IMO.T_DataFormat.CMD_DATA_FORMAT_EMPTY);
                                                                                                         posli_check = 10;
