@@ -2029,8 +2029,8 @@ namespace SELBEVAN
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "Form_TS_IMO";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form_ARM_ALARM_FormClosing);
-            this.Load += new System.EventHandler(this.Form_ARM_ALARM_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form_TS_IMO_FormClosing);
+            this.Load += new System.EventHandler(this.Form_TS_IMO_Load);
             this.panel_aktualizacia.ResumeLayout(false);
             this.panel_meno_heslo.ResumeLayout(false);
             this.panel_meno_heslo.PerformLayout();

@@ -31,7 +31,7 @@ namespace SELBEVAN
         }
 
         //=== start a koniec
-        private void Form_ARM_ALARM_Load(object sender, EventArgs e)
+        private void Form_TS_IMO_Load(object sender, EventArgs e)
         {
             res_man = new ResourceManager("SELBEVAN.Resource.Res", typeof(Form_TS_IMO).Assembly);
             cul = Thread.CurrentThread.CurrentUICulture;
@@ -74,7 +74,7 @@ namespace SELBEVAN
             set_tab(0);
         }
 
-        private void Form_ARM_ALARM_FormClosing(object sender, FormClosingEventArgs e)
+        private void Form_TS_IMO_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Closing in the middle of a firmware upload would leave the unit in its bootloader.
             if (thread_aktualizacia != null && thread_aktualizacia.IsAlive)
