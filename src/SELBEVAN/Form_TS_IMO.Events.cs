@@ -296,7 +296,7 @@ namespace SELBEVAN
         private void lblShowValidTab_Click(object sender, EventArgs e) { set_tab(6); }
 
         //=== stav auta
-        private void pictureBox1_Paint(object sender, PaintEventArgs e)
+        private void pictureBox_car_Paint(object sender, PaintEventArgs e)
         {
             // Overlays the size of the car picture; unlock 2 (no unit) draws none.
             if (unlock == 2) return;
