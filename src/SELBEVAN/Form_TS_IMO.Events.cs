@@ -139,7 +139,7 @@ namespace SELBEVAN
         private void send_prikaz(T_Commands prikaz)
         {
             byte[] arr = new byte[4];
-            arr[0] = 0xAA;
+            arr[0] = CMD_START_CHARACTER;
             arr[1] = (byte)prikaz;
             arr[2] = 0;
             send_data(arr, T_DataFormat.CMD_DATA_FORMAT_EMPTY);
@@ -166,7 +166,7 @@ namespace SELBEVAN
             byte[] tx_buf = new byte[27];
             int pin;
             int.TryParse(textBox_PIN.Text, out pin);
-            tx_buf[0] = 0xAA;
+            tx_buf[0] = CMD_START_CHARACTER;
             tx_buf[1] = (byte)T_Commands.CMD_CONFIG_DATA;
             tx_buf[2] = 23;
             tx_buf[3] = CMD_CFG_SAFE_FORMAT_MASK;
