@@ -52,42 +52,42 @@ namespace SELBEVAN
       switch(ui8Command[1])
       {
         case 0x01: //info o IMO
-          UInt64 temp;
+          UInt64 statusRaw;
           ushort ui16RealAclrValue;
           ushort ui16ActualMaxAclrValue;
 
           panel_io.Visible = true;
           // Bytes [4..11] form one 64-bit status word, least significant byte first. Every
           // indicator below tests one bit of it.
-          temp  = (UInt64)ui8Command[11] << 56;
-          temp |= (UInt64)ui8Command[10] << 48;
-          temp |= (UInt64)ui8Command[9] << 40;
-          temp |= (UInt64)ui8Command[8] << 32;
-          temp |= (UInt64)ui8Command[7] << 24;
-          temp |= (UInt64)ui8Command[6] << 16;
-          temp |= (UInt64)ui8Command[5] << 8;
-          temp |= (UInt64)ui8Command[4];
+          statusRaw  = (UInt64)ui8Command[11] << 56;
+          statusRaw |= (UInt64)ui8Command[10] << 48;
+          statusRaw |= (UInt64)ui8Command[9] << 40;
+          statusRaw |= (UInt64)ui8Command[8] << 32;
+          statusRaw |= (UInt64)ui8Command[7] << 24;
+          statusRaw |= (UInt64)ui8Command[6] << 16;
+          statusRaw |= (UInt64)ui8Command[5] << 8;
+          statusRaw |= (UInt64)ui8Command[4];
           // Raw tilt/shake sensor readings are single bytes, 0..255.
           ui16RealAclrValue = ui8Command[12];
           ui16ActualMaxAclrValue = ui8Command[13];
 
-          if((temp>>12 & 1) == 1) pbxRfValidated.BackgroundImage = Properties.Resources.rf_smart_online;
+          if((statusRaw>>12 & 1) == 1) pbxRfValidated.BackgroundImage = Properties.Resources.rf_smart_online;
           else pbxRfValidated.BackgroundImage = Properties.Resources.rf_smart;
-          if((temp>>14 & 1) == 1) pictureBox_low_battery.Visible = true;
+          if((statusRaw>>14 & 1) == 1) pictureBox_low_battery.Visible = true;
           else pictureBox_low_battery.Visible = false;
-          if((temp>>15 & 1) == 1) pbxRfidValidated.BackgroundImage = Properties.Resources.rfid_online;
+          if((statusRaw>>15 & 1) == 1) pbxRfidValidated.BackgroundImage = Properties.Resources.rfid_online;
           else pbxRfidValidated.BackgroundImage = Properties.Resources.rfid;
       
-          if((temp>>19 & 1) == 1) pbxAclrIcon.BackgroundImage = Properties.Resources.ACLR_online1;
+          if((statusRaw>>19 & 1) == 1) pbxAclrIcon.BackgroundImage = Properties.Resources.ACLR_online1;
           else pbxAclrIcon.BackgroundImage = Properties.Resources.ACLR1;
           
-          if((temp>>21 & 1) == 1) pbxService.Visible = true;
+          if((statusRaw>>21 & 1) == 1) pbxService.Visible = true;
           else pbxService.Visible = false;
           
           // The logic is inverted: status bit 22 set means unlock = 0. The car picture is redrawn
           // only when this, the door or the ignition state changes, which avoids a repaint on
           // every poll.
-          if((temp>>22 & 1) == 1)
+          if((statusRaw>>22 & 1) == 1)
           {
             unlock = 0;
             if(unlock != unlock_old) pictureBox_car.Refresh();
@@ -100,7 +100,7 @@ namespace SELBEVAN
             unlock_old = unlock;
           }
           
-          if((temp>>23 & 1) == 1)
+          if((statusRaw>>23 & 1) == 1)
           {
             door = 1;
             if(door != door_old) pictureBox_car.Refresh();
@@ -113,27 +113,27 @@ namespace SELBEVAN
             door_old = door;
           }
             
-          if((temp>>44 & 1) == 1) lblIndicatorIn1.BackColor = Color.YellowGreen;
+          if((statusRaw>>44 & 1) == 1) lblIndicatorIn1.BackColor = Color.YellowGreen;
           else lblIndicatorIn1.BackColor = Color.LightGray;
-          if((temp>>45 & 1) == 1) lblIndicatorIn1.ForeColor = Color.Red;
+          if((statusRaw>>45 & 1) == 1) lblIndicatorIn1.ForeColor = Color.Red;
           else lblIndicatorIn1.ForeColor = Color.Black;
           
-          if((temp>>46 & 1) == 1) lblIndicatorIn2.BackColor = Color.YellowGreen;
+          if((statusRaw>>46 & 1) == 1) lblIndicatorIn2.BackColor = Color.YellowGreen;
           else lblIndicatorIn2.BackColor = Color.LightGray;
-          if((temp>>47 & 1) == 1) lblIndicatorIn2.ForeColor = Color.Red;
+          if((statusRaw>>47 & 1) == 1) lblIndicatorIn2.ForeColor = Color.Red;
           else lblIndicatorIn2.ForeColor = Color.Black;
           
-          if((temp>>48 & 1) == 1) lblIndicatorIn3.BackColor = Color.YellowGreen;
+          if((statusRaw>>48 & 1) == 1) lblIndicatorIn3.BackColor = Color.YellowGreen;
           else lblIndicatorIn3.BackColor = Color.LightGray;
-          if((temp>>49 & 1) == 1) lblIndicatorIn3.ForeColor = Color.Red;
+          if((statusRaw>>49 & 1) == 1) lblIndicatorIn3.ForeColor = Color.Red;
           else lblIndicatorIn3.ForeColor = Color.Black;
           
-          if((temp>>50 & 1) == 1) lblIndicatorIn4.BackColor = Color.YellowGreen;
+          if((statusRaw>>50 & 1) == 1) lblIndicatorIn4.BackColor = Color.YellowGreen;
           else lblIndicatorIn4.BackColor = Color.LightGray;
-          if((temp>>51 & 1) == 1) lblIndicatorIn4.ForeColor = Color.Red;
+          if((statusRaw>>51 & 1) == 1) lblIndicatorIn4.ForeColor = Color.Red;
           else lblIndicatorIn4.ForeColor = Color.Black;
           
-          if((temp>>52 & 1) == 1)
+          if((statusRaw>>52 & 1) == 1)
           {
             lblIndicatorIgnition.BackColor = Color.YellowGreen;
             lblIndicatorIgnition.ForeColor = Color.Red;
@@ -144,7 +144,7 @@ namespace SELBEVAN
             lblIndicatorIgnition.ForeColor = Color.Black;
           }
             
-          if((temp>>53 & 1) == 1) 
+          if((statusRaw>>53 & 1) == 1) 
           {
             ignition = 1;
             if(ignition != ignition_old)
@@ -163,70 +163,70 @@ namespace SELBEVAN
             ignition_old = ignition;
           }
                       
-          if((temp>>54 & 1) == 1) lblIndicatorRf.BackColor = Color.YellowGreen;
+          if((statusRaw>>54 & 1) == 1) lblIndicatorRf.BackColor = Color.YellowGreen;
           else lblIndicatorRf.BackColor = Color.LightGray;
-          if((temp>>55 & 1) == 1) lblIndicatorRf.ForeColor = Color.Red;
+          if((statusRaw>>55 & 1) == 1) lblIndicatorRf.ForeColor = Color.Red;
           else lblIndicatorRf.ForeColor = Color.Black;
           
           // The beep plays on every status frame while bit 56 stays set, not once per edge.
-          if((temp>>56 & 1) == 1)
+          if((statusRaw>>56 & 1) == 1)
           {
             lblIndicatorRfid.BackColor = Color.YellowGreen;
             Console.Beep(1000, 250);
           }
           else lblIndicatorRfid.BackColor = Color.LightGray;
           
-          if((temp>>57 & 1) == 1) lblIndicatorRfid.ForeColor = Color.Red;
+          if((statusRaw>>57 & 1) == 1) lblIndicatorRfid.ForeColor = Color.Red;
           else lblIndicatorRfid.ForeColor = Color.Black;
           
-          if((temp>>58 & 1) == 1) lblIndicatorAclr.BackColor = Color.YellowGreen;
+          if((statusRaw>>58 & 1) == 1) lblIndicatorAclr.BackColor = Color.YellowGreen;
           else lblIndicatorAclr.BackColor = Color.LightGray;
-          if((temp>>59 & 1) == 1) lblIndicatorAclr.ForeColor = Color.Red;
+          if((statusRaw>>59 & 1) == 1) lblIndicatorAclr.ForeColor = Color.Red;
           else lblIndicatorAclr.ForeColor = Color.Black;
-          if((temp>>60 & 1) == 1) lblIndicatorAclr2.BackColor = Color.YellowGreen;
+          if((statusRaw>>60 & 1) == 1) lblIndicatorAclr2.BackColor = Color.YellowGreen;
           else lblIndicatorAclr2.BackColor = Color.LightGray;
-          if((temp>>61 & 1) == 1) lblIndicatorAclr2.ForeColor = Color.Red;
+          if((statusRaw>>61 & 1) == 1) lblIndicatorAclr2.ForeColor = Color.Red;
           else lblIndicatorAclr2.ForeColor = Color.Black;
           
-          if((temp>>36 & 1) == 1) lblIndicatorStatus.BackColor = Color.YellowGreen;
+          if((statusRaw>>36 & 1) == 1) lblIndicatorStatus.BackColor = Color.YellowGreen;
           else lblIndicatorStatus.BackColor = Color.LightGray;
           
-          if((temp>>35 & 1) == 1) lblIndicatorAlarm.BackColor = Color.YellowGreen;
+          if((statusRaw>>35 & 1) == 1) lblIndicatorAlarm.BackColor = Color.YellowGreen;
           else lblIndicatorAlarm.BackColor = Color.LightGray;
           
-          if((temp>>32 & 1) == 1) lblValidSeqCnt.Text = "1";
+          if((statusRaw>>32 & 1) == 1) lblValidSeqCnt.Text = "1";
           else lblValidSeqCnt.Text = "0";
           
-          if((temp>>4 & 1) == 1) lblIndicatorOut1.BackColor = Color.YellowGreen;
+          if((statusRaw>>4 & 1) == 1) lblIndicatorOut1.BackColor = Color.YellowGreen;
           else lblIndicatorOut1.BackColor = Color.LightGray;
           
-          if((temp>>5 & 1) == 1) lblIndicatorOut2.BackColor = Color.YellowGreen;
+          if((statusRaw>>5 & 1) == 1) lblIndicatorOut2.BackColor = Color.YellowGreen;
           else lblIndicatorOut2.BackColor = Color.LightGray;
           
-          if((temp>>6 & 1) == 1) lblIndicatorOut3.BackColor = Color.YellowGreen;
+          if((statusRaw>>6 & 1) == 1) lblIndicatorOut3.BackColor = Color.YellowGreen;
           else lblIndicatorOut3.BackColor = Color.LightGray;
           
-          if((temp>>7 & 1) == 1) lblIndicatorOut4.BackColor = Color.YellowGreen;
+          if((statusRaw>>7 & 1) == 1) lblIndicatorOut4.BackColor = Color.YellowGreen;
           else lblIndicatorOut4.BackColor = Color.LightGray;
           
-          if((temp>>8 & 1) == 1) lblIndicatorRelay.BackColor = Color.YellowGreen; //kluc relatka
+          if((statusRaw>>8 & 1) == 1) lblIndicatorRelay.BackColor = Color.YellowGreen; //kluc relatka
           else lblIndicatorRelay.BackColor = Color.LightGray;
           
-          if((temp>>9 & 1) == 1) llblIndicatorSiren.BackColor = Color.YellowGreen; //siréna
+          if((statusRaw>>9 & 1) == 1) llblIndicatorSiren.BackColor = Color.YellowGreen; //siréna
           else llblIndicatorSiren.BackColor = Color.LightGray;
           
-          if((temp>>10 & 1) == 1) lblIndicatorBuzzer.BackColor = Color.YellowGreen; //pipak
+          if((statusRaw>>10 & 1) == 1) lblIndicatorBuzzer.BackColor = Color.YellowGreen; //pipak
           else lblIndicatorBuzzer.BackColor = Color.LightGray;
          
-          if((temp>>17 & 1) == 1) lblIndicatorValidation.BackColor = Color.YellowGreen; //lblValidation v UInt64 status inf, validácia
+          if((statusRaw>>17 & 1) == 1) lblIndicatorValidation.BackColor = Color.YellowGreen; //lblValidation v UInt64 status inf, validácia
           else lblIndicatorValidation.BackColor = Color.LightGray;
           
           // Key and tag counts are 4-bit fields, bits 24..27 and 28..31, so they range from 0 to
           // 15.
-          lblRfKeyCnt.Text = ((temp >> 24) & 0x0F).ToString();
-          cnt_pocet_rf = (int)((temp >> 24) & 0x0F);
-          lblRfidCnt.Text = ((temp >> 28) & 0x0F).ToString();
-          cnt_pocet_rfid = (int)((temp >> 28) & 0x0F);
+          lblRfKeyCnt.Text = ((statusRaw >> 24) & 0x0F).ToString();
+          cnt_pocet_rf = (int)((statusRaw >> 24) & 0x0F);
+          lblRfidCnt.Text = ((statusRaw >> 28) & 0x0F).ToString();
+          cnt_pocet_rfid = (int)((statusRaw >> 28) & 0x0F);
 
           // Displayed acceleration is the raw value times 15. Example: raw 20 shows 300.
           txbAclrActualAclr.Text = Convert.ToString(ui16RealAclrValue * 15) ;
