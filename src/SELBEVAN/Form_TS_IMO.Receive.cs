@@ -19,23 +19,21 @@ namespace SELBEVAN
    int ProcessRxCommand(byte[] ui8Command, uint uiDataLength)
     {
       ushort i;
-      int x=0;
       // The timer stays off for the whole handler, including modal message boxes, so it cannot
       // tick in the middle of handling a frame. It is switched back on only at the end, so an
       // exception in a case leaves it off.
       timer1.Enabled = false;
       timeout = 50;
       
-      x = 1;
       // Flags only apply when the length byte is non-zero. Flag 0x02 is applied first, so the 0x04
       // halving already sees the incremented length.
       if(ui8Command[2] > 0)
       {
-        if((ui8Command[3] & 0x02) > 0 )
+        if((ui8Command[3] & CMD_CFG_ADAPTED_DLC_MASK) > 0 )
         {
           ui8Command[2] += 1;
         }
-        if((ui8Command[3] & 0x04) > 0 )
+        if((ui8Command[3] & CMD_CFG_SAFE_FORMAT_MASK) > 0 )
         {
           // With flag 0x04, each pair of data bytes is XORed into one byte and the length shrinks
           // to match. Example: length 9 (8 data bytes) becomes 8/2 + 1 = 5, which gives 4 decoded
@@ -585,7 +583,7 @@ namespace SELBEVAN
         break;
       }
       timer1.Enabled = true;
-      return x;
+      return 1;
     }
 
     /// <summary>
