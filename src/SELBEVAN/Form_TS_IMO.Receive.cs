@@ -244,9 +244,6 @@ namespace SELBEVAN
         case 0x02: //načítaj parametre
            posli_read = 0;
             int k;
-            // The tasters array is sized from the length byte but never filled here.
-            k=ui8Command[2]; 
-            byte[] tasters = new byte[k];
 
             textBox_PIN.Text = "0001";
 
