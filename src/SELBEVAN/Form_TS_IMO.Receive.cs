@@ -605,10 +605,10 @@ namespace SELBEVAN
           SLABHIDTOUART.HidUart_Read(device, ui8CmdRawData, 1, ref u);
           if(u != 0)
           {
-            if(ui8CmdRawData[0] == 0xAA)
+            if(ui8CmdRawData[0] == CMD_START_CHARACTER)
             {
               tCmdParserState = T_CmdParserState.CMD_PARS_HEADER_WAIT;
-              ui16CmdParserTimeout = 10; //TO_TIMEOUT
+              ui16CmdParserTimeout = CMD_PARS_HEADER_TIMEOUT;
               uiCmdRawDataLength = 1;
               uiAlreadyReceivedBytesCnt = 0;
               // goto case continues parsing in the same call, so a frame that has fully arrived is
@@ -637,11 +637,11 @@ namespace SELBEVAN
             {
               // 0xAA anywhere after the start restarts the frame, so 0xAA can never appear as a
               // payload byte.
-              if(bb[0] == 0xAA)
+              if(bb[0] == CMD_START_CHARACTER)
               {
                 uiCmdRawDataLength = 1;
                 tCmdParserState = T_CmdParserState.CMD_PARS_HEADER_WAIT;
-                ui16CmdParserTimeout = 10; //TO_TIMEOUT
+                ui16CmdParserTimeout = CMD_PARS_HEADER_TIMEOUT;
                 break;
               }
               else
@@ -656,7 +656,7 @@ namespace SELBEVAN
           {
            tCmdParserState = T_CmdParserState.CMD_PARS_DATA_WAT;
            // The data phase gets a longer timeout of 20 than the header phase.
-           ui16CmdParserTimeout = 20;
+           ui16CmdParserTimeout = CMD_PARS_DATA_TIMEOUT;
            goto case T_CmdParserState.CMD_PARS_DATA_WAT;
           }
         break;
@@ -683,11 +683,11 @@ namespace SELBEVAN
               SLABHIDTOUART.HidUart_Read(device, bb, 1, ref u);
               if(u != 0)
               {
-                if(bb[0] == 0xAA)
+                if(bb[0] == CMD_START_CHARACTER)
                 {
                   uiCmdRawDataLength = 1;
                   tCmdParserState = T_CmdParserState.CMD_PARS_HEADER_WAIT;
-                  ui16CmdParserTimeout = 10; //TO_TIMEOUT
+                  ui16CmdParserTimeout = CMD_PARS_HEADER_TIMEOUT;
                   break;
                 }
                 else
