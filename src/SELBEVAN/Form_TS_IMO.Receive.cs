@@ -595,7 +595,7 @@ namespace SELBEVAN
       uint u = 0;
       ushort sum=0;
       ushort i;
-      ushort xx;
+      ushort dlc;
       byte[] bb = new byte[1];
       
       switch(tCmdParserState)
@@ -667,10 +667,10 @@ namespace SELBEVAN
             tCmdParserState = T_CmdParserState.CMD_PARS_IDLE; //TO_IDLE;
             break;
           }
-          xx=ui8CmdRawData[2];
+          dlc=ui8CmdRawData[2];
           // With length 0 there are 4 bytes in all, and the flags byte position is taken as the
           // checksum.
-          if(xx == 0){
+          if(dlc == 0){
             tCmdParserState = T_CmdParserState.CMD_PARS_CMD_PROCESSING; 
             goto case T_CmdParserState.CMD_PARS_CMD_PROCESSING;
           }
@@ -678,7 +678,7 @@ namespace SELBEVAN
           {
             // Total frame size is 3 + length + 1. Example: length 5 gives 9 bytes, with the
             // checksum at [8].
-            while(uiCmdRawDataLength < (3 + xx + 1))
+            while(uiCmdRawDataLength < (CMD_HEADER_LENGTH + dlc + CMD_XOR_LENGTH))
             {
               SLABHIDTOUART.HidUart_Read(device, bb, 1, ref u);
               if(u != 0)
@@ -699,7 +699,7 @@ namespace SELBEVAN
               else break;
             }
           }
-          if(uiCmdRawDataLength >= (3 + xx + 1))
+          if(uiCmdRawDataLength >= (CMD_HEADER_LENGTH + dlc + CMD_XOR_LENGTH))
           {
             tCmdParserState = T_CmdParserState.CMD_PARS_CMD_PROCESSING; 
             goto case T_CmdParserState.CMD_PARS_CMD_PROCESSING;
