@@ -250,37 +250,37 @@ namespace SELBEVAN
             // Each SelectedIndex or trackbar Value must lie within the control's range, otherwise
             // the assignment throws. In bytes [7..10] and [12], the low 7 bits select the function
             // and the top bit selects the polarity.
-            cmbImoMode.SelectedIndex = (int)ui8Command[6];
-            cmbInOut1.SelectedIndex = (int)ui8Command[7] & 0x7F;
-            cmbInOutPol1.SelectedIndex = (int)ui8Command[7] >> 7;
-            cmbInOut2.SelectedIndex = (int)ui8Command[8] & 0x7F;
-            cmbInOutPol2.SelectedIndex = (int)ui8Command[8] >> 7;
-            cmbInOut3.SelectedIndex = (int)ui8Command[9] & 0x7F;
-            cmbInOutPol3.SelectedIndex = (int)ui8Command[9] >> 7;
-            cmbInOut4.SelectedIndex = (int)ui8Command[10] & 0x7F;
-            cmbInOutPol4.SelectedIndex = (int)ui8Command[10] >> 7;
-            cmbImoRelayMode.SelectedIndex = (int)ui8Command[11];
-            cmbSirenMode.SelectedIndex = (int)ui8Command[12] & 0x7F;
-            cmbSirenPol.SelectedIndex = (int)ui8Command[12] >> 7;
-            mswBuzzerSwitch.SelectedIndex = (int)ui8Command[13];
+            cmbImoMode.SelectedIndex = ui8Command[6];
+            cmbInOut1.SelectedIndex = ui8Command[7] & 0x7F;
+            cmbInOutPol1.SelectedIndex = ui8Command[7] >> 7;
+            cmbInOut2.SelectedIndex = ui8Command[8] & 0x7F;
+            cmbInOutPol2.SelectedIndex = ui8Command[8] >> 7;
+            cmbInOut3.SelectedIndex = ui8Command[9] & 0x7F;
+            cmbInOutPol3.SelectedIndex = ui8Command[9] >> 7;
+            cmbInOut4.SelectedIndex = ui8Command[10] & 0x7F;
+            cmbInOutPol4.SelectedIndex = ui8Command[10] >> 7;
+            cmbImoRelayMode.SelectedIndex = ui8Command[11];
+            cmbSirenMode.SelectedIndex = ui8Command[12] & 0x7F;
+            cmbSirenPol.SelectedIndex = ui8Command[12] >> 7;
+            mswBuzzerSwitch.SelectedIndex = ui8Command[13];
             chbAuthProcModeLogic.Checked = Convert.ToBoolean(ui8Command[14] & 0x80);
             chbAuthProcModeRfid.Checked = Convert.ToBoolean(ui8Command[14] & 0x01);
             chbAuthProcModeRf.Checked = Convert.ToBoolean(ui8Command[14] & 0x02);
             chbAuthProcModeValid.Checked = Convert.ToBoolean(ui8Command[14] & 0x04); 
-            cmbAuthProcStarter.SelectedIndex = (int)ui8Command[15];
-            trbAuthProcTimeout.Value = (int)ui8Command[16];
-            trbAuthProcBlockingTime.Value = (int)ui8Command[17];
-            trbStartStopImpTime.Value = (int)ui8Command[18];
+            cmbAuthProcStarter.SelectedIndex = ui8Command[15];
+            trbAuthProcTimeout.Value = ui8Command[16];
+            trbAuthProcBlockingTime.Value = ui8Command[17];
+            trbStartStopImpTime.Value = ui8Command[18];
 
             // Shake strength is a 16-bit big-endian value in bytes [19..20], unlike the
             // little-endian status word.
             trbAclrShakeStrength.Value = (ui8Command[19] << 8) + ui8Command[20];
-            trbAclrTilt.Value = (int)(byte)(Math.Round(Math.Sin((double)(ui8Command[21] / 64f)) * 180 / Math.PI));
+            trbAclrTilt.Value = (byte)(Math.Round(Math.Sin((double)(ui8Command[21] / 64f)) * 180 / Math.PI));
              
-            cmbAlarmSettings.SelectedIndex = (int)ui8Command[22];
-            mswImoActivatedSignaling.SelectedIndex = (int)ui8Command[23];
-            mswAntiHijackSwitch.SelectedIndex = (int)ui8Command[24];
-            mswAntiHijackSignaling.SelectedIndex = (int)ui8Command[25];
+            cmbAlarmSettings.SelectedIndex = ui8Command[22];
+            mswImoActivatedSignaling.SelectedIndex = ui8Command[23];
+            mswAntiHijackSwitch.SelectedIndex = ui8Command[24];
+            mswAntiHijackSignaling.SelectedIndex = ui8Command[25];
 
             // The message box is modal. biele_d_w_r runs only after the user closes it.
             MessageBox.Show(res_man.GetString("Aktualne_nastavenie_alarmu_nacitane", cul), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
