@@ -166,10 +166,10 @@ namespace SELBEVAN
             fileStream = new FileStream(this.nazov_firmware, FileMode.Open, FileAccess.Read);
             try
             {
-                int cislo, i;
+                int cislo, nasiel;
 
                 cislo = 0;
-                i = 0;
+                nasiel = 0;
                 skusane = false;
                 if (pripojte_zariadenie()==false)
                 {
@@ -255,12 +255,12 @@ namespace SELBEVAN
                 {
                     for (int h = 0; h < 100; h++)
                         if (indataBytes[h] == cislo)
-                            i = 1;
+                            nasiel = 1;
                 }
                 // A rejected file is refused with 0xBB. The return value is 1 plus the unit's
                 // byte, so it is greater than 1 whenever the unit answered. write_fw uses that to
                 // show the incompatible-hardware message rather than the generic error.
-                if (i == 0)
+                if (nasiel == 0)
                 {
                     SLABHIDTOUART.HidUart_Write(device, new byte[1] { 0xBB }, 1, ref j);
 
