@@ -158,7 +158,7 @@ namespace SELBEVAN
             int numberOfNotZeroBytesFromReadStream = 0;
             int packetNumber = 0;
             // Block 0 uses number 0x00 with complement 0xFF.
-            int inoverppacketNumber = 0xFF;
+            int invertedPacketNumber = 0xFF;
             byte[] indataBytes = new byte[1024];
             byte[] crcBytes = { 0, 0 };
 
@@ -269,7 +269,7 @@ namespace SELBEVAN
                 // 0xAA accepts the file. After that the transfer uses YMODEM framing: block 0
                 // carries the file name and size, and the later blocks carry data.
                 SLABHIDTOUART.HidUart_Write(device, new byte[1] { 0xAA }, 1, ref j);
-                sendYmodemInitialPacket(0x02, 0x00, (int)inoverppacketNumber, indataBytes, 1024, this.nazov_firmware, fileStream, crcBytes, 2);
+                sendYmodemInitialPacket(0x02, 0x00, invertedPacketNumber, indataBytes, 1024, this.nazov_firmware, fileStream, crcBytes, 2);
                 Array.Clear(rx_buf, 0, rx_buf.Length);
                 // The answer is polled for about 1 s (100 × 10 ms) until the first byte is ACK.
                 // The receiver must then also send 'C' (0x43) to ask for CRC-16 mode, or the
@@ -298,7 +298,7 @@ namespace SELBEVAN
                     // from the previous block.
                     for (int h = 0; h < 1024; h++)
                         indataBytes[h] = 0x00;
-                    numberOfNotZeroBytesFromReadStream = fileStream.Read(indataBytes, 0, (int)1024);
+                    numberOfNotZeroBytesFromReadStream = fileStream.Read(indataBytes, 0, 1024);
                     if (numberOfNotZeroBytesFromReadStream == 0)
                     {
                         break;
@@ -306,7 +306,7 @@ namespace SELBEVAN
                     else if (numberOfNotZeroBytesFromReadStream != 1024)
                     {
                         for (int h = numberOfNotZeroBytesFromReadStream; h < 1024; h++)
-                            indataBytes[h] = 0x00;;
+                            indataBytes[h] = 0x00;
                     }
                     // YMODEM block numbers are one byte and wrap. After block 255 the next number
                     // is 0 (256 - 256), and its complement is 0xFF - 0 = 0xFF. The receiver checks
@@ -315,8 +315,8 @@ namespace SELBEVAN
                     if (packetNumber > 255)
                         packetNumber = packetNumber - 256;
                     Console.WriteLine(packetNumber);
-                    inoverppacketNumber = 0xFF - packetNumber;
-                    sendYmodemPacket(0x02, packetNumber, (int)inoverppacketNumber, indataBytes, 1024, crcBytes, 2); // posielanie dat 1024b po 1 bloku
+                    invertedPacketNumber = 0xFF - packetNumber;
+                    sendYmodemPacket(0x02, packetNumber, invertedPacketNumber, indataBytes, 1024, crcBytes, 2); // posielanie dat 1024b po 1 bloku
                     // The bar's maximum is the file length divided by 1024, rounded down, so a
                     // file with a partial last block sends one packet more than the maximum. This
                     // check stops Value from going past Maximum, which would throw.
@@ -491,7 +491,7 @@ namespace SELBEVAN
             Crc16Ccitt myCRC = new Crc16Ccitt(InitialCrcValue.Zeros);
             CRC = myCRC.ComputeChecksumBytes(data);
 
-            SLABHIDTOUART.HidUart_Write(device, new byte[3] { STX, (byte)packetNumber, (byte)invertedPacketNumber }, (uint)3, ref j);
+            SLABHIDTOUART.HidUart_Write(device, new byte[3] { STX, (byte)packetNumber, (byte)invertedPacketNumber }, 3, ref j);
             SLABHIDTOUART.HidUart_Write(device, data, (uint)dataSize, ref j);
             SLABHIDTOUART.HidUart_Write(device, CRC, (uint)(crcSize), ref j);
         }
