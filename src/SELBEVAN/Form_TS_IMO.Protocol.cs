@@ -177,7 +177,7 @@ namespace SELBEVAN
             DOOR_OPENED = 0x17,
             RF_KEY_CNT_POSITION  = 0x18,
             /// <summary>
-            /// The RF key count takes 4 bytes (0x18..0x1B), which puts this at 0x1C and
+            /// The RF key count takes 4 bits (0x18..0x1B), which puts this at 0x1C and
             /// VALID_SEQ_LOADED_FLAG at 0x20.
             /// </summary>
             RFID_CARD_CNT_POSITION = RF_KEY_CNT_POSITION + 4,
