@@ -54,12 +54,11 @@ namespace SELBEVAN
                                 // before spracuj_usart reads. It runs on the UI thread, so the
                                 // form freezes for that moment.
                                 Thread.Sleep(5);
-                                Int32 r = spracuj_usart();
                                 // A positive result from spracuj_usart counts as a valid answer.
                                 // This block and the one in the else branch must set the same
                                 // state, or a first connect and a reconnect would leave the screen
                                 // in different states.
-                                if (r > 0)
+                                if (spracuj_usart() > 0)
                                 {
                                     alarm_komunikuje = 1;
                                     // The restored message appears only after the failure path has
@@ -94,8 +93,7 @@ namespace SELBEVAN
                     // retried, and the USB handle is not reopened.
                     send_check();
                     Thread.Sleep(5);
-                    Int32 r = spracuj_usart();
-                    if (r > 0)
+                    if (spracuj_usart() > 0)
                     {
                         alarm_komunikuje = 1;
                         if (bola_komunikacia > 0)
