@@ -19,23 +19,21 @@ namespace SELBEVAN
    int ProcessRxCommand(byte[] ui8Command, uint uiDataLength)
     {
       ushort i;
-      int x=0;
       // The timer stays off for the whole handler, including modal message boxes, so it cannot
       // tick in the middle of handling a frame. It is switched back on only at the end, so an
       // exception in a case leaves it off.
       timer1.Enabled = false;
       timeout = 50;
       
-      x = 1;
       // Flags only apply when the length byte is non-zero. Flag 0x02 is applied first, so the 0x04
       // halving already sees the incremented length.
       if(ui8Command[2] > 0)
       {
-        if((ui8Command[3] & 0x02) > 0 )
+        if((ui8Command[3] & CMD_CFG_ADAPTED_DLC_MASK) > 0 )
         {
           ui8Command[2] += 1;
         }
-        if((ui8Command[3] & 0x04) > 0 )
+        if((ui8Command[3] & CMD_CFG_SAFE_FORMAT_MASK) > 0 )
         {
           // With flag 0x04, each pair of data bytes is XORed into one byte and the length shrinks
           // to match. Example: length 9 (8 data bytes) becomes 8/2 + 1 = 5, which gives 4 decoded
@@ -52,42 +50,42 @@ namespace SELBEVAN
       switch(ui8Command[1])
       {
         case 0x01: //info o IMO
-          UInt64 temp;
+          UInt64 statusRaw;
           ushort ui16RealAclrValue;
           ushort ui16ActualMaxAclrValue;
 
           panel_io.Visible = true;
           // Bytes [4..11] form one 64-bit status word, least significant byte first. Every
           // indicator below tests one bit of it.
-          temp  = (UInt64)ui8Command[11] << 56;
-          temp |= (UInt64)ui8Command[10] << 48;
-          temp |= (UInt64)ui8Command[9] << 40;
-          temp |= (UInt64)ui8Command[8] << 32;
-          temp |= (UInt64)ui8Command[7] << 24;
-          temp |= (UInt64)ui8Command[6] << 16;
-          temp |= (UInt64)ui8Command[5] << 8;
-          temp |= (UInt64)ui8Command[4];
+          statusRaw  = (UInt64)ui8Command[11] << 56;
+          statusRaw |= (UInt64)ui8Command[10] << 48;
+          statusRaw |= (UInt64)ui8Command[9] << 40;
+          statusRaw |= (UInt64)ui8Command[8] << 32;
+          statusRaw |= (UInt64)ui8Command[7] << 24;
+          statusRaw |= (UInt64)ui8Command[6] << 16;
+          statusRaw |= (UInt64)ui8Command[5] << 8;
+          statusRaw |= (UInt64)ui8Command[4];
           // Raw tilt/shake sensor readings are single bytes, 0..255.
           ui16RealAclrValue = ui8Command[12];
           ui16ActualMaxAclrValue = ui8Command[13];
 
-          if((temp>>12 & 1) == 1) pbxRfValidated.BackgroundImage = Properties.Resources.rf_smart_online;
+          if((statusRaw>>12 & 1) == 1) pbxRfValidated.BackgroundImage = Properties.Resources.rf_smart_online;
           else pbxRfValidated.BackgroundImage = Properties.Resources.rf_smart;
-          if((temp>>14 & 1) == 1) pictureBox_low_battery.Visible = true;
+          if((statusRaw>>14 & 1) == 1) pictureBox_low_battery.Visible = true;
           else pictureBox_low_battery.Visible = false;
-          if((temp>>15 & 1) == 1) pbxRfidValidated.BackgroundImage = Properties.Resources.rfid_online;
+          if((statusRaw>>15 & 1) == 1) pbxRfidValidated.BackgroundImage = Properties.Resources.rfid_online;
           else pbxRfidValidated.BackgroundImage = Properties.Resources.rfid;
       
-          if((temp>>19 & 1) == 1) pbxAclrIcon.BackgroundImage = Properties.Resources.ACLR_online1;
+          if((statusRaw>>19 & 1) == 1) pbxAclrIcon.BackgroundImage = Properties.Resources.ACLR_online1;
           else pbxAclrIcon.BackgroundImage = Properties.Resources.ACLR1;
           
-          if((temp>>21 & 1) == 1) pbxService.Visible = true;
+          if((statusRaw>>21 & 1) == 1) pbxService.Visible = true;
           else pbxService.Visible = false;
           
           // The logic is inverted: status bit 22 set means unlock = 0. The car picture is redrawn
           // only when this, the door or the ignition state changes, which avoids a repaint on
           // every poll.
-          if((temp>>22 & 1) == 1)
+          if((statusRaw>>22 & 1) == 1)
           {
             unlock = 0;
             if(unlock != unlock_old) pictureBox_car.Refresh();
@@ -100,7 +98,7 @@ namespace SELBEVAN
             unlock_old = unlock;
           }
           
-          if((temp>>23 & 1) == 1)
+          if((statusRaw>>23 & 1) == 1)
           {
             door = 1;
             if(door != door_old) pictureBox_car.Refresh();
@@ -113,27 +111,27 @@ namespace SELBEVAN
             door_old = door;
           }
             
-          if((temp>>44 & 1) == 1) lblIndicatorIn1.BackColor = Color.YellowGreen;
+          if((statusRaw>>44 & 1) == 1) lblIndicatorIn1.BackColor = Color.YellowGreen;
           else lblIndicatorIn1.BackColor = Color.LightGray;
-          if((temp>>45 & 1) == 1) lblIndicatorIn1.ForeColor = Color.Red;
+          if((statusRaw>>45 & 1) == 1) lblIndicatorIn1.ForeColor = Color.Red;
           else lblIndicatorIn1.ForeColor = Color.Black;
           
-          if((temp>>46 & 1) == 1) lblIndicatorIn2.BackColor = Color.YellowGreen;
+          if((statusRaw>>46 & 1) == 1) lblIndicatorIn2.BackColor = Color.YellowGreen;
           else lblIndicatorIn2.BackColor = Color.LightGray;
-          if((temp>>47 & 1) == 1) lblIndicatorIn2.ForeColor = Color.Red;
+          if((statusRaw>>47 & 1) == 1) lblIndicatorIn2.ForeColor = Color.Red;
           else lblIndicatorIn2.ForeColor = Color.Black;
           
-          if((temp>>48 & 1) == 1) lblIndicatorIn3.BackColor = Color.YellowGreen;
+          if((statusRaw>>48 & 1) == 1) lblIndicatorIn3.BackColor = Color.YellowGreen;
           else lblIndicatorIn3.BackColor = Color.LightGray;
-          if((temp>>49 & 1) == 1) lblIndicatorIn3.ForeColor = Color.Red;
+          if((statusRaw>>49 & 1) == 1) lblIndicatorIn3.ForeColor = Color.Red;
           else lblIndicatorIn3.ForeColor = Color.Black;
           
-          if((temp>>50 & 1) == 1) lblIndicatorIn4.BackColor = Color.YellowGreen;
+          if((statusRaw>>50 & 1) == 1) lblIndicatorIn4.BackColor = Color.YellowGreen;
           else lblIndicatorIn4.BackColor = Color.LightGray;
-          if((temp>>51 & 1) == 1) lblIndicatorIn4.ForeColor = Color.Red;
+          if((statusRaw>>51 & 1) == 1) lblIndicatorIn4.ForeColor = Color.Red;
           else lblIndicatorIn4.ForeColor = Color.Black;
           
-          if((temp>>52 & 1) == 1)
+          if((statusRaw>>52 & 1) == 1)
           {
             lblIndicatorIgnition.BackColor = Color.YellowGreen;
             lblIndicatorIgnition.ForeColor = Color.Red;
@@ -144,7 +142,7 @@ namespace SELBEVAN
             lblIndicatorIgnition.ForeColor = Color.Black;
           }
             
-          if((temp>>53 & 1) == 1) 
+          if((statusRaw>>53 & 1) == 1) 
           {
             ignition = 1;
             if(ignition != ignition_old)
@@ -163,70 +161,70 @@ namespace SELBEVAN
             ignition_old = ignition;
           }
                       
-          if((temp>>54 & 1) == 1) lblIndicatorRf.BackColor = Color.YellowGreen;
+          if((statusRaw>>54 & 1) == 1) lblIndicatorRf.BackColor = Color.YellowGreen;
           else lblIndicatorRf.BackColor = Color.LightGray;
-          if((temp>>55 & 1) == 1) lblIndicatorRf.ForeColor = Color.Red;
+          if((statusRaw>>55 & 1) == 1) lblIndicatorRf.ForeColor = Color.Red;
           else lblIndicatorRf.ForeColor = Color.Black;
           
           // The beep plays on every status frame while bit 56 stays set, not once per edge.
-          if((temp>>56 & 1) == 1)
+          if((statusRaw>>56 & 1) == 1)
           {
             lblIndicatorRfid.BackColor = Color.YellowGreen;
             Console.Beep(1000, 250);
           }
           else lblIndicatorRfid.BackColor = Color.LightGray;
           
-          if((temp>>57 & 1) == 1) lblIndicatorRfid.ForeColor = Color.Red;
+          if((statusRaw>>57 & 1) == 1) lblIndicatorRfid.ForeColor = Color.Red;
           else lblIndicatorRfid.ForeColor = Color.Black;
           
-          if((temp>>58 & 1) == 1) lblIndicatorAclr.BackColor = Color.YellowGreen;
+          if((statusRaw>>58 & 1) == 1) lblIndicatorAclr.BackColor = Color.YellowGreen;
           else lblIndicatorAclr.BackColor = Color.LightGray;
-          if((temp>>59 & 1) == 1) lblIndicatorAclr.ForeColor = Color.Red;
+          if((statusRaw>>59 & 1) == 1) lblIndicatorAclr.ForeColor = Color.Red;
           else lblIndicatorAclr.ForeColor = Color.Black;
-          if((temp>>60 & 1) == 1) lblIndicatorAclr2.BackColor = Color.YellowGreen;
+          if((statusRaw>>60 & 1) == 1) lblIndicatorAclr2.BackColor = Color.YellowGreen;
           else lblIndicatorAclr2.BackColor = Color.LightGray;
-          if((temp>>61 & 1) == 1) lblIndicatorAclr2.ForeColor = Color.Red;
+          if((statusRaw>>61 & 1) == 1) lblIndicatorAclr2.ForeColor = Color.Red;
           else lblIndicatorAclr2.ForeColor = Color.Black;
           
-          if((temp>>36 & 1) == 1) lblIndicatorStatus.BackColor = Color.YellowGreen;
+          if((statusRaw>>36 & 1) == 1) lblIndicatorStatus.BackColor = Color.YellowGreen;
           else lblIndicatorStatus.BackColor = Color.LightGray;
           
-          if((temp>>35 & 1) == 1) lblIndicatorAlarm.BackColor = Color.YellowGreen;
+          if((statusRaw>>35 & 1) == 1) lblIndicatorAlarm.BackColor = Color.YellowGreen;
           else lblIndicatorAlarm.BackColor = Color.LightGray;
           
-          if((temp>>32 & 1) == 1) lblValidSeqCnt.Text = "1";
+          if((statusRaw>>32 & 1) == 1) lblValidSeqCnt.Text = "1";
           else lblValidSeqCnt.Text = "0";
           
-          if((temp>>4 & 1) == 1) lblIndicatorOut1.BackColor = Color.YellowGreen;
+          if((statusRaw>>4 & 1) == 1) lblIndicatorOut1.BackColor = Color.YellowGreen;
           else lblIndicatorOut1.BackColor = Color.LightGray;
           
-          if((temp>>5 & 1) == 1) lblIndicatorOut2.BackColor = Color.YellowGreen;
+          if((statusRaw>>5 & 1) == 1) lblIndicatorOut2.BackColor = Color.YellowGreen;
           else lblIndicatorOut2.BackColor = Color.LightGray;
           
-          if((temp>>6 & 1) == 1) lblIndicatorOut3.BackColor = Color.YellowGreen;
+          if((statusRaw>>6 & 1) == 1) lblIndicatorOut3.BackColor = Color.YellowGreen;
           else lblIndicatorOut3.BackColor = Color.LightGray;
           
-          if((temp>>7 & 1) == 1) lblIndicatorOut4.BackColor = Color.YellowGreen;
+          if((statusRaw>>7 & 1) == 1) lblIndicatorOut4.BackColor = Color.YellowGreen;
           else lblIndicatorOut4.BackColor = Color.LightGray;
           
-          if((temp>>8 & 1) == 1) lblIndicatorRelay.BackColor = Color.YellowGreen; //kluc relatka
+          if((statusRaw>>8 & 1) == 1) lblIndicatorRelay.BackColor = Color.YellowGreen; //kluc relatka
           else lblIndicatorRelay.BackColor = Color.LightGray;
           
-          if((temp>>9 & 1) == 1) llblIndicatorSiren.BackColor = Color.YellowGreen; //siréna
+          if((statusRaw>>9 & 1) == 1) llblIndicatorSiren.BackColor = Color.YellowGreen; //siréna
           else llblIndicatorSiren.BackColor = Color.LightGray;
           
-          if((temp>>10 & 1) == 1) lblIndicatorBuzzer.BackColor = Color.YellowGreen; //pipak
+          if((statusRaw>>10 & 1) == 1) lblIndicatorBuzzer.BackColor = Color.YellowGreen; //pipak
           else lblIndicatorBuzzer.BackColor = Color.LightGray;
          
-          if((temp>>17 & 1) == 1) lblIndicatorValidation.BackColor = Color.YellowGreen; //lblValidation v UInt64 status inf, validácia
+          if((statusRaw>>17 & 1) == 1) lblIndicatorValidation.BackColor = Color.YellowGreen; //lblValidation v UInt64 status inf, validácia
           else lblIndicatorValidation.BackColor = Color.LightGray;
           
           // Key and tag counts are 4-bit fields, bits 24..27 and 28..31, so they range from 0 to
           // 15.
-          lblRfKeyCnt.Text = ((temp >> 24) & 0x0F).ToString();
-          cnt_pocet_rf = (int)((temp >> 24) & 0x0F);
-          lblRfidCnt.Text = ((temp >> 28) & 0x0F).ToString();
-          cnt_pocet_rfid = (int)((temp >> 28) & 0x0F);
+          lblRfKeyCnt.Text = ((statusRaw >> 24) & 0x0F).ToString();
+          cnt_pocet_rf = (int)((statusRaw >> 24) & 0x0F);
+          lblRfidCnt.Text = ((statusRaw >> 28) & 0x0F).ToString();
+          cnt_pocet_rfid = (int)((statusRaw >> 28) & 0x0F);
 
           // Displayed acceleration is the raw value times 15. Example: raw 20 shows 300.
           txbAclrActualAclr.Text = Convert.ToString(ui16RealAclrValue * 15) ;
@@ -246,46 +244,43 @@ namespace SELBEVAN
         case 0x02: //načítaj parametre
            posli_read = 0;
             int k;
-            // The tasters array is sized from the length byte but never filled here.
-            k=ui8Command[2]; 
-            byte[] tasters = new byte[k];
 
             textBox_PIN.Text = "0001";
 
             // Each SelectedIndex or trackbar Value must lie within the control's range, otherwise
             // the assignment throws. In bytes [7..10] and [12], the low 7 bits select the function
             // and the top bit selects the polarity.
-            cmbImoMode.SelectedIndex = (int)ui8Command[6];
-            cmbInOut1.SelectedIndex = (int)ui8Command[7] & 0x7F;
-            cmbInOutPol1.SelectedIndex = (int)ui8Command[7] >> 7;
-            cmbInOut2.SelectedIndex = (int)ui8Command[8] & 0x7F;
-            cmbInOutPol2.SelectedIndex = (int)ui8Command[8] >> 7;
-            cmbInOut3.SelectedIndex = (int)ui8Command[9] & 0x7F;
-            cmbInOutPol3.SelectedIndex = (int)ui8Command[9] >> 7;
-            cmbInOut4.SelectedIndex = (int)ui8Command[10] & 0x7F;
-            cmbInOutPol4.SelectedIndex = (int)ui8Command[10] >> 7;
-            cmbImoRelayMode.SelectedIndex = (int)ui8Command[11];
-            cmbSirenMode.SelectedIndex = (int)ui8Command[12] & 0x7F;
-            cmbSirenPol.SelectedIndex = (int)ui8Command[12] >> 7;
-            mswBuzzerSwitch.SelectedIndex = (int)ui8Command[13];
+            cmbImoMode.SelectedIndex = ui8Command[6];
+            cmbInOut1.SelectedIndex = ui8Command[7] & 0x7F;
+            cmbInOutPol1.SelectedIndex = ui8Command[7] >> 7;
+            cmbInOut2.SelectedIndex = ui8Command[8] & 0x7F;
+            cmbInOutPol2.SelectedIndex = ui8Command[8] >> 7;
+            cmbInOut3.SelectedIndex = ui8Command[9] & 0x7F;
+            cmbInOutPol3.SelectedIndex = ui8Command[9] >> 7;
+            cmbInOut4.SelectedIndex = ui8Command[10] & 0x7F;
+            cmbInOutPol4.SelectedIndex = ui8Command[10] >> 7;
+            cmbImoRelayMode.SelectedIndex = ui8Command[11];
+            cmbSirenMode.SelectedIndex = ui8Command[12] & 0x7F;
+            cmbSirenPol.SelectedIndex = ui8Command[12] >> 7;
+            mswBuzzerSwitch.SelectedIndex = ui8Command[13];
             chbAuthProcModeLogic.Checked = Convert.ToBoolean(ui8Command[14] & 0x80);
             chbAuthProcModeRfid.Checked = Convert.ToBoolean(ui8Command[14] & 0x01);
             chbAuthProcModeRf.Checked = Convert.ToBoolean(ui8Command[14] & 0x02);
             chbAuthProcModeValid.Checked = Convert.ToBoolean(ui8Command[14] & 0x04); 
-            cmbAuthProcStarter.SelectedIndex = (int)ui8Command[15];
-            trbAuthProcTimeout.Value = (int)ui8Command[16];
-            trbAuthProcBlockingTime.Value = (int)ui8Command[17];
-            trbStartStopImpTime.Value = (int)ui8Command[18];
+            cmbAuthProcStarter.SelectedIndex = ui8Command[15];
+            trbAuthProcTimeout.Value = ui8Command[16];
+            trbAuthProcBlockingTime.Value = ui8Command[17];
+            trbStartStopImpTime.Value = ui8Command[18];
 
             // Shake strength is a 16-bit big-endian value in bytes [19..20], unlike the
             // little-endian status word.
             trbAclrShakeStrength.Value = (ui8Command[19] << 8) + ui8Command[20];
-            trbAclrTilt.Value = (int)(byte)(Math.Round(Math.Sin((double)(ui8Command[21] / 64f)) * 180 / Math.PI));
+            trbAclrTilt.Value = (byte)(Math.Round(Math.Sin((double)(ui8Command[21] / 64f)) * 180 / Math.PI));
              
-            cmbAlarmSettings.SelectedIndex = (int)ui8Command[22];
-            mswImoActivatedSignaling.SelectedIndex = (int)ui8Command[23];
-            mswAntiHijackSwitch.SelectedIndex = (int)ui8Command[24];
-            mswAntiHijackSignaling.SelectedIndex = (int)ui8Command[25];
+            cmbAlarmSettings.SelectedIndex = ui8Command[22];
+            mswImoActivatedSignaling.SelectedIndex = ui8Command[23];
+            mswAntiHijackSwitch.SelectedIndex = ui8Command[24];
+            mswAntiHijackSignaling.SelectedIndex = ui8Command[25];
 
             // The message box is modal. biele_d_w_r runs only after the user closes it.
             MessageBox.Show(res_man.GetString("Aktualne_nastavenie_alarmu_nacitane", cul), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -585,7 +580,7 @@ namespace SELBEVAN
         break;
       }
       timer1.Enabled = true;
-      return x;
+      return 1;
     }
 
     /// <summary>
@@ -600,7 +595,7 @@ namespace SELBEVAN
       uint u = 0;
       ushort sum=0;
       ushort i;
-      ushort xx;
+      ushort dlc;
       byte[] bb = new byte[1];
       
       switch(tCmdParserState)
@@ -610,10 +605,10 @@ namespace SELBEVAN
           SLABHIDTOUART.HidUart_Read(device, ui8CmdRawData, 1, ref u);
           if(u != 0)
           {
-            if(ui8CmdRawData[0] == 0xAA)
+            if(ui8CmdRawData[0] == CMD_START_CHARACTER)
             {
               tCmdParserState = T_CmdParserState.CMD_PARS_HEADER_WAIT;
-              ui16CmdParserTimeout = 10; //TO_TIMEOUT
+              ui16CmdParserTimeout = CMD_PARS_HEADER_TIMEOUT;
               uiCmdRawDataLength = 1;
               uiAlreadyReceivedBytesCnt = 0;
               // goto case continues parsing in the same call, so a frame that has fully arrived is
@@ -642,11 +637,11 @@ namespace SELBEVAN
             {
               // 0xAA anywhere after the start restarts the frame, so 0xAA can never appear as a
               // payload byte.
-              if(bb[0] == 0xAA)
+              if(bb[0] == CMD_START_CHARACTER)
               {
                 uiCmdRawDataLength = 1;
                 tCmdParserState = T_CmdParserState.CMD_PARS_HEADER_WAIT;
-                ui16CmdParserTimeout = 10; //TO_TIMEOUT
+                ui16CmdParserTimeout = CMD_PARS_HEADER_TIMEOUT;
                 break;
               }
               else
@@ -661,7 +656,7 @@ namespace SELBEVAN
           {
            tCmdParserState = T_CmdParserState.CMD_PARS_DATA_WAT;
            // The data phase gets a longer timeout of 20 than the header phase.
-           ui16CmdParserTimeout = 20;
+           ui16CmdParserTimeout = CMD_PARS_DATA_TIMEOUT;
            goto case T_CmdParserState.CMD_PARS_DATA_WAT;
           }
         break;
@@ -672,10 +667,10 @@ namespace SELBEVAN
             tCmdParserState = T_CmdParserState.CMD_PARS_IDLE; //TO_IDLE;
             break;
           }
-          xx=ui8CmdRawData[2];
+          dlc=ui8CmdRawData[2];
           // With length 0 there are 4 bytes in all, and the flags byte position is taken as the
           // checksum.
-          if(xx == 0){
+          if(dlc == 0){
             tCmdParserState = T_CmdParserState.CMD_PARS_CMD_PROCESSING; 
             goto case T_CmdParserState.CMD_PARS_CMD_PROCESSING;
           }
@@ -683,16 +678,16 @@ namespace SELBEVAN
           {
             // Total frame size is 3 + length + 1. Example: length 5 gives 9 bytes, with the
             // checksum at [8].
-            while(uiCmdRawDataLength < (3 + xx + 1))
+            while(uiCmdRawDataLength < (CMD_HEADER_LENGTH + dlc + CMD_XOR_LENGTH))
             {
               SLABHIDTOUART.HidUart_Read(device, bb, 1, ref u);
               if(u != 0)
               {
-                if(bb[0] == 0xAA)
+                if(bb[0] == CMD_START_CHARACTER)
                 {
                   uiCmdRawDataLength = 1;
                   tCmdParserState = T_CmdParserState.CMD_PARS_HEADER_WAIT;
-                  ui16CmdParserTimeout = 10; //TO_TIMEOUT
+                  ui16CmdParserTimeout = CMD_PARS_HEADER_TIMEOUT;
                   break;
                 }
                 else
@@ -704,7 +699,7 @@ namespace SELBEVAN
               else break;
             }
           }
-          if(uiCmdRawDataLength >= (3 + xx + 1))
+          if(uiCmdRawDataLength >= (CMD_HEADER_LENGTH + dlc + CMD_XOR_LENGTH))
           {
             tCmdParserState = T_CmdParserState.CMD_PARS_CMD_PROCESSING; 
             goto case T_CmdParserState.CMD_PARS_CMD_PROCESSING;

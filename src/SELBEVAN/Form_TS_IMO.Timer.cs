@@ -12,8 +12,6 @@ namespace SELBEVAN
 {
 	public partial class Form_TS_IMO : Form
 	{
-		#region Component Designer
-
         /// <summary>
         /// Called on every timer tick. All counters below are measured in ticks, so their real
         /// durations depend on the timer interval. The handler does five jobs: probe and open the
@@ -56,12 +54,11 @@ namespace SELBEVAN
                                 // before spracuj_usart reads. It runs on the UI thread, so the
                                 // form freezes for that moment.
                                 Thread.Sleep(5);
-                                Int32 r = spracuj_usart();
                                 // A positive result from spracuj_usart counts as a valid answer.
                                 // This block and the one in the else branch must set the same
                                 // state, or a first connect and a reconnect would leave the screen
                                 // in different states.
-                                if (r > 0)
+                                if (spracuj_usart() > 0)
                                 {
                                     alarm_komunikuje = 1;
                                     // The restored message appears only after the failure path has
@@ -96,8 +93,7 @@ namespace SELBEVAN
                     // retried, and the USB handle is not reopened.
                     send_check();
                     Thread.Sleep(5);
-                    Int32 r = spracuj_usart();
-                    if (r > 0)
+                    if (spracuj_usart() > 0)
                     {
                         alarm_komunikuje = 1;
                         if (bola_komunikacia > 0)
@@ -230,10 +226,10 @@ namespace SELBEVAN
                                     // arr[4] and is sent in the SAFE format. Every other frame
                                     // here is sent as EMPTY.
                                     byte[] arr = new byte[6];
-                                    arr[0] = 0xAA;
-                                    arr[1] = 7;
+                                    arr[0] = CMD_START_CHARACTER;
+                                    arr[1] = (byte)T_Commands.CMD_LOG_LEVEL;
                                     arr[2] = 0x02;
-                                    arr[3] = 0x04;
+                                    arr[3] = CMD_CFG_SAFE_FORMAT_MASK;
                                     arr[4] = (byte)nudLogsLevel.Value;
                                     send_data(arr, Form_TS_IMO.T_DataFormat.CMD_DATA_FORMAT_SAFE);
                                     oneskorenie_nacitania_usartu = 2;
@@ -245,8 +241,8 @@ namespace SELBEVAN
                                         byte[] arr = new byte[4];
                                         // Every frame starts with the 0xAA header. The command
                                         // code is in arr[1], and arr[2] is 0 in the EMPTY frames.
-                                        arr[0] = 0xAA;
-                                        arr[1] = 20;
+                                        arr[0] = CMD_START_CHARACTER;
+                                        arr[1] = (byte)T_Commands.CMD_RF_PAIRING_ON;
                                         arr[2] = 0;
                                         send_data(arr, Form_TS_IMO.T_DataFormat.CMD_DATA_FORMAT_EMPTY);
                                         oneskorenie_nacitania_usartu = 50;
@@ -262,8 +258,8 @@ namespace SELBEVAN
                                         {
                                             posli_rf_smart_stop--;
                                             byte[] arr = new byte[4];
-                                            arr[0] = 0xAA;
-                                            arr[1] = 21;
+                                            arr[0] = CMD_START_CHARACTER;
+                                            arr[1] = (byte)T_Commands.CMD_RF_PAIRING_OFF;
                                             arr[2] = 0;
                                             send_data(arr, Form_TS_IMO.T_DataFormat.CMD_DATA_FORMAT_EMPTY);
                                             oneskorenie_nacitania_usartu = 5;
@@ -276,8 +272,8 @@ namespace SELBEVAN
                                             {
                                                 posli_spust_test_rf--;
                                                 byte[] arr = new byte[4];
-                                                arr[0] = 0xAA;
-                                                arr[1] = 23;
+                                                arr[0] = CMD_START_CHARACTER;
+                                                arr[1] = (byte)T_Commands.CMD_RF_TEST_ON;
                                                 arr[2] = 0;
                                                 send_data(arr, Form_TS_IMO.T_DataFormat.CMD_DATA_FORMAT_EMPTY);
                                                 oneskorenie_nacitania_usartu = 50;
@@ -289,8 +285,8 @@ namespace SELBEVAN
                                                 {
                                                     posli_ukonci_test_rf--;
                                                     byte[] arr = new byte[4];
-                                                    arr[0] = 0xAA;
-                                                    arr[1] = 24;
+                                                    arr[0] = CMD_START_CHARACTER;
+                                                    arr[1] = (byte)T_Commands.CMD_RF_TEST_OFF;
                                                     arr[2] = 0;
                                                     send_data(arr, Form_TS_IMO.T_DataFormat.CMD_DATA_FORMAT_EMPTY);
                                                     oneskorenie_nacitania_usartu = 2;
@@ -301,8 +297,8 @@ namespace SELBEVAN
                                                     {
                                                         posli_read_rf_list--;
                                                         byte[] arr = new byte[4];
-                                                        arr[0] = 0xAA;
-                                                        arr[1] = 22;
+                                                        arr[0] = CMD_START_CHARACTER;
+                                                        arr[1] = (byte)T_Commands.CMD_RF_READ_LIST;
                                                         arr[2] = 0;
                                                         send_data(arr, Form_TS_IMO.T_DataFormat.CMD_DATA_FORMAT_EMPTY);
                                                         oneskorenie_nacitania_usartu = 5;
@@ -316,8 +312,8 @@ namespace SELBEVAN
                                                             {
                                                                 posli_rfid_start--;
                                                                 byte[] arr = new byte[4];
-                                                                arr[0] = 0xAA;
-                                                                arr[1] = 30;
+                                                                arr[0] = CMD_START_CHARACTER;
+                                                                arr[1] = (byte)T_Commands.CMD_RFID_PAIRING_ON;
                                                                 arr[2] = 0;
                                                                 send_data(arr, Form_TS_IMO.T_DataFormat.CMD_DATA_FORMAT_EMPTY);
                                                                 oneskorenie_nacitania_usartu = 2;
@@ -328,8 +324,8 @@ namespace SELBEVAN
                                                                 {
                                                                     posli_rfid_stop--;
                                                                     byte[] arr = new byte[4];
-                                                                    arr[0] = 0xAA;
-                                                                    arr[1] = 31;
+                                                                    arr[0] = CMD_START_CHARACTER;
+                                                                    arr[1] = (byte)T_Commands.CMD_RFID_PAIRING_OFF;
                                                                     arr[2] = 0;
                                                                     send_data(arr, Form_TS_IMO.T_DataFormat.CMD_DATA_FORMAT_EMPTY);
                                                                     oneskorenie_nacitania_usartu = 2;
@@ -340,8 +336,8 @@ namespace SELBEVAN
                                                                     {
                                                                         posli_spust_test_rfid--;
                                                                         byte[] arr = new byte[4];
-                                                                        arr[0] = 0xAA;
-                                                                        arr[1] = 33;
+                                                                        arr[0] = CMD_START_CHARACTER;
+                                                                        arr[1] = (byte)T_Commands.CMD_RFID_TEST_ON;
                                                                         arr[2] = 0;
                                                                         send_data(arr, Form_TS_IMO.T_DataFormat.CMD_DATA_FORMAT_EMPTY);
                                                                         oneskorenie_nacitania_usartu = 2;
@@ -352,8 +348,8 @@ namespace SELBEVAN
                                                                         {
                                                                             posli_ukonci_test_rfid--;
                                                                             byte[] arr = new byte[4];
-                                                                            arr[0] = 0xAA;
-                                                                            arr[1] = 34;
+                                                                            arr[0] = CMD_START_CHARACTER;
+                                                                            arr[1] = (byte)T_Commands.CMD_RFID_TEST_OFF;
                                                                             arr[2] = 0;
                                                                             send_data(arr, Form_TS_IMO.T_DataFormat.CMD_DATA_FORMAT_EMPTY);
                                                                             oneskorenie_nacitania_usartu = 2;
@@ -364,8 +360,8 @@ namespace SELBEVAN
                                                                             {
                                                                                 posli_read_rfid--;
                                                                                 byte[] arr = new byte[4];
-                                                                                arr[0] = 0xAA;
-                                                                                arr[1] = 32;
+                                                                                arr[0] = CMD_START_CHARACTER;
+                                                                                arr[1] = (byte)T_Commands.CMD_RFID_READ_LIST;
                                                                                 arr[2] = 0;
                                                                                 send_data(arr, Form_TS_IMO.T_DataFormat.CMD_DATA_FORMAT_EMPTY);
                                                                                 oneskorenie_nacitania_usartu = 5;
@@ -378,8 +374,8 @@ namespace SELBEVAN
                                                                                 {
                                                                                     posli_spust_test_aclr--;
                                                                                     byte[] arr = new byte[4];
-                                                                                    arr[0] = 0xAA;
-                                                                                    arr[1] = 40;
+                                                                                    arr[0] = CMD_START_CHARACTER;
+                                                                                    arr[1] = (byte)T_Commands.CMD_ACLR_TEST_ON;
                                                                                     arr[2] = 0;
                                                                                     send_data(arr, Form_TS_IMO.T_DataFormat.CMD_DATA_FORMAT_EMPTY);
                                                                                     oneskorenie_nacitania_usartu = 2;
@@ -390,8 +386,8 @@ namespace SELBEVAN
                                                                                     {
                                                                                         posli_ukonci_test_aclr--;
                                                                                         byte[] arr = new byte[4];
-                                                                                        arr[0] = 0xAA;
-                                                                                        arr[1] = 41;
+                                                                                        arr[0] = CMD_START_CHARACTER;
+                                                                                        arr[1] = (byte)T_Commands.CMD_ACLR_TEST_OFF;
                                                                                         arr[2] = 0;
                                                                                         send_data(arr, Form_TS_IMO.T_DataFormat.CMD_DATA_FORMAT_EMPTY);
                                                                                         oneskorenie_nacitania_usartu = 2;
@@ -402,8 +398,8 @@ namespace SELBEVAN
                                                                                         {
                                                                                             posli_validacia_start--;
                                                                                             byte[] arr = new byte[4];
-                                                                                            arr[0] = 0xAA;
-                                                                                            arr[1] = 50;
+                                                                                            arr[0] = CMD_START_CHARACTER;
+                                                                                            arr[1] = (byte)T_Commands.CMD_VALID_REC_RUN;
                                                                                             arr[2] = 0;
                                                                                             send_data(arr, Form_TS_IMO.T_DataFormat.CMD_DATA_FORMAT_EMPTY);
                                                                                             oneskorenie_nacitania_usartu = 2;
@@ -414,8 +410,8 @@ namespace SELBEVAN
                                                                                             {
                                                                                                 posli_validacia_stop--;
                                                                                                 byte[] arr = new byte[4];
-                                                                                                arr[0] = 0xAA;
-                                                                                                arr[1] = 51;
+                                                                                                arr[0] = CMD_START_CHARACTER;
+                                                                                                arr[1] = (byte)T_Commands.CMD_VALID_REC_STOP;
                                                                                                 arr[2] = 0;
                                                                                                 send_data(arr, Form_TS_IMO.T_DataFormat.CMD_DATA_FORMAT_EMPTY);
                                                                                                 oneskorenie_nacitania_usartu = 2;
@@ -426,8 +422,8 @@ namespace SELBEVAN
                                                                                                 {
                                                                                                     posli_validacia_read--;
                                                                                                     byte[] arr = new byte[4];
-                                                                                                    arr[0] = 0xAA;
-                                                                                                    arr[1] = 52;
+                                                                                                    arr[0] = CMD_START_CHARACTER;
+                                                                                                    arr[1] = (byte)T_Commands.CMD_VALID_REC_READ;
                                                                                                     arr[2] = 0;
                                                                                                     send_data(arr, Form_TS_IMO.T_DataFormat.CMD_DATA_FORMAT_EMPTY);
                                                                                                     oneskorenie_nacitania_usartu = 5;
@@ -436,8 +432,8 @@ namespace SELBEVAN
                                                                                                     if (posli_check == 0)
                                                                                                     {
                                                                                                         byte[] arr = new byte[4];
-                                                                                                        arr[0] = 0xAA;
-                                                                                                        arr[1] = 1;
+                                                                                                        arr[0] = CMD_START_CHARACTER;
+                                                                                                        arr[1] = (byte)T_Commands.CMD_STATUS;
                                                                                                         arr[2] = 0;
                                                                                                         send_data(arr, Form_TS_IMO.T_DataFormat.CMD_DATA_FORMAT_EMPTY);
                                                                                                         posli_check = 10;
@@ -528,7 +524,5 @@ namespace SELBEVAN
                 }
             }
         }
-
-        #endregion
     }
 }

@@ -31,7 +31,7 @@ namespace SELBEVAN
         }
 
         //=== start a koniec
-        private void Form_ARM_ALARM_Load(object sender, EventArgs e)
+        private void Form_TS_IMO_Load(object sender, EventArgs e)
         {
             res_man = new ResourceManager("SELBEVAN.Resource.Res", typeof(Form_TS_IMO).Assembly);
             cul = Thread.CurrentThread.CurrentUICulture;
@@ -74,7 +74,7 @@ namespace SELBEVAN
             set_tab(0);
         }
 
-        private void Form_ARM_ALARM_FormClosing(object sender, FormClosingEventArgs e)
+        private void Form_TS_IMO_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Closing in the middle of a firmware upload would leave the unit in its bootloader.
             if (thread_aktualizacia != null && thread_aktualizacia.IsAlive)
@@ -139,7 +139,7 @@ namespace SELBEVAN
         private void send_prikaz(T_Commands prikaz)
         {
             byte[] arr = new byte[4];
-            arr[0] = 0xAA;
+            arr[0] = CMD_START_CHARACTER;
             arr[1] = (byte)prikaz;
             arr[2] = 0;
             send_data(arr, T_DataFormat.CMD_DATA_FORMAT_EMPTY);
@@ -166,7 +166,7 @@ namespace SELBEVAN
             byte[] tx_buf = new byte[27];
             int pin;
             int.TryParse(textBox_PIN.Text, out pin);
-            tx_buf[0] = 0xAA;
+            tx_buf[0] = CMD_START_CHARACTER;
             tx_buf[1] = (byte)T_Commands.CMD_CONFIG_DATA;
             tx_buf[2] = 23;
             tx_buf[3] = CMD_CFG_SAFE_FORMAT_MASK;
@@ -296,7 +296,7 @@ namespace SELBEVAN
         private void lblShowValidTab_Click(object sender, EventArgs e) { set_tab(6); }
 
         //=== stav auta
-        private void pictureBox1_Paint(object sender, PaintEventArgs e)
+        private void pictureBox_car_Paint(object sender, PaintEventArgs e)
         {
             // Overlays the size of the car picture; unlock 2 (no unit) draws none.
             if (unlock == 2) return;
