@@ -2641,8 +2641,8 @@ namespace SELBEVAN
             this.DoubleBuffered = true;
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "Form_TSCAN_rev03";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form_ARM_ALARM_FormClosing);
-            this.Load += new System.EventHandler(this.Form_ARM_ALARM_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form_TSCAN_rev03_FormClosing);
+            this.Load += new System.EventHandler(this.Form_TSCAN_rev03_Load);
             this.panel_aktualizacia.ResumeLayout(false);
             this.panel_meno_heslo.ResumeLayout(false);
             this.panel_meno_heslo.PerformLayout();

@@ -138,7 +138,7 @@ namespace SELBEVAN
 
         //=====================================================================================================================
         //=== start a koniec
-        private void Form_ARM_ALARM_Load(object sender, EventArgs e)
+        private void Form_TSCAN_rev03_Load(object sender, EventArgs e)
         {
             cul = Thread.CurrentThread.CurrentUICulture;
             res_man = new System.Resources.ResourceManager("SELBEVAN.Resource.Res", typeof(Form_TSCAN_rev03).Assembly);
@@ -169,7 +169,7 @@ namespace SELBEVAN
             panel_firmware_update.Visible = false;
         }
 
-        private void Form_ARM_ALARM_FormClosing(object sender, FormClosingEventArgs e)
+        private void Form_TSCAN_rev03_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Closing waits for a firmware transfer or a download to end.
             if (thread_aktualizacia != null && thread_aktualizacia.IsAlive)
