@@ -277,9 +277,9 @@ namespace SELBEVAN
                         // beyond a control's item count throws ArgumentOutOfRangeException.
                         mySwitch_direction_write.SelectedIndex = (vystup[start + 10]);
                         mySwitch_window_write.SelectedIndex = (vystup[start + 11]);
-                        comboBox_snimanie_LU.SelectedIndex = (int)(vystup[start + 12]);
+                        comboBox_snimanie_LU.SelectedIndex = vystup[start + 12];
                         mySwitch_immo_reley.SelectedIndex = (vystup[start + 13]);
-                        comboBox_vystup_smeroviek.SelectedIndex = (int)(vystup[start + 14]);
+                        comboBox_vystup_smeroviek.SelectedIndex = vystup[start + 14];
 
                         // For fw_type 0 or 1, each VV output is a byte pair mapped through
                         // zisti_index. For later types, only the second byte of each pair is used
@@ -313,21 +313,21 @@ namespace SELBEVAN
                             }
                             else
                             {
-                                comboBox_VV1.SelectedIndex = (int)(vystup[start + 16]);
-                                comboBox_VV2.SelectedIndex = (int)(vystup[start + 18]);
+                                comboBox_VV1.SelectedIndex = vystup[start + 16];
+                                comboBox_VV2.SelectedIndex = vystup[start + 18];
                             }
-                            comboBox_VV3.SelectedIndex = (int)(vystup[start + 20]);
-                            comboBox_VV4.SelectedIndex = (int)(vystup[start + 22]);
-                            comboBox_VV5.SelectedIndex = (int)(vystup[start + 24]);
-                            comboBox_VV6.SelectedIndex = (int)(vystup[start + 26]);
+                            comboBox_VV3.SelectedIndex = vystup[start + 20];
+                            comboBox_VV4.SelectedIndex = vystup[start + 22];
+                            comboBox_VV5.SelectedIndex = vystup[start + 24];
+                            comboBox_VV6.SelectedIndex = vystup[start + 26];
                         }
 
-                        comboBox_pol1.SelectedIndex = (int)(vystup[start + 27]);
-                        comboBox_pol2.SelectedIndex = (int)(vystup[start + 28]);
-                        comboBox_pol3.SelectedIndex = (int)(vystup[start + 29]);
-                        comboBox_pol4.SelectedIndex = (int)(vystup[start + 30]);
-                        comboBox_pol5.SelectedIndex = (int)(vystup[start + 31]);
-                        comboBox_pol6.SelectedIndex = (int)(vystup[start + 32]);
+                        comboBox_pol1.SelectedIndex = vystup[start + 27];
+                        comboBox_pol2.SelectedIndex = vystup[start + 28];
+                        comboBox_pol3.SelectedIndex = vystup[start + 29];
+                        comboBox_pol4.SelectedIndex = vystup[start + 30];
+                        comboBox_pol5.SelectedIndex = vystup[start + 31];
+                        comboBox_pol6.SelectedIndex = vystup[start + 32];
 
                         mySwitch_oneskorenie_aktivacie.SelectedIndex = (vystup[start + 33]);
                         mySwitch_bezp_reaktivacia.SelectedIndex = (vystup[start + 34]);                       
@@ -341,26 +341,26 @@ namespace SELBEVAN
                         mySwitch_stisenie_sireny.SelectedIndex = (vystup[start + 41]);
                         mySwitch_bypass_kufra.SelectedIndex = (vystup[start + 42]);
                         mySwitch_tichy_smart.SelectedIndex = (vystup[start + 43]);
-                        comboBox_confirm.SelectedIndex = (int)(vystup[start + 44]);
-                        comboBox_accel.SelectedIndex = (int)(vystup[start + 45]);
+                        comboBox_confirm.SelectedIndex = vystup[start + 44];
+                        comboBox_accel.SelectedIndex = vystup[start + 45];
                         mySwitch_zamknutie_rychlostou.SelectedIndex = (vystup[start + 46]);
-                        comboBox_detekcia_rusenia.SelectedIndex = (int)(vystup[start + 47]);
-                        comboBox_detekcia_sms_utoku.SelectedIndex = (int)(vystup[start + 48]); 
-                        comboBox_ring_google.SelectedIndex = (int)(vystup[start + 49]);
+                        comboBox_detekcia_rusenia.SelectedIndex = vystup[start + 47];
+                        comboBox_detekcia_sms_utoku.SelectedIndex = vystup[start + 48]; 
+                        comboBox_ring_google.SelectedIndex = vystup[start + 49];
                         mySwitch_tichy_alarm.SelectedIndex = (vystup[start + 50]);
-                        comboBox_povolenie_GPRS.SelectedIndex = (int)(vystup[start + 51]);
-                        comboBox_datovy_roaming.SelectedIndex = (int)(vystup[start + 52]);
-                        comboBox_towed.SelectedIndex = (int)(vystup[start + 53]);
-                        comboBox_monitor.SelectedIndex = (int)(vystup[start + 54]);
+                        comboBox_povolenie_GPRS.SelectedIndex = vystup[start + 51];
+                        comboBox_datovy_roaming.SelectedIndex = vystup[start + 52];
+                        comboBox_towed.SelectedIndex = vystup[start + 53];
+                        comboBox_monitor.SelectedIndex = vystup[start + 54];
 
                         textBox_sms_limit.Text = Convert.ToInt16(vystup[start + 55]).ToString();
                         textBox_first_distance.Text = Convert.ToInt16(vystup[start + 56]).ToString();
                         textBox_next_distance.Text = Convert.ToInt16(vystup[start + 57]).ToString();
 
-                        comboBox_vyber_tel_1.SelectedIndex = (int)(vystup[start + 58]);
-                        comboBox_vyber_tel_2.SelectedIndex = (int)(vystup[start + 59]);
-                        comboBox_vyber_tel_3.SelectedIndex = (int)(vystup[start + 60]);
-                        comboBox_vyber_tel_4.SelectedIndex = (int)(vystup[start + 61]);
+                        comboBox_vyber_tel_1.SelectedIndex = vystup[start + 58];
+                        comboBox_vyber_tel_2.SelectedIndex = vystup[start + 59];
+                        comboBox_vyber_tel_3.SelectedIndex = vystup[start + 60];
+                        comboBox_vyber_tel_4.SelectedIndex = vystup[start + 61];
 
                         // The phone numbers are fixed 12-byte fields. Unused bytes are decoded as
                         // well, so padding ends up in the text box.
@@ -409,15 +409,15 @@ namespace SELBEVAN
                           buf4[i] = vystup[start + 130 + i]; 
                         textBox_apn.Text = System.Text.Encoding.Default.GetString(buf4);
 
-                        comboBox_jack_gps.SelectedIndex = (int)(vystup[start + 150]);
-                        comboBox_sms_no_limit.SelectedIndex = (int)(vystup[start + 151]);
+                        comboBox_jack_gps.SelectedIndex = vystup[start + 150];
+                        comboBox_sms_no_limit.SelectedIndex = vystup[start + 151];
 
                         mySwitch_door.SelectedIndex = (vystup[start + 152]);
                         mySwitch_hood.SelectedIndex = (vystup[start + 153]);
                         mySwitch_trunk.SelectedIndex = (vystup[start + 154]);
                         mySwitch_ignition.SelectedIndex = (vystup[start + 155]);
                         mySwitch_direction.SelectedIndex = (vystup[start + 156]);
-                        comboBox_rf.SelectedIndex = (int)(vystup[start + 157]);
+                        comboBox_rf.SelectedIndex = vystup[start + 157];
                         mySwitch_napajanie.SelectedIndex = (vystup[start + 158]);
                         mySwitch_jack_speed.SelectedIndex = (vystup[start + 159]);
                         mySwitch_double_unlock_imp.SelectedIndex = (vystup[start + 160]);
@@ -429,12 +429,12 @@ namespace SELBEVAN
                         else
                             radioButton_mod_uni_immo.Checked = true;
 
-                        comboBox_uni_immo_blokovanie.SelectedIndex = (int)(vystup[start + 163]);
-                        comboBox_sledovanie_steraty_nap.SelectedIndex = (int)(vystup[start + 164]);
-                        comboBox_polarita_strazenie_stavu.SelectedIndex = (int)(vystup[start + 165]);
-                        comboBox_polarita_immo_vstupu.SelectedIndex = (int)(vystup[start + 166]);
-                        comboBox_vystupna_signalizacia.SelectedIndex = (int)(vystup[start + 167]);
-                        comboBox_immo_imo_rele.SelectedIndex = (int)(vystup[start + 168]);                        
+                        comboBox_uni_immo_blokovanie.SelectedIndex = vystup[start + 163];
+                        comboBox_sledovanie_steraty_nap.SelectedIndex = vystup[start + 164];
+                        comboBox_polarita_strazenie_stavu.SelectedIndex = vystup[start + 165];
+                        comboBox_polarita_immo_vstupu.SelectedIndex = vystup[start + 166];
+                        comboBox_vystupna_signalizacia.SelectedIndex = vystup[start + 167];
+                        comboBox_immo_imo_rele.SelectedIndex = vystup[start + 168];                        
                         
                         
                         //udalosti
@@ -543,7 +543,7 @@ namespace SELBEVAN
                             if (hw < 10) 
                                 label_hardware_v.Text = "0" + label_hardware_v.Text;
                             label_hardware_v.Text = "v" + label_hardware_v.Text;
-                            label_firmware_v.Text = s1.ToString(); 
+                            label_firmware_v.Text = s1; 
                             break;
 
                         case 0x0a: // prijimam vysledok sebatestu

@@ -323,13 +323,13 @@ namespace SELBEVAN
                     SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_GetNumDevices(ref j, vid, pid);        // zisti pocet USB zariadeni
                     // The device is opened only while usb_pripojene is 0; a return of 0 means
                     // success.
-                    if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_Open(ref device, deviceNum, vid, pid) == (uint)0)    // pokial sa daj ie otvorit
+                    if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_Open(ref device, deviceNum, vid, pid) == 0)    // pokial sa daj ie otvorit
                     {
                         usb_pripojene = 1;
                         // The link runs at 230400 baud, 8 data bits, no parity, no flow control
                         // and short stop bits, and must match the unit.
-                        if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_SetUartConfig(device, 230400, (byte)SLABHIDTOUART_DLL.UART_DATA.eightdb, (byte)SLABHIDTOUART_DLL.UART_PARITY.parity_none, (byte)SLABHIDTOUART_DLL.UART_FLOW.flow_none, (byte)SLABHIDTOUART_DLL.UART_STOPBITS.short_stop) == (uint)0)
-                            if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_SetUartEnable(device, (bool)true) == (uint)0)
+                        if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_SetUartConfig(device, 230400, (byte)SLABHIDTOUART_DLL.UART_DATA.eightdb, (byte)SLABHIDTOUART_DLL.UART_PARITY.parity_none, (byte)SLABHIDTOUART_DLL.UART_FLOW.flow_none, (byte)SLABHIDTOUART_DLL.UART_STOPBITS.short_stop) == 0)
+                            if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_SetUartEnable(device, true) == 0)
                             { 
                                 SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_SetTimeouts(device, 10, 10);
                                 send_check();
@@ -387,7 +387,7 @@ namespace SELBEVAN
             else
             {
                 if (usb_pripojene != 0)
-                    if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_SetUartEnable(device, (bool)true) != 0)
+                    if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_SetUartEnable(device, true) != 0)
                     {
                         usb_pripojene = 0;
                         SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_Close(device);
