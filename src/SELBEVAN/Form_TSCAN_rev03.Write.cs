@@ -16,7 +16,7 @@ namespace SELBEVAN
              byte[] usb_pole = new byte[168];
                     int i, kod_zapis, kod_veh, PIN;
                     byte sms_limit, first_distance, next_distance;
-                    int x = 0;
+                    int padding = 0;
                     // KOD VOZIDLA
                     if (!int.TryParse(textBox_kod_vozidla.Text, out kod_veh) || kod_veh >= 900)
                     {
@@ -198,78 +198,78 @@ namespace SELBEVAN
                                     usb_pole[59] = Convert.ToByte(comboBox_vyber_tel_4.SelectedIndex);
 
                                     // TEL_1
-                                    x = 12 - textBox_tel_1.Text.Length;
+                                    padding = 12 - textBox_tel_1.Text.Length;
                                     // Encoding.Default is the system ANSI code page, so digits and
                                     // '+' take one byte per character and the indexes below line
                                     // up with Text.Length.
-                                    byte[] charArray1 = System.Text.Encoding.Default.GetBytes(textBox_tel_1.Text);
+                                    byte[] tel_1_bytes = System.Text.Encoding.Default.GetBytes(textBox_tel_1.Text);
                                     for (i = 0; i < 12 - textBox_tel_1.Text.Length; ++i)
                                         usb_pole[60 + i] = (byte)48; // 48f// 0d
                                     for (i = 0; i < textBox_tel_1.Text.Length; ++i)
-                                        usb_pole[60 + x + i] = charArray1[i];
+                                        usb_pole[60 + padding + i] = tel_1_bytes[i];
                                     // TEL_2
-                                    x = 12 - textBox_tel_2.Text.Length;
-                                    byte[] charArray2 = System.Text.Encoding.Default.GetBytes(textBox_tel_2.Text);
+                                    padding = 12 - textBox_tel_2.Text.Length;
+                                    byte[] tel_2_bytes = System.Text.Encoding.Default.GetBytes(textBox_tel_2.Text);
                                     for (i = 0; i < 12 - textBox_tel_2.Text.Length; ++i)
                                         usb_pole[72 + i] = (byte)48; // 48f// 0d
                                     for (i = 0; i < textBox_tel_2.Text.Length; ++i)
-                                        usb_pole[72 + x + i] = charArray2[i];
+                                        usb_pole[72 + padding + i] = tel_2_bytes[i];
                                     // TEL_3
-                                    x = 12 - textBox_tel_3.Text.Length;
-                                    byte[] charArray3 = System.Text.Encoding.Default.GetBytes(textBox_tel_3.Text);
+                                    padding = 12 - textBox_tel_3.Text.Length;
+                                    byte[] tel_3_bytes = System.Text.Encoding.Default.GetBytes(textBox_tel_3.Text);
                                     for (i = 0; i < 12 - textBox_tel_3.Text.Length; ++i)
                                         usb_pole[84 + i] = (byte)48; // 48f// 0d
                                     for (i = 0; i < textBox_tel_3.Text.Length; ++i)
-                                        usb_pole[84 + x + i] = charArray3[i];
+                                        usb_pole[84 + padding + i] = tel_3_bytes[i];
                                     // TEL_4
-                                    x = 12 - textBox_tel_4.Text.Length;
-                                    byte[] charArray4 = System.Text.Encoding.Default.GetBytes(textBox_tel_4.Text);
+                                    padding = 12 - textBox_tel_4.Text.Length;
+                                    byte[] tel_4_bytes = System.Text.Encoding.Default.GetBytes(textBox_tel_4.Text);
                                     for (i = 0; i < 12 - textBox_tel_4.Text.Length; ++i)
                                         usb_pole[96 + i] = (byte)48; // 48f// 0d
                                     for (i = 0; i < textBox_tel_4.Text.Length; ++i)
-                                        usb_pole[96 + x + i] = charArray4[i];
+                                        usb_pole[96 + padding + i] = tel_4_bytes[i];
                                     // IP_1
-                                    x = 3 - textBox_ip1.Text.Length;
-                                    byte[] charArray5 = System.Text.Encoding.Default.GetBytes(textBox_ip1.Text);
+                                    padding = 3 - textBox_ip1.Text.Length;
+                                    byte[] ip1_bytes = System.Text.Encoding.Default.GetBytes(textBox_ip1.Text);
                                     for (i = 0; i < 3 - textBox_ip1.Text.Length; ++i)
                                         usb_pole[108 + i] = (byte)48; // 48f// 0d
                                     for (i = 0; i < textBox_ip1.Text.Length; ++i)
-                                        usb_pole[108 + x + i] = charArray5[i];
+                                        usb_pole[108 + padding + i] = ip1_bytes[i];
                                     usb_pole[111] = (byte)46; // .
                                     // IP_2
-                                    x = 3 - textBox_ip2.Text.Length;
-                                    byte[] charArray6 = System.Text.Encoding.Default.GetBytes(textBox_ip2.Text);
+                                    padding = 3 - textBox_ip2.Text.Length;
+                                    byte[] ip2_bytes = System.Text.Encoding.Default.GetBytes(textBox_ip2.Text);
                                     for (i = 0; i < 3 - textBox_ip2.Text.Length; ++i)
                                         usb_pole[112 + i] = (byte)48; // 48f// 0d
                                     for (i = 0; i < textBox_ip2.Text.Length; ++i)
-                                        usb_pole[112 + x + i] = charArray6[i];
+                                        usb_pole[112 + padding + i] = ip2_bytes[i];
                                     usb_pole[115] = (byte)46; // .
                                     // IP_3
-                                    x = 3 - textBox_ip3.Text.Length;
-                                    byte[] charArray7 = System.Text.Encoding.Default.GetBytes(textBox_ip3.Text);
+                                    padding = 3 - textBox_ip3.Text.Length;
+                                    byte[] ip3_bytes = System.Text.Encoding.Default.GetBytes(textBox_ip3.Text);
                                     for (i = 0; i < 3 - textBox_ip3.Text.Length; ++i)
                                         usb_pole[116 + i] = (byte)48; // 48f// 0d
                                     for (i = 0; i < textBox_ip3.Text.Length; ++i)
-                                        usb_pole[116 + x + i] = charArray7[i];
+                                        usb_pole[116 + padding + i] = ip3_bytes[i];
                                     usb_pole[119] = (byte)46; // .
                                     // IP_4
-                                    x = 3 - textBox_ip4.Text.Length;
-                                    byte[] charArray8 = System.Text.Encoding.Default.GetBytes(textBox_ip4.Text);
+                                    padding = 3 - textBox_ip4.Text.Length;
+                                    byte[] ip4_bytes = System.Text.Encoding.Default.GetBytes(textBox_ip4.Text);
                                     for (i = 0; i < 3 - textBox_ip4.Text.Length; ++i)
                                         usb_pole[120 + i] = (byte)48; // 48f// 0d
                                     for (i = 0; i < textBox_ip4.Text.Length; ++i)
-                                        usb_pole[120 + x + i] = charArray8[i];
+                                        usb_pole[120 + padding + i] = ip4_bytes[i];
                                     // PORT
-                                    x = 5 - textBox_port.Text.Length;
-                                    byte[] charArray9 = System.Text.Encoding.Default.GetBytes(textBox_port.Text);
+                                    padding = 5 - textBox_port.Text.Length;
+                                    byte[] port_bytes = System.Text.Encoding.Default.GetBytes(textBox_port.Text);
                                     for (i = 0; i < 5 - textBox_port.Text.Length; ++i)
                                         usb_pole[123 + i] = (byte)48; // 48f// 0d
                                     for (i = 0; i < textBox_port.Text.Length; ++i)
-                                        usb_pole[123 + x + i] = charArray9[i];
+                                        usb_pole[123 + padding + i] = port_bytes[i];
                                     // APN
-                                    byte[] charArray10 = System.Text.Encoding.Default.GetBytes(textBox_apn.Text);
+                                    byte[] apn_bytes = System.Text.Encoding.Default.GetBytes(textBox_apn.Text);
                                     for (i = 0; i < textBox_apn.Text.Length; ++i)
-                                        usb_pole[128 + i] = charArray10[i];
+                                        usb_pole[128 + i] = apn_bytes[i];
                                     for (i = 0; i < 20 - textBox_apn.Text.Length; ++i)
                                         usb_pole[128 + textBox_apn.Text.Length + i] = (byte)0;
                                     usb_pole[148] = Convert.ToByte(comboBox_jack_gps.SelectedIndex);
@@ -336,8 +336,7 @@ namespace SELBEVAN
                                 // This short pause gives the unit time to answer the check before
                                 // the reply is read.
                                 System.Threading.Thread.Sleep(5);
-                                int retval = spracuj_usart();
-                                if (retval > 0)
+                                if (spracuj_usart() > 0)
                                 {
                                     alarm_komunikuje = 1;
                                     if (bola_komunikacia > 0)
@@ -363,8 +362,7 @@ namespace SELBEVAN
                 {
                     send_check();
                     System.Threading.Thread.Sleep(5);
-                    int retval = spracuj_usart();
-                    if (retval > 0)
+                    if (spracuj_usart() > 0)
                     {
                         alarm_komunikuje = 1;
                         if (bola_komunikacia > 0)
