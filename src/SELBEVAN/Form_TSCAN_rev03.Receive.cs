@@ -259,13 +259,13 @@ namespace SELBEVAN
                         // bytes and starts at start+179. For example, a length of 186 gives a
                         // 10-byte string. A length below 176 makes the array size negative and
                         // throws.
-                        int iii = vystup[start + 2] - 176;
-                        Byte[] buf_iii = new Byte[iii];
-                        for(int i = 0; i < iii; i++)
-                            buf_iii[i] = vystup[start + 179 + i];  
+                        int fw_length = vystup[start + 2] - 176;
+                        Byte[] fw_bytes = new Byte[fw_length];
+                        for(int i = 0; i < fw_length; i++)
+                            fw_bytes[i] = vystup[start + 179 + i];  
                         // Encoding.Default is the system ANSI code page, so non-ASCII characters
                         // depend on the PC's locale.
-                        s1 = System.Text.Encoding.Default.GetString(buf_iii);
+                        s1 = System.Text.Encoding.Default.GetString(fw_bytes);
                         
                         // Same big-endian pairing as the vehicle code, then padded with leading
                         // zeros. For example, 42 is shown as "0042".
@@ -364,50 +364,50 @@ namespace SELBEVAN
 
                         // The phone numbers are fixed 12-byte fields. Unused bytes are decoded as
                         // well, so padding ends up in the text box.
-                        Byte[] buf = new Byte[12]; 
+                        Byte[] buf_tel = new Byte[12]; 
                         for( int i = 0; i < 12; i++ )
-                          buf[i] = vystup[start + 62 + i]; 
-                        textBox_tel_1.Text = System.Text.Encoding.Default.GetString(buf);
+                          buf_tel[i] = vystup[start + 62 + i]; 
+                        textBox_tel_1.Text = System.Text.Encoding.Default.GetString(buf_tel);
                         for( int i = 0; i < 12; i++ )
-                          buf[i] = vystup[start + 74 + i]; 
-                        textBox_tel_2.Text = System.Text.Encoding.Default.GetString(buf);
+                          buf_tel[i] = vystup[start + 74 + i]; 
+                        textBox_tel_2.Text = System.Text.Encoding.Default.GetString(buf_tel);
                         for( int i = 0; i < 12; i++ )
-                          buf[i] = vystup[start + 86 + i]; 
-                        textBox_tel_3.Text = System.Text.Encoding.Default.GetString(buf);
+                          buf_tel[i] = vystup[start + 86 + i]; 
+                        textBox_tel_3.Text = System.Text.Encoding.Default.GetString(buf_tel);
                         for( int i = 0; i < 12; i++ )
-                          buf[i] = vystup[start + 98 + i]; 
-                        textBox_tel_4.Text = System.Text.Encoding.Default.GetString(buf);
+                          buf_tel[i] = vystup[start + 98 + i]; 
+                        textBox_tel_4.Text = System.Text.Encoding.Default.GetString(buf_tel);
 
                         // Each IP octet is three ASCII characters; the fields start 4 bytes apart,
                         // at 110, 114, 118 and 122.
-                        Byte[] buf2 = new Byte[3]; 
+                        Byte[] buf_ip = new Byte[3]; 
                         for( int i = 0; i < 3; i++ )
-                          buf2[i] = vystup[start + 110 + i]; 
-                        textBox_ip1.Text = System.Text.Encoding.Default.GetString(buf2);
+                          buf_ip[i] = vystup[start + 110 + i]; 
+                        textBox_ip1.Text = System.Text.Encoding.Default.GetString(buf_ip);
 
 
                         for( int i = 0; i < 3; i++ )
-                          buf2[i] = vystup[start + 114 + i]; 
-                        textBox_ip2.Text = System.Text.Encoding.Default.GetString(buf2);
+                          buf_ip[i] = vystup[start + 114 + i]; 
+                        textBox_ip2.Text = System.Text.Encoding.Default.GetString(buf_ip);
                         for( int i = 0; i < 3; i++ )
-                          buf2[i] = vystup[start + 118 + i]; 
-                        textBox_ip3.Text = System.Text.Encoding.Default.GetString(buf2);
+                          buf_ip[i] = vystup[start + 118 + i]; 
+                        textBox_ip3.Text = System.Text.Encoding.Default.GetString(buf_ip);
                         for( int i = 0; i < 3; i++ )
-                          buf2[i] = vystup[start + 122 + i]; 
-                        textBox_ip4.Text = System.Text.Encoding.Default.GetString(buf2);
+                          buf_ip[i] = vystup[start + 122 + i]; 
+                        textBox_ip4.Text = System.Text.Encoding.Default.GetString(buf_ip);
 
                         // The port is 5 ASCII characters, and the APN that follows is a fixed
                         // 20-byte field.
-                        Byte[] buf3 = new Byte[5]; 
+                        Byte[] buf_port = new Byte[5]; 
                         for( int i = 0; i < 5; i++ )
-                          buf3[i] = vystup[start + 125 + i]; 
-                        textBox_port.Text = System.Text.Encoding.Default.GetString(buf3);
+                          buf_port[i] = vystup[start + 125 + i]; 
+                        textBox_port.Text = System.Text.Encoding.Default.GetString(buf_port);
 
 
-                        Byte[] buf4 = new Byte[20]; 
+                        Byte[] buf_apn = new Byte[20]; 
                         for( int i = 0; i < 20; i++ )
-                          buf4[i] = vystup[start + 130 + i]; 
-                        textBox_apn.Text = System.Text.Encoding.Default.GetString(buf4);
+                          buf_apn[i] = vystup[start + 130 + i]; 
+                        textBox_apn.Text = System.Text.Encoding.Default.GetString(buf_apn);
 
                         comboBox_jack_gps.SelectedIndex = vystup[start + 150];
                         comboBox_sms_no_limit.SelectedIndex = vystup[start + 151];
@@ -530,11 +530,11 @@ namespace SELBEVAN
                             hw = vystup[start + 3];
                             // The firmware text is the payload minus two leading bytes and starts
                             // at start+5. For example, a length of 12 gives 10 characters.
-                            int al = vystup[start + 2] - 2;
-                            Byte[] buf_al = new Byte[al];
-                            for (int i = 0; i < al; i++)
-                                buf_al[i] = vystup[start + 5 + i];
-                            s1 = System.Text.Encoding.Default.GetString(buf_al);
+                            int version_length = vystup[start + 2] - 2;
+                            Byte[] version_bytes = new Byte[version_length];
+                            for (int i = 0; i < version_length; i++)
+                                version_bytes[i] = vystup[start + 5 + i];
+                            s1 = System.Text.Encoding.Default.GetString(version_bytes);
 
                             panel_verzie.Visible = true;                           
                             label_hardware_v.Text = hw.ToString();
