@@ -383,7 +383,7 @@ namespace SELBEVAN
                 // The file is opened once only to measure its length; fewer than 3 characters
                 // counts as empty, so a file with only a stray newline or a single digit is
                 // treated as absent and no culture is set from it.
-                StreamReader config_file1 = File.OpenText(Application.StartupPath + "/config.ini");
+                StreamReader config_file1 = File.OpenText(config);
                 prazdna_cnf = ((config_file1.ReadToEnd().Length) < 3) ? 1 : 0;
                 config_file1.Close();
             }
