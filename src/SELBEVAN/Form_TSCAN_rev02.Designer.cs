@@ -1388,8 +1388,8 @@ namespace SELBEVAN
             this.MainMenuStrip = this.menuStrip1;
             this.MaximizeBox = false;
             this.Name = "Form_TSCAN_rev02";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form_TSCAN_USB_FormClosing);
-            this.Load += new System.EventHandler(this.Form_TSCAN_USB_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form_TSCAN_rev02_FormClosing);
+            this.Load += new System.EventHandler(this.Form_TSCAN_rev02_Load);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             this.panel_aktualizacia.ResumeLayout(false);

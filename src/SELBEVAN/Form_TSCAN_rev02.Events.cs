@@ -793,7 +793,7 @@ namespace SELBEVAN
             comboBox_snimanie_smeroviek.SelectedIndex = 1;
         }
 
-        private void Form_TSCAN_USB_Load(object sender, EventArgs e)
+        private void Form_TSCAN_rev02_Load(object sender, EventArgs e)
         {
             cul = System.Globalization.CultureInfo.CurrentUICulture;
             res_man = new ResourceManager("SELBEVAN.Resource.Res", typeof(Form_TSCAN_rev02).Assembly);
@@ -833,7 +833,7 @@ namespace SELBEVAN
             File.WriteAllLines(config, new string[] { jazyk.ToString(), okno_velke.ToString(), port });
         }
 
-        private void Form_TSCAN_USB_FormClosing(object sender, FormClosingEventArgs e)
+        private void Form_TSCAN_rev02_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (thread_firmware != null && thread_firmware.IsAlive)
             {

@@ -1971,7 +1971,7 @@ namespace SELBEVAN
             resources.ApplyResources(this.pictureBox_car, "pictureBox_car");
             this.pictureBox_car.Name = "pictureBox_car";
             this.pictureBox_car.TabStop = false;
-            this.pictureBox_car.Paint += new System.Windows.Forms.PaintEventHandler(this.pictureBox1_Paint);
+            this.pictureBox_car.Paint += new System.Windows.Forms.PaintEventHandler(this.pictureBox_car_Paint);
             // 
             // pictureBox_siren
             // 

@@ -546,7 +546,7 @@ namespace SELBEVAN
 
         //=====================================================================================================================
         //=== stav vozidla
-        private void pictureBox1_Paint(object sender, PaintEventArgs e)
+        private void pictureBox_car_Paint(object sender, PaintEventArgs e)
         {
             Graphics g = e.Graphics;
             int w = pictureBox_car.Width, h = pictureBox_car.Height;
