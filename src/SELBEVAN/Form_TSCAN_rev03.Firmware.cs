@@ -224,7 +224,7 @@ namespace SELBEVAN
                     // bootloader apart from a plain failure (1).
                     return (1 + znak);                                                           //verzia bootloadera -nekompatibilna
                 }
-                fileStream.Position = 0;
+                fileStream.Seek(0, SeekOrigin.Begin);
                 SLABHIDTOUART.HidUart_Write(device, new byte[] { 170 }, 1, ref j);  //odoslanie settings
                 sendYmodemInitialPacket(0x02, packetNumber, invertedPacketNumber, packetData, 1024, nazov_firmware, fileStream, CRC, 2);//odoslanie prvej hlavicky a informacii 
                 System.Array.Clear(rx_buf, 0, rx_buf.Length);                                       //vymazanie pola
